@@ -1,6 +1,5 @@
 using UnityEngine;
 using TMPro;
-using Core;
 
 /// <summary>
 /// Debug overlay. Ctrl+F1 toggles the stats text and profiler recorders, and Ctrl+F2 toggles the

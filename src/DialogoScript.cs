@@ -29,7 +29,7 @@ public class DialogoScript : MonoBehaviour
 
         dialogText.text = hexColor + newSentence;
     }
-    public void NewDialog(string NewSentence, string hex) 
+    public void NewDialog(string NewSentence, string hex = "#FFFFFF") 
     {
         // TextClamp is true while a line is still typing; a new line then interrupts it and stops
         // both the typing and any pending cooldown.

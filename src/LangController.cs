@@ -7,6 +7,8 @@ public class LangController : MonoBehaviour
     /// </summary>
     public int LangIndex;
 
+    public enum IDIOMAS { Spanish, English, Portuguese, Italian, French, Germany, Russian, China, Japon, Korea }
+
     private void Awake()
     {
     }

@@ -71,6 +71,8 @@ public class LogrosController : MonoBehaviour
         GuardarLogros();
     }
 
+    public static class Logro { public const int HelenaLiberada = 4; }
+
     public void NuevoLogro(int ID)
     {
         // The pop-up and the local flag are both gated on prefs.QuiereLogro being exactly 1. If it

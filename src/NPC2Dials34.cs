@@ -1,7 +1,6 @@
 using System.Collections;
 using System.Collections.Generic;
 using RootMotion.FinalIK;
-using Unity.FPS.Gameplay;
 using UnityEngine;
 
 public class NPC2Dials34 : MonoBehaviour

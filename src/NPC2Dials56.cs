@@ -1,7 +1,6 @@
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
-using Febucci.UI;
 using RootMotion.FinalIK;
 using UnityEngine.Events;
 

@@ -1,4 +1,3 @@
-using Febucci.UI;
 using RootMotion.FinalIK;
 using System;
 using System.Collections;

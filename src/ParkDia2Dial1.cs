@@ -1,4 +1,3 @@
-using Gaskellgames;
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;

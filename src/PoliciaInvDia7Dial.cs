@@ -240,7 +240,7 @@ public class PoliciaInvDia7Dial : MonoBehaviour
     {
         // With avoidance set to None, the officer is not steered around other agents on the way
         // out.
-        navruta.nav.obstacleAvoidanceType = UnityEngine.AI.ObstacleAvoidanceType.None;
+        navruta.nav.obstacleAvoidanceType = UnityEngine.AI.ObstacleAvoidanceType.NoObstacleAvoidance;
         navruta.IrObjetivo(irseLejosPoint);
         int random = Random.Range(40,61);
         yield return new WaitForSeconds(random);

@@ -1,4 +1,3 @@
-using NavKeypad;
 using RootMotion.FinalIK;
 using System.Collections;
 using System.Collections.Generic;
