@@ -1,0 +1,186 @@
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using TMPro;
+using UnityEngine;
+using UnityEngine.InputSystem;
+using UnityEngine.InputSystem.Controls;
+using UnityEngine.UI;
+
+/// <summary>
+/// The host's part: it builds the scene, wakes it, runs frames and plays input lines (a key, a
+/// mouse button, a UI button, a wait), and prints what the screen shows: each text (and each image
+/// with a picture) that comes up or changes, once it has settled, with the game time.
+/// </summary>
+public sealed class Host
+{
+    const float Settle = 0.25f;
+
+    public Scene Scene { get; private set; }
+    /// <summary>Where the screen is printed; null prints nothing.</summary>
+    public TextWriter Output;
+
+    readonly Dictionary<Behaviour, string> shown = new Dictionary<Behaviour, string>();
+    readonly Dictionary<Behaviour, (string value, float since)> pending = new Dictionary<Behaviour, (string, float)>();
+    int errorsPrinted;
+
+    public Host(string dataPath, TextWriter output = null)
+    {
+        Output = output;
+        Engine.Reset(dataPath);
+        Engine.SceneBuilder = () => { shown.Clear(); pending.Clear(); Scene = Scene.Build(); };
+        Scene = Scene.Build();
+        Engine.Wake();
+    }
+
+    public bool Quit { get { return Engine.Quit; } }
+
+    /// <summary>The player closes the game: OnApplicationQuit and PlayerPrefs written, as when quitting.</summary>
+    public void Close()
+    {
+        if (Engine.Quit) return;
+        Application.Quit();
+        Frame();
+    }
+
+    // ---- time ----
+
+    public void Frame()
+    {
+        Engine.Frame();
+        Watch(false);
+    }
+
+    public void Wait(float seconds)
+    {
+        int frames = Math.Max(1, (int)Math.Round(seconds / Engine.FrameTime));
+        for (int i = 0; i < frames && !Engine.Quit; i++) Frame();
+    }
+
+    /// <summary>Runs frames until the condition holds or the time is up; says whether it held.</summary>
+    public bool WaitUntil(Func<bool> condition, float maxSeconds)
+    {
+        int frames = (int)Math.Round(maxSeconds / Engine.FrameTime);
+        for (int i = 0; i < frames && !Engine.Quit; i++)
+        {
+            if (condition()) return true;
+            Frame();
+        }
+        return condition();
+    }
+
+    // ---- input ----
+
+    /// <summary>A key or mouse button by name: "w", "space", "escape", "leftShift", "digit1", "ctrl", "mouse", "mouseRight".</summary>
+    public static ButtonControl Control(string name)
+    {
+        if (name == "mouse" || name == "click") return Mouse.current.leftButton;
+        if (name == "mouseRight") return Mouse.current.rightButton;
+        if (name == "ctrl") return Keyboard.current.ctrlKey;
+        PropertyInfo p = typeof(Keyboard).GetProperty(name + "Key");
+        if (p == null) throw new ArgumentException("no such key: " + name);
+        return (ButtonControl)p.GetValue(Keyboard.current);
+    }
+
+    /// <summary>Presses for one frame and releases.</summary>
+    public void Tap(string name)
+    {
+        ButtonControl c = Control(name);
+        c.Press();
+        Frame();
+        c.Release();
+        Frame();
+    }
+
+    public void Hold(string name) { Control(name).Press(); }
+
+    public void Release(string name) { Control(name).Release(); }
+
+    /// <summary>Moves the mouse by this much in one frame.</summary>
+    public void Look(float dx, float dy)
+    {
+        Mouse.current.delta.Set(new Vector2(dx, dy));
+        Frame();
+    }
+
+    /// <summary>Clicks the UI button of that name that can be clicked now; says whether one was.</summary>
+    public bool Click(string name)
+    {
+        Button b = Engine.FindAll<Button>().FirstOrDefault(x => x.name == name && x.isActiveAndEnabled && x.interactable);
+        if (b == null) return false;
+        b.Click();
+        Frame();
+        return true;
+    }
+
+    // ---- the input lines ----
+
+    /// <summary>
+    /// One line: "key NAME" (a tap), "hold NAME", "release NAME", "look DX DY", "button NAME"
+    /// (a UI button by its object's name), "wait SECONDS"; '#' starts a comment.
+    /// </summary>
+    public void Do(string line)
+    {
+        line = line.Trim();
+        if (line == "" || line.StartsWith("#")) return;
+        int sp = line.IndexOf(' ');
+        string verb = sp < 0 ? line : line.Substring(0, sp);
+        string arg = sp < 0 ? "" : line.Substring(sp + 1).Trim();
+        switch (verb)
+        {
+            case "key": Tap(arg); break;
+            case "hold": Hold(arg); Frame(); break;
+            case "release": Release(arg); Frame(); break;
+            case "look":
+                string[] d = arg.Split(' ');
+                Look(float.Parse(d[0], CultureInfo.InvariantCulture), float.Parse(d[1], CultureInfo.InvariantCulture));
+                break;
+            case "button":
+                if (!Click(arg)) Print("(no button '" + arg + "' to click)");
+                break;
+            case "wait": Wait(float.Parse(arg, CultureInfo.InvariantCulture)); break;
+            default: Print("(unknown line: " + line + ")"); break;
+        }
+    }
+
+    // ---- the screen ----
+
+    void Print(string text)
+    {
+        Output?.WriteLine("[" + Engine.GameTime.ToString("0.00", CultureInfo.InvariantCulture).PadLeft(7) + "] " + text);
+    }
+
+    /// <summary>What a text or picture shows now, or null when it doesn't show.</summary>
+    static string Shows(Behaviour b)
+    {
+        if (!b.isActiveAndEnabled) return null;
+        if (b is TMP_Text t) return t.color.a > 0.01f && t.text != "" ? t.text : null;
+        if (b is Image i) return i.sprite != null && i.color.a > 0.01f ? "(" + i.sprite.name + ")" : null;
+        return null;
+    }
+
+    /// <summary>Prints what has come up or changed and stayed so for a moment; all of it when flushing.</summary>
+    public void Watch(bool flush)
+    {
+        if (Output == null) return;
+        for (; errorsPrinted < Engine.Errors.Count; errorsPrinted++) Output.WriteLine("  ! " + Engine.Errors[errorsPrinted].Split('\n')[0]);
+        if (!flush && Engine.FrameCount % 6 != 0) return;
+        var seen = new HashSet<Behaviour>();
+        foreach (Behaviour b in Engine.FindAll<TMP_Text>().Cast<Behaviour>().Concat(Engine.FindAll<Image>()))
+        {
+            seen.Add(b);
+            string now = Shows(b);
+            shown.TryGetValue(b, out string before);
+            if (now == before) { pending.Remove(b); continue; }
+            if (!pending.TryGetValue(b, out var p) || p.value != now) { pending[b] = (now, Engine.RealTime); if (!flush) continue; p = pending[b]; }
+            if (!flush && Engine.RealTime - p.since < Settle) continue;
+            pending.Remove(b);
+            shown[b] = now;
+            if (now != null) Print(b.name + ": " + now);
+        }
+        foreach (Behaviour gone in shown.Keys.Where(k => !seen.Contains(k)).ToArray()) shown.Remove(gone);
+    }
+}
