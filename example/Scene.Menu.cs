@@ -9,6 +9,7 @@ public sealed partial class Scene
     public InputManager Input;
     public PrefsManager Prefs;
     public MainMenuScript Menu;
+    public GameObject MenuCam;
     public BlackscreenScript Blackscreen;
 
     /// <summary>The ten languages in LangIndex's order, as the chooser's buttons are named.</summary>
@@ -58,7 +59,7 @@ public sealed partial class Scene
         Menu.prefs = Prefs;
         Prefs.mainMenu = Menu;
 
-        GameObject cam = Obj("MenuCam", null, true, typeof(Camera));
+        GameObject cam = MenuCam = Obj("MenuCam", null, true, typeof(Camera));
         Menu.MenuCam = cam;
         Menu.CamAnim = Add<Animator>(cam, a => a.defaultState = "Anim");
         Menu.CamPos1 = new Vector3(-60.2f, 4.1f, 32.5f);

@@ -74,12 +74,28 @@ namespace UnityEngine
 
         public Vector3 velocity { get { return Time.deltaTime > 0f ? lastMove / Time.deltaTime : Vector3.zero; } }
 
+        public bool isGrounded { get; private set; }
+
+        /// <summary>Moves by the motion; going down, it stops on the top of a solid collider under it (its only collision).</summary>
         public CollisionFlags Move(Vector3 motion)
         {
             if (!enabled) return CollisionFlags.None;
-            transform.position += motion;
-            lastMove = motion;
-            return CollisionFlags.None;
+            Vector3 start = transform.position;
+            Vector3 end = start + motion;
+            isGrounded = false;
+            if (motion.y < 0f)
+            {
+                float bottom = transform.TransformPoint(center).y - height * 0.5f * Abs(transform.lossyScale).y;
+                float offset = start.y - bottom;
+                if (Physics.GroundUnder(this, end, bottom, out float top) && end.y - offset <= top)
+                {
+                    end.y = top + offset;
+                    isGrounded = true;
+                }
+            }
+            transform.position = end;
+            lastMove = end - start;
+            return isGrounded ? CollisionFlags.Below : CollisionFlags.None;
         }
 
         internal override void Bounds(out Vector3 c, out Vector3 extents)
@@ -179,6 +195,21 @@ namespace UnityEngine
         {
             if (c is Collider col) colliders.Remove(col);
             if (c is Rigidbody rb) bodies.Remove(rb);
+        }
+
+        /// <summary>The highest top, at or below the given height, of the solid colliders under a point.</summary>
+        internal static bool GroundUnder(Collider self, Vector3 point, float atOrBelow, out float top)
+        {
+            top = float.NegativeInfinity;
+            foreach (Collider c in colliders)
+            {
+                if (c == self || c.isTrigger || !c.Active || c.transform.IsChildOf(self.transform)) continue;
+                c.Bounds(out Vector3 center, out Vector3 e);
+                if (System.Math.Abs(point.x - center.x) > e.x || System.Math.Abs(point.z - center.z) > e.z) continue;
+                float t = center.y + e.y;
+                if (t <= atOrBelow + 0.05f && t > top) top = t;
+            }
+            return top > float.NegativeInfinity;
         }
 
         static bool InMask(Collider c, int mask) { return (mask & (1 << c.gameObject.layer)) != 0; }
