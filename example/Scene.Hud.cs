@@ -58,6 +58,7 @@ public sealed partial class Scene
         GameObject money = UI("Dinero", PlayerCanvas);
         Money = Add<UIDineroScript>(money, m => { m.input = Input; m.master = Master; });
         Money.DineroText = Text("DineroTexto", money);
+        Money.DineroText.color = new Color(1f, 1f, 1f, 0f);
         Money.DineroSound = Add<AudioSource>(Obj("SonidoDinero", money), a => { a.playOnAwake = false; a.clip = Clip("Dinero", 1f); });
         Money.NuevoDineroPoint = UI("NuevoDineroPoint", money).transform;
         GameObject popup = Engine.Prefab(UI("NuevoDinero"));

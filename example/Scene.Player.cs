@@ -142,12 +142,7 @@ public sealed partial class Scene
         Add<FullBodyBipedIK>(outfit);
         Add<SkinnedMeshRenderer>(outfit);
         Add<TalvatorAnimScript>(outfit, t => t.TalvatorAnim = anim);
-        GameObject spine2 = Obj("mixamorig:Spine2", Obj("mixamorig:Spine1", Obj("mixamorig:Spine", Obj("mixamorig:Hips", outfit))));
-        spine2.transform.parent.parent.parent.localPosition = new Vector3(0f, 1f, 0f);
-        GameObject hand = Obj("mixamorig:RightHand", Obj("mixamorig:RightForeArm", Obj("mixamorig:RightArm", Obj("mixamorig:RightShoulder", spine2))));
-        hand.transform.localPosition = new Vector3(0.3f, 0f, 0.2f);
-        GameObject head = Obj("mixamorig:Head", Obj("mixamorig:Neck", spine2));
-        head.transform.localPosition = new Vector3(0f, 0.6f, 0f);
+        GameObject head = Rig(outfit).transform.Find("mixamorig:Neck/mixamorig:Head").gameObject;
         Obj("PlayerCamPos", head).transform.localPosition = new Vector3(0f, 0.05f, 0.1f);
         return outfit;
     }

@@ -34,11 +34,6 @@ namespace UnityEngine
         readonly Dictionary<string, int> ints = new Dictionary<string, int>();
         readonly Dictionary<string, bool> bools = new Dictionary<string, bool>();
 
-        internal override void EngineAwake()
-        {
-            if (!string.IsNullOrEmpty(defaultState) && !states.ContainsKey(0)) states[0] = defaultState;
-        }
-
         public void Play(string stateName) { Play(stateName, -1); }
 
         public void Play(string stateName, int layer) { states[layer < 0 ? 0 : layer] = stateName; }
@@ -51,7 +46,11 @@ namespace UnityEngine
         public bool GetBool(string name) { return bools.TryGetValue(name, out bool v) && v; }
 
         /// <summary>The state layer's current state, or null.</summary>
-        public string CurrentState(int layer) { return states.TryGetValue(layer, out string s) ? s : null; }
+        public string CurrentState(int layer)
+        {
+            if (states.TryGetValue(layer, out string s)) return s;
+            return layer == 0 && !string.IsNullOrEmpty(defaultState) ? defaultState : null;
+        }
 
         public AnimatorClipInfo[] GetCurrentAnimatorClipInfo(int layerIndex)
         {
