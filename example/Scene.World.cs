@@ -2,14 +2,13 @@ using TMPro;
 using UnityEngine;
 using UnityEngine.AI;
 
-/// <summary>The city's parts the start reaches: the days' controller with the save controller, the spawners, the intro cutscene and the packers.</summary>
+/// <summary>The city's parts the start reaches: the days' controller with the save controller, the spawners and the packers.</summary>
 public sealed partial class Scene
 {
     public DiasControllers Dias;
     public SaveController Save;
     public PeatonSpawner PeatonSpawner;
     public CarroSpawner CarroSpawner;
-    public StartCutsceneScript StartCutscene;
     public SpecialObjectPacker ApartamentoPacker;
     public SpecialObjectPacker CondominioPacker;
 
@@ -36,19 +35,5 @@ public sealed partial class Scene
         Obj("Apartamento", ApartamentoPacker.gameObject);
         CondominioPacker = Add<SpecialObjectPacker>(Obj("CondominioPacker"));
         Obj("Condominio", CondominioPacker.gameObject);
-
-        GameObject cutscene = Obj("StartCutscene");
-        Add<AudioSource>(cutscene, a => { a.playOnAwake = false; a.clip = Clip("MusicaInicial", 60f); });
-        StartCutscene = Add<StartCutsceneScript>(cutscene);
-        StartCutscene.Player = Player;
-        StartCutscene.CutCam = Obj("CutCam", null, false, typeof(Camera), typeof(Animator));
-        StartCutscene.Bus = Obj("Bus", null, true, typeof(Animator));
-        StartCutscene.TalvatorBus = Obj("TalvatorBus", null, false, typeof(Animator), typeof(RootMotion.FinalIK.FullBodyBipedIK));
-        StartCutscene.BotonSaltar = UI("BotonSaltar", PlayerCanvas, false);
-        Text("BotonSaltar Texto", StartCutscene.BotonSaltar);
-        StartCutscene.lang = Lang;
-        StartCutscene.blackscreen = Blackscreen;
-        StartCutscene.apartamentoPacker = ApartamentoPacker;
-        StartCutscene.dias = Dias;
     }
 }

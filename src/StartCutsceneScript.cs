@@ -75,7 +75,7 @@ public class StartCutsceneScript : MonoBehaviour
         TalvatorBusAnim = TalvatorBus.GetComponent<Animator>();
         TalvatorBusIk = TalvatorBus.GetComponent<FullBodyBipedIK>();
 
-        saltarText = BotonSaltar.GetComponentInChildren<TextMeshProUGUI>();
+        saltarText = BotonSaltar.GetComponentInChildren<TextMeshProUGUI>(true);
 
         yellowHex = "#f5e50c";
         whiteHex = "#ffffff";
