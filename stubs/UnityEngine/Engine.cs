@@ -193,17 +193,30 @@ namespace UnityEngine
                 b.EngineAwake();
                 CallMessage(b, "Awake", null);
             }
-            if (b.enabled && !b.destroyed && b.gameObject.activeInHierarchy)
-            {
-                b.EngineEnable();
-                CallMessage(b, "OnEnable", null);
-            }
+            if (b.enabled && !b.destroyed && b.gameObject.activeInHierarchy) EnableBehaviour(b);
+        }
+
+        /// <summary>OnEnable, once per enabling: a behaviour already live is left alone.</summary>
+        internal static void EnableBehaviour(Behaviour b)
+        {
+            if (b.live) return;
+            b.live = true;
+            b.EngineEnable();
+            CallMessage(b, "OnEnable", null);
+        }
+
+        internal static void DisableBehaviour(Behaviour b)
+        {
+            if (!b.live) return;
+            b.live = false;
+            CallMessage(b, "OnDisable", null);
+            b.EngineDisable();
         }
 
         static void WakeObject(GameObject go)
         {
             foreach (Component c in go.components.ToArray())
-                if (c is Behaviour b && (!b.awoken || b.enabled)) WakeBehaviour(b);
+                if (c is Behaviour b) WakeBehaviour(b);
         }
 
         internal static void Activate(GameObject go)
@@ -220,11 +233,7 @@ namespace UnityEngine
             {
                 if (c is Behaviour b && b.awoken)
                 {
-                    if (b.enabled)
-                    {
-                        CallMessage(b, "OnDisable", null);
-                        b.EngineDisable();
-                    }
+                    DisableBehaviour(b);
                     if (b is MonoBehaviour mb) StopCoroutines(mb, r => true);
                 }
             }
@@ -398,12 +407,11 @@ namespace UnityEngine
             }
             else if (obj is Component c && !(c is Transform))
             {
-                if (c is Behaviour b && b.awoken && b.isActiveAndEnabled)
+                if (c is Behaviour b && b.awoken)
                 {
-                    CallMessage(b, "OnDisable", null);
-                    b.EngineDisable();
+                    DisableBehaviour(b);
+                    CallMessage(b, "OnDestroy", null);
                 }
-                if (c is Behaviour bd && bd.awoken) CallMessage(bd, "OnDestroy", null);
                 Forget(c);
                 c.gameObject.components.Remove(c);
             }

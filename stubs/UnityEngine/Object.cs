@@ -247,7 +247,7 @@ namespace UnityEngine
     public class Behaviour : Component
     {
         bool enabledFlag = true;
-        internal bool awoken, started;
+        internal bool awoken, started, live;
 
         public bool enabled
         {
@@ -257,8 +257,7 @@ namespace UnityEngine
                 if (enabledFlag == value) return;
                 enabledFlag = value;
                 if (destroyed || !awoken || !gameObject.activeInHierarchy) return;
-                if (value) { EngineEnable(); Engine.CallMessage(this, "OnEnable", null); }
-                else { Engine.CallMessage(this, "OnDisable", null); EngineDisable(); }
+                if (value) Engine.EnableBehaviour(this); else Engine.DisableBehaviour(this);
             }
         }
 
