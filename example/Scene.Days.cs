@@ -25,6 +25,7 @@ public sealed partial class Scene
         BuildIntro();
         BuildTutorials();
         BuildCredits();
+        BuildDay7();
 
         Save.GuardandoObj = Text("Guardando", PlayerCanvas).gameObject;
         Add<Animator>(Save.GuardandoObj);
@@ -149,6 +150,25 @@ public sealed partial class Scene
         Add<AudioSource>(goal, a => { a.playOnAwake = false; a.clip = Clip("NuevoObjetivo", 1f); });
         Text("ObjetivoTexto", goal).color = new Color(1f, 1f, 1f, 0f);
         Objetivo = Add<UIObjetivoScript>(goal, o => { o.input = Input; o.lang = Lang; o.master = Master; });
+    }
+
+    /// <summary>Day 7's people, whom the credits clear away (TerminarDia7), off until their day.</summary>
+    void BuildDay7()
+    {
+        Vector3 at = PlayerStart + new Vector3(0f, 0f, -20f);
+        Dias.VagabundoD7 = Npc<VagabundoDia7Dial>("VagabundoD7", at, 0f, false).gameObject;
+        Dias.HelenaD7 = Npc<HelenaSecuestradaDial>("HelenaD7", at + new Vector3(2f, 0f, 0f), 0f, false).gameObject;
+        Dias.DanielMariaMuertaD7 = Npc<DanielDia7DialMM>("DanielMariaMuertaD7", at + new Vector3(4f, 0f, 0f), 0f, false).gameObject;
+        Dias.PoliciasD7 = new[]
+        {
+            Npc<PoliciaInvDia7Dial>("PoliciaD7x1", at + new Vector3(6f, 0f, 0f), 0f, false).gameObject,
+            Npc<PoliciaInvDia7Dial>("PoliciaD7x2", at + new Vector3(7f, 0f, 0f), 0f, false).gameObject,
+        };
+        Dias.primerDanielD7 = Npc<DanielDia7Dial1>("PrimerDanielD7", at + new Vector3(9f, 0f, 0f), 0f, false).gameObject;
+        Dias.primerMatteoD7 = Npc<MatteoDia7Dial1>("PrimerMatteoD7", at + new Vector3(11f, 0f, 0f), 0f, false).gameObject;
+        Dias.GerenteD7 = Npc<GerenteDia7Dial>("GerenteD7", at + new Vector3(13f, 0f, 0f), 0f, false).gameObject;
+        Dias.ParkD7 = Npc<ParkDia7Dial>("ParkD7", at + new Vector3(15f, 0f, 0f), 0f, false).gameObject;
+        Dias.SegundoMatteoD7 = Npc<MatteoGoingDial>("SegundoMatteoD7", at + new Vector3(17f, 0f, 0f), 0f, false).gameObject;
     }
 
     void BuildCredits()
