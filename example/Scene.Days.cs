@@ -87,8 +87,13 @@ public sealed partial class Scene
         s.PlayerApartPos = this["PlayerApartPos"].transform;
         s.carrosSpawners = new[] { CarroSpawner };
 
-        // The bar where the two men talk, with the TV showing the news.
+        // The restaurant where two men talk by the TV showing the news: the intro unpacks it for
+        // good and pauses its music.
         Vector3 bar = new Vector3(-40f, 0f, 60f);
+        s.RestPacker = Add<ObjectPacker>(Obj("RestaurantePacker"), p => { p.Player = Player; p.distanciaEmpacado = 30f; });
+        s.RestPacker.transform.position = bar;
+        GameObject rest = Obj("Restaurante", s.RestPacker.gameObject);
+        s.RestMusic = Add<AudioSource>(rest, a => { a.clip = Clip("MusicaRestaurante", 60f); a.loop = true; });
         s.CutCam = Obj("CutCam", null, false, typeof(Camera), typeof(Animator));
         s.VideoObj = Obj("VideoNoticias", null, false);
         s.VideoObj.transform.position = bar + new Vector3(0f, 2f, 3f);
@@ -112,9 +117,6 @@ public sealed partial class Scene
         s.BusCamParent = Obj("BusCamParent", s.Bus);
         s.BusCamParent.transform.localPosition = new Vector3(0f, 1.8f, 2f);
         s.TalvatorBus = Obj("TalvatorBus", s.Bus, true, typeof(Animator), typeof(RootMotion.FinalIK.FullBodyBipedIK));
-
-        // The restaurant's music and packer, which the intro stops.
-        s.RestMusic = Add<AudioSource>(Obj("MusicaRestaurante"), a => { a.clip = Clip("MusicaRestaurante", 60f); a.loop = true; });
 
         GameObject skip = Button("BotonSaltar", PlayerCanvas, null, null, null, false).gameObject;
         Text("BotonSaltar Texto", skip);
