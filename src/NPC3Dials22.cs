@@ -400,9 +400,9 @@ public class NPC3Dials22 : MonoBehaviour
     }
 
     /// <summary>
-    /// Fills every line of the conversation for lang.LangIndex. Indices 0 to 8 are Spanish,
-    /// English, Portuguese, Italian, French, German, Chinese, Japanese and Korean. Any other index
-    /// leaves the fields as they were.
+    /// Fills every line of the conversation for lang.LangIndex. Indices 0 to 9 are Spanish,
+    /// English, Portuguese, Italian, French, German, Russian, Chinese, Japanese and Korean. Any
+    /// other index leaves the fields as they were.
     /// </summary>
     void GenerateText()
     {
@@ -573,6 +573,33 @@ public class NPC3Dials22 : MonoBehaviour
                 }
                 break;
             case 6:
+                introduccion = "Эй, девушка, не гуляй так поздно, времена уже не те, что раньше, сейчас опаснее";
+                respuesta1 = "А как было раньше?";
+                respuesta2 = "Со мной все будет хорошо, большое спасибо";
+                dialogo1 = "Терминал 81 был основан во времена диктатуры, чтобы помочь национальной промышленности, тогда он был богаче, и зарплата была надежной, а после реформ 90-х он стал беднее...";
+                {
+                    respuesta1x1 = "Значит, раньше было лучше?";
+                    dialogo1x1 = "Без сомнения, раньше у нас была очень промышленная экономика, люди хорошо зарабатывали, денег хватало на жизнь, а теперь это постоянная борьба...";
+                    final1x1 = "Мне грустно знать, как сильно пришла в упадок Бразилия...";
+                }
+                {
+                    respuesta1x2 = "Сегодня тоже есть хорошее";
+                    dialogo1x2 = "Может, ты и права, но что касается Экономики, уверяю тебя, все стало хуже... Жаль, что ты не жила в мое время и не видела, о чем я говорю...";
+                    final1x2 = "Удачи, девушка, береги себя...";
+                }
+                dialogo2 = "Что ж, все равно будь осторожна и не подвергай себя опасности без нужды, на свободе много сумасшедших...";
+                {
+                    respuesta2x1 = "Сумасшедших?";
+                    dialogo2x1 = "Конечно, как этот похититель... Я плохо помню, видел в новостях, пропало много молодых девушек, так что будь осторожна...";
+                    final2x1 = "Будь осторожна, мы не хотим, чтобы с такой красивой девушкой, как ты, случилось что-то плохое";
+                }
+                {
+                    respuesta2x2 = "Спасибо за вашу заботу";
+                    dialogo2x2 = "Не за что, если тебе что-нибудь понадобится, не стесняйся просить о помощи, уверен, многие люди тебе помогут";
+                    final2x2 = "Будь осторожна, мы не хотим, чтобы с такой красивой девушкой, как ты, случилось что-то плохое";
+                }
+                break;
+            case 7:
                 introduccion = "嘿小姐姐，别这么晚才出来，时代不一样了，现在更危险了";
                 respuesta1 = "之前怎么样？";
                 respuesta2 = "我会没事的，非常感谢你";
@@ -599,7 +626,7 @@ public class NPC3Dials22 : MonoBehaviour
                     final2x2 = "小心，我们不希望像你这样的年轻漂亮女士发生任何不好的事情";
                 }
                 break;
-            case 7:
+            case 8:
                 introduccion = "お嬢様、そんなに遅く出ないでください。時代は以前とは異なり、今はより危険です";
                 respuesta1 = "以前はどうでしたか?";
                 respuesta2 = "私は大丈夫です、ありがとうございました";
@@ -626,7 +653,7 @@ public class NPC3Dials22 : MonoBehaviour
                     final2x2 = "気をつけてください。あなたのようなかなり若い女性に悪いことが起こらないように気をつけてください";
                 }
                 break;
-            case 8:
+            case 9:
                 introduccion = "어이 아가씨, 너무 늦게 나가지 마세요. 시간이 예전 같지 않아요. 지금은 더 위험합니다.";
                 respuesta1 = "예전에는 어땠나요?";
                 respuesta2 = "잘 지내겠습니다, 대단히 감사합니다";
@@ -652,8 +679,6 @@ public class NPC3Dials22 : MonoBehaviour
                     dialogo2x2 = "천만에요. 필요한 것이 있으면 주저하지 말고 도움을 요청하세요. 많은 사람들이 도와줄 것입니다.";
                     final2x2 = "조심하세요, 우리는 당신처럼 예쁜 아가씨에게 나쁜 일이 일어나지 않기를 바랍니다";
                 }
-                break;
-            case 9:
                 break;
         }
     }
