@@ -116,11 +116,47 @@ public sealed class Host
         return true;
     }
 
+    // ---- the host's shortcuts ----
+
+    /// <summary>Brings the player into play on the street, as the game leaves it after the new game's intro (menu away, player on, free to move).</summary>
+    public void Play()
+    {
+        Scene.MenuCam.SetActive(false);
+        Scene.Menu.MenuCanvas.SetActive(false);
+        Scene.Menu.Carteles.SetActive(false);
+        Scene.Menu.gameObject.SetActive(false);
+        Scene.Player.SetActive(true);
+        Scene.PlayerCanvas.SetActive(true);
+        Scene.Master.ActivarCamaraMovimiento();
+        Cursor.visible = false;
+        Cursor.lockState = CursorLockMode.Locked;
+        Frame();
+    }
+
+    /// <summary>Puts the player before a scene object (a person or a thing at about chest height) looking at it; says whether there was one.</summary>
+    public bool Face(string name)
+    {
+        if (!Scene.Has(name)) return false;
+        Scene.Face(Scene[name].transform.position + new Vector3(0f, 1.2f, 0f));
+        Frame();
+        return true;
+    }
+
+    /// <summary>Switches a scene object on, as the day's controller does with the day's people; says whether there was one.</summary>
+    public bool Show(string name)
+    {
+        if (!Scene.Has(name)) return false;
+        Scene[name].SetActive(true);
+        Frame();
+        return true;
+    }
+
     // ---- the input lines ----
 
     /// <summary>
     /// One line: "key NAME" (a tap), "hold NAME", "release NAME", "look DX DY", "button NAME"
-    /// (a UI button by its object's name), "wait SECONDS"; '#' starts a comment.
+    /// (a UI button by its object's name), "wait SECONDS", and the host's shortcuts "play",
+    /// "face NAME", "show NAME"; '#' starts a comment.
     /// </summary>
     public void Do(string line)
     {
@@ -142,6 +178,9 @@ public sealed class Host
                 if (!Click(arg)) Print("(no button '" + arg + "' to click)");
                 break;
             case "wait": Wait(float.Parse(arg, CultureInfo.InvariantCulture)); break;
+            case "play": Play(); break;
+            case "face": if (!Face(arg)) Print("(no object '" + arg + "' to face)"); break;
+            case "show": if (!Show(arg)) Print("(no object '" + arg + "' to show)"); break;
             default: Print("(unknown line: " + line + ")"); break;
         }
     }

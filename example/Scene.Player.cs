@@ -30,6 +30,7 @@ public sealed partial class Scene
     void BuildPlayer()
     {
         Player = Obj("Player");
+        Player.tag = "Player";
         Player.transform.position = PlayerStart;
         var controller = Add<CharacterController>(Player, c => { c.center = new Vector3(0f, 0.9f, 0f); c.height = 1.8f; c.radius = 0.3f; });
 
