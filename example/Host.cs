@@ -116,11 +116,24 @@ public sealed class Host
         return true;
     }
 
+    /// <summary>Moves the UI slider, toggle (0 or 1) or dropdown of that name that can be used now to a value; says whether one was.</summary>
+    public bool Set(string name, float value)
+    {
+        Selectable c = Engine.FindAll<Selectable>().FirstOrDefault(x => x.name == name && x.isActiveAndEnabled && x.interactable);
+        if (c is Slider s) s.value = value;
+        else if (c is Toggle t) t.isOn = value != 0f;
+        else if (c is TMP_Dropdown d) d.value = (int)value;
+        else return false;
+        Frame();
+        return true;
+    }
+
     // ---- the input lines ----
 
     /// <summary>
     /// One line: "key NAME" (a tap), "hold NAME", "release NAME", "look DX DY", "button NAME"
-    /// (a UI button by its object's name), "wait SECONDS"; '#' starts a comment.
+    /// (a UI button by its object's name), "set NAME VALUE" (a slider, toggle or dropdown),
+    /// "wait SECONDS"; '#' starts a comment.
     /// </summary>
     public void Do(string line)
     {
@@ -140,6 +153,10 @@ public sealed class Host
                 break;
             case "button":
                 if (!Click(arg)) Print("(no button '" + arg + "' to click)");
+                break;
+            case "set":
+                int v = arg.LastIndexOf(' ');
+                if (v < 0 || !Set(arg.Substring(0, v), float.Parse(arg.Substring(v + 1), CultureInfo.InvariantCulture))) Print("(nothing '" + arg + "' to set)");
                 break;
             case "wait": Wait(float.Parse(arg, CultureInfo.InvariantCulture)); break;
             default: Print("(unknown line: " + line + ")"); break;
