@@ -25,7 +25,7 @@ public sealed class Host
 
     readonly Dictionary<Behaviour, string> shown = new Dictionary<Behaviour, string>();
     readonly Dictionary<Behaviour, (string value, float since)> pending = new Dictionary<Behaviour, (string, float)>();
-    int errorsPrinted;
+    int errorsPrinted, urlsPrinted;
 
     public Host(string dataPath, TextWriter output = null)
     {
@@ -106,10 +106,10 @@ public sealed class Host
         Frame();
     }
 
-    /// <summary>Clicks the UI button of that name that can be clicked now; says whether one was.</summary>
+    /// <summary>Clicks the UI button of that name that can be clicked now (its picture takes clicks); says whether one was.</summary>
     public bool Click(string name)
     {
-        Button b = Engine.FindAll<Button>().FirstOrDefault(x => x.name == name && x.isActiveAndEnabled && x.interactable);
+        Button b = Engine.FindAll<Button>().FirstOrDefault(x => x.name == name && x.isActiveAndEnabled && x.interactable && (x.GetComponent<Image>() == null || x.GetComponent<Image>().raycastTarget));
         if (b == null) return false;
         b.Click();
         Frame();
@@ -222,6 +222,7 @@ public sealed class Host
     {
         if (Output == null) return;
         for (; errorsPrinted < Engine.Errors.Count; errorsPrinted++) Output.WriteLine("  ! " + Engine.Errors[errorsPrinted].Split('\n')[0]);
+        for (; urlsPrinted < Engine.OpenedUrls.Count; urlsPrinted++) Print("(opens " + Engine.OpenedUrls[urlsPrinted] + ")");
         if (!flush && Engine.FrameCount % 6 != 0) return;
         var seen = new HashSet<Behaviour>();
         foreach (Behaviour b in Engine.FindAll<TMP_Text>().Cast<Behaviour>().Concat(Engine.FindAll<Image>()))

@@ -50,7 +50,8 @@ public sealed partial class Scene
 
     Toggle Toggle(string name, GameObject parent, string handler)
     {
-        var t = Add<Toggle>(UI(name, parent));
+        // On, as Unity makes a new UI toggle.
+        var t = Add<Toggle>(UI(name, parent), x => x.isOn = true);
         t.onValueChanged.AddPersistentListener(Options, handler);
         return t;
     }
