@@ -128,6 +128,16 @@ public sealed class Host
         return true;
     }
 
+    /// <summary>Types a text into the UI input field of that name that can be used now (its text replaced); says whether one was.</summary>
+    public bool Type(string name, string text)
+    {
+        TMP_InputField field = Engine.FindAll<TMP_InputField>().FirstOrDefault(x => x.name == name && x.isActiveAndEnabled && x.interactable);
+        if (field == null) return false;
+        field.text = text;
+        Frame();
+        return true;
+    }
+
     // ---- the host's shortcuts ----
 
     /// <summary>Brings the player into play on the street, as the game leaves it after the new game's intro (menu away, player on, free to move).</summary>
@@ -167,7 +177,7 @@ public sealed class Host
 
     /// <summary>
     /// One line: "key NAME" (a tap), "hold NAME", "release NAME", "look DX DY", "button NAME"
-    /// (a UI button by its object's name), "set NAME VALUE" (a slider, toggle or dropdown),
+    /// (a UI button by its object's name), "set NAME VALUE" (a slider, toggle, dropdown or input field),
     /// "wait SECONDS", and the host's shortcuts "play", "face NAME", "show NAME"; '#' starts a comment.
     /// </summary>
     public void Do(string line)
@@ -191,7 +201,7 @@ public sealed class Host
                 break;
             case "set":
                 int v = arg.LastIndexOf(' ');
-                if (v < 0 || !Set(arg.Substring(0, v), float.Parse(arg.Substring(v + 1), CultureInfo.InvariantCulture))) Print("(nothing '" + arg + "' to set)");
+                if (v < 0 || !(Type(arg.Substring(0, v), arg.Substring(v + 1)) || float.TryParse(arg.Substring(v + 1), NumberStyles.Float, CultureInfo.InvariantCulture, out float f) && Set(arg.Substring(0, v), f))) Print("(nothing '" + arg + "' to set)");
                 break;
             case "wait": Wait(float.Parse(arg, CultureInfo.InvariantCulture)); break;
             case "play": Play(); break;

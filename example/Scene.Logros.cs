@@ -1,7 +1,10 @@
 using UnityEngine;
 using UnityEngine.UI;
 
-/// <summary>The achievements: LogrosController with its pop-up on the player's canvas, and the Steam connection.</summary>
+/// <summary>
+/// The achievements: LogrosController with its pop-up on the player's canvas, the Steam connection,
+/// and a thing on the street that grants an achievement when clicked (LogroOnClickScript).
+/// </summary>
 public sealed partial class Scene
 {
     public LogrosController Logros;
@@ -44,5 +47,8 @@ public sealed partial class Scene
         Logros.NuevoLogroText = Text("NombreLogro", panel);
         Logros.NuevaDescripcionText = Text("DescripcionLogro", panel);
         Money.logros = Logros;
+
+        GameObject cuadro = Thing("CuadroLogro", PlayerStart + new Vector3(6f, 0f, 12f), "InteractNoHands");
+        Add<LogroOnClickScript>(cuadro, c => { c.logros = Logros; c.input = Input; c.ID = 15; });
     }
 }
