@@ -25,7 +25,7 @@ public sealed class Host
 
     readonly Dictionary<Behaviour, string> shown = new Dictionary<Behaviour, string>();
     readonly Dictionary<Behaviour, (string value, float since)> pending = new Dictionary<Behaviour, (string, float)>();
-    int errorsPrinted;
+    int errorsPrinted, urlsPrinted;
 
     public Host(string dataPath, TextWriter output = null)
     {
@@ -106,12 +106,34 @@ public sealed class Host
         Frame();
     }
 
-    /// <summary>Clicks the UI button of that name that can be clicked now; says whether one was.</summary>
+    /// <summary>Clicks the UI button of that name that can be clicked now (its picture takes clicks); says whether one was.</summary>
     public bool Click(string name)
     {
-        Button b = Engine.FindAll<Button>().FirstOrDefault(x => x.name == name && x.isActiveAndEnabled && x.interactable);
+        Button b = Engine.FindAll<Button>().FirstOrDefault(x => x.name == name && x.isActiveAndEnabled && x.interactable && (x.GetComponent<Image>() == null || x.GetComponent<Image>().raycastTarget));
         if (b == null) return false;
         b.Click();
+        Frame();
+        return true;
+    }
+
+    /// <summary>Moves the UI slider, toggle (0 or 1) or dropdown of that name that can be used now to a value; says whether one was.</summary>
+    public bool Set(string name, float value)
+    {
+        Selectable c = Engine.FindAll<Selectable>().FirstOrDefault(x => x.name == name && x.isActiveAndEnabled && x.interactable);
+        if (c is Slider s) s.value = value;
+        else if (c is Toggle t) t.isOn = value != 0f;
+        else if (c is TMP_Dropdown d) d.value = (int)value;
+        else return false;
+        Frame();
+        return true;
+    }
+
+    /// <summary>Types a text into the UI input field of that name that can be used now (its text replaced); says whether one was.</summary>
+    public bool Type(string name, string text)
+    {
+        TMP_InputField field = Engine.FindAll<TMP_InputField>().FirstOrDefault(x => x.name == name && x.isActiveAndEnabled && x.interactable);
+        if (field == null) return false;
+        field.text = text;
         Frame();
         return true;
     }
@@ -155,8 +177,8 @@ public sealed class Host
 
     /// <summary>
     /// One line: "key NAME" (a tap), "hold NAME", "release NAME", "look DX DY", "button NAME"
-    /// (a UI button by its object's name), "wait SECONDS", and the host's shortcuts "play",
-    /// "face NAME", "show NAME"; '#' starts a comment.
+    /// (a UI button by its object's name), "set NAME VALUE" (a slider, toggle, dropdown or input field),
+    /// "wait SECONDS", and the host's shortcuts "play", "face NAME", "show NAME"; '#' starts a comment.
     /// </summary>
     public void Do(string line)
     {
@@ -176,6 +198,10 @@ public sealed class Host
                 break;
             case "button":
                 if (!Click(arg)) Print("(no button '" + arg + "' to click)");
+                break;
+            case "set":
+                int v = arg.LastIndexOf(' ');
+                if (v < 0 || !(Type(arg.Substring(0, v), arg.Substring(v + 1)) || float.TryParse(arg.Substring(v + 1), NumberStyles.Float, CultureInfo.InvariantCulture, out float f) && Set(arg.Substring(0, v), f))) Print("(nothing '" + arg + "' to set)");
                 break;
             case "wait": Wait(float.Parse(arg, CultureInfo.InvariantCulture)); break;
             case "play": Play(); break;
@@ -206,6 +232,7 @@ public sealed class Host
     {
         if (Output == null) return;
         for (; errorsPrinted < Engine.Errors.Count; errorsPrinted++) Output.WriteLine("  ! " + Engine.Errors[errorsPrinted].Split('\n')[0]);
+        for (; urlsPrinted < Engine.OpenedUrls.Count; urlsPrinted++) Print("(opens " + Engine.OpenedUrls[urlsPrinted] + ")");
         if (!flush && Engine.FrameCount % 6 != 0) return;
         var seen = new HashSet<Behaviour>();
         foreach (Behaviour b in Engine.FindAll<TMP_Text>().Cast<Behaviour>().Concat(Engine.FindAll<Image>()))
