@@ -5,9 +5,9 @@ using UnityEngine.UI;
 /// Items the player picks up, on a table by the start on the street: a notebook, a ball to throw,
 /// a burger, a beer, a flashlight, and a newspaper picked up through a larger collider of its own
 /// (with its own kinematic Rigidbody, so the ray's hit is that object) that hands the click on
-/// (ObjScriptDesviador). The binoculars are a product (a prefab, as a shop hands them
-/// over: their script looks for the player's canvas as soon as they appear). Also the inventory's
-/// slot pictures and the binoculars' view on the player's canvas.
+/// (ObjScriptDesviador). The binoculars lie there switched off until play has begun, as a product
+/// that a shop hands over (their script looks for the player's canvas as soon as they appear).
+/// Also the inventory's slot pictures and the binoculars' view on the player's canvas.
 /// </summary>
 public sealed partial class Scene
 {
@@ -58,7 +58,8 @@ public sealed partial class Scene
         Add<Rigidbody>(paperArea, r => r.isKinematic = true);
         PeriodicoColisor = Add<ObjScriptDesviador>(paperArea, d => d.objs = Periodico);
 
-        Binoculares = Engine.Prefab(LooseItem("Binoculares", 3f, "Binocular", "Binoculares", "Binoculars").gameObject);
+        Binoculares = LooseItem("Binoculares", 3f, "Binocular", "Binoculares", "Binoculars").gameObject;
+        Binoculares.SetActive(false);
         Add<BinocularScript>(Binoculares);
         Add<AudioSource>(Binoculares, a => { a.playOnAwake = false; a.clip = Clip("Zoom", 0.3f); });
         Add<Image>(UI("BinocularView", PlayerCanvas, false), i => i.sprite = Sprite("BinocularView"));

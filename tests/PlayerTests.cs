@@ -5,20 +5,11 @@ using Xunit;
 /// <summary>The player's jobs: moving, looking, running, jumping, energy, and the items it picks up, switches, drops, throws, eats, drinks and uses.</summary>
 public class PlayerTests
 {
-    /// <summary>A fresh game with the player in play, as the game's code leaves it after a load.</summary>
+    /// <summary>A fresh game with the player in play on the street.</summary>
     static Host InPlay()
     {
         Host host = Play.Start();
-        host.Frame();
-        Scene s = host.Scene;
-        s.Player.SetActive(true);
-        s.PlayerCanvas.SetActive(true);
-        s.PlayerParticulas.SetActive(true);
-        s.MenuCam.SetActive(false);
-        s.Menu.MenuCanvas.SetActive(false);
-        s.Menu.gameObject.SetActive(false);
-        s.Master.ActivarCamaraMovimiento();
-        host.Frame();
+        host.Play();
         return host;
     }
 
@@ -248,11 +239,10 @@ public class PlayerTests
         Wheel(host, 1);
         Assert.True(s.Linterna.Luz.activeInHierarchy);
 
-        GameObject binoculars = Object.Instantiate(s.Binoculares, Scene.ItemsTable + new Vector3(3f, 0.1f, 0f), Quaternion.identity);
-        host.Frame();
-        PickUp(host, binoculars.transform);
+        host.Show("Binoculares");
+        PickUp(host, s.Binoculares.transform);
         Wheel(host, 1);
-        Assert.Same(binoculars, s.Inventory.currentObj);
+        Assert.Same(s.Binoculares, s.Inventory.currentObj);
         Camera cam = s.MainCam.GetComponent<Camera>();
         host.Tap("mouse");
         Assert.Equal(5f, cam.fieldOfView);
