@@ -106,6 +106,13 @@ public sealed class Host
         Frame();
     }
 
+    /// <summary>Turns the mouse wheel by notches (up positive) in one frame.</summary>
+    public void Wheel(int notches)
+    {
+        Mouse.current.scroll.Set(new Vector2(0f, 120f * notches));
+        Frame();
+    }
+
     /// <summary>Clicks the UI button of that name that can be clicked now (its picture takes clicks); says whether one was.</summary>
     public bool Click(string name)
     {
@@ -166,7 +173,7 @@ public sealed class Host
     // ---- the input lines ----
 
     /// <summary>
-    /// One line: "key NAME" (a tap), "hold NAME", "release NAME", "look DX DY", "button NAME"
+    /// One line: "key NAME" (a tap), "hold NAME", "release NAME", "look DX DY", "wheel N", "button NAME"
     /// (a UI button by its object's name), "set NAME VALUE" (a slider, toggle or dropdown),
     /// "wait SECONDS", and the host's shortcuts "play", "face NAME", "show NAME"; '#' starts a comment.
     /// </summary>
@@ -186,6 +193,7 @@ public sealed class Host
                 string[] d = arg.Split(' ');
                 Look(float.Parse(d[0], CultureInfo.InvariantCulture), float.Parse(d[1], CultureInfo.InvariantCulture));
                 break;
+            case "wheel": Wheel(int.Parse(arg, CultureInfo.InvariantCulture)); break;
             case "button":
                 if (!Click(arg)) Print("(no button '" + arg + "' to click)");
                 break;

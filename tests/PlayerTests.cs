@@ -1,5 +1,4 @@
 using UnityEngine;
-using UnityEngine.InputSystem;
 using Xunit;
 
 /// <summary>The player's jobs: moving, looking, running, jumping, energy, and the items it picks up, switches, drops, throws, eats, drinks and uses.</summary>
@@ -22,11 +21,10 @@ public class PlayerTests
         host.Wait(0.8f);
     }
 
-    /// <summary>One notch of the mouse wheel (up: +1).</summary>
+    /// <summary>One notch of the mouse wheel (up: +1), and a frame for the item taken in hand to settle.</summary>
     static void Wheel(Host host, int notch)
     {
-        Mouse.current.scroll.Set(new Vector2(0f, 120f * notch));
-        host.Frame();
+        host.Wheel(notch);
         host.Frame();
     }
 
