@@ -50,7 +50,7 @@ public class PlayerTests
         host.Wait(2f);
         Assert.False(s.Movement.isJumping);
 
-        s.Player.transform.position += new Vector3(100f, 0f, 0f);
+        s.Player.transform.position += new Vector3(0f, 50f, 0f);
         host.Frame();
         host.Tap("space");
         Assert.False(s.Movement.isJumping);
