@@ -110,9 +110,9 @@ namespace UnityEngine
         {
             get
             {
-                if (destroyed || isAsset) return false;
+                if (destroyed) return false;
                 for (Transform t = tr; t != null; t = t.parentTransform)
-                    if (!t.gameObject.activeSelfFlag) return false;
+                    if (!t.gameObject.activeSelfFlag || t.gameObject.isAsset) return false;
                 return true;
             }
         }
