@@ -163,12 +163,41 @@ public sealed class Host
         return true;
     }
 
+    /// <summary>Puts the player before the live object of that name (one made while playing too, e.g. "ClienteA(Clone)"), looking at its collider's middle; says whether there was one.</summary>
+    public bool Aim(string name)
+    {
+        GameObject go = GameObject.Find(name);
+        if (go == null) return false;
+        BoxCollider box = go.GetComponent<BoxCollider>();
+        Scene.Face(box != null ? go.transform.TransformPoint(box.center) : go.transform.position);
+        Frame();
+        return true;
+    }
+
+    /// <summary>Turns the mouse wheel by this many notches (up is positive).</summary>
+    public void Wheel(int notches)
+    {
+        Mouse.current.scroll.Set(new Vector2(0f, 120f * notches));
+        Frame();
+    }
+
+    /// <summary>Sends a message to the live object of that name, as another part of the game calls it (e.g. the day's controller opening the market); says whether there was one.</summary>
+    public bool Call(string name, string method)
+    {
+        GameObject go = GameObject.Find(name);
+        if (go == null) return false;
+        go.SendMessage(method);
+        Frame();
+        return true;
+    }
+
     // ---- the input lines ----
 
     /// <summary>
     /// One line: "key NAME" (a tap), "hold NAME", "release NAME", "look DX DY", "button NAME"
     /// (a UI button by its object's name), "set NAME VALUE" (a slider, toggle or dropdown),
-    /// "wait SECONDS", and the host's shortcuts "play", "face NAME", "show NAME"; '#' starts a comment.
+    /// "wait SECONDS", and the host's shortcuts "play", "face NAME", "show NAME", "aim NAME", "wheel N",
+    /// "call NAME METHOD"; '#' starts a comment.
     /// </summary>
     public void Do(string line)
     {
@@ -197,6 +226,12 @@ public sealed class Host
             case "play": Play(); break;
             case "face": if (!Face(arg)) Print("(no object '" + arg + "' to face)"); break;
             case "show": if (!Show(arg)) Print("(no object '" + arg + "' to show)"); break;
+            case "aim": if (!Aim(arg)) Print("(no object '" + arg + "' to aim at)"); break;
+            case "wheel": Wheel(int.Parse(arg, CultureInfo.InvariantCulture)); break;
+            case "call":
+                string[] m = arg.Split(' ');
+                if (!Call(m[0], m[1])) Print("(no object '" + m[0] + "' to call)");
+                break;
             default: Print("(unknown line: " + line + ")"); break;
         }
     }
