@@ -114,9 +114,7 @@ public class CharcoTareaScript : MonoBehaviour
         Trapeador.GetComponent<TrapeadorScript>().ActivarAura = false;
 
         Trapeador.GetComponent<ObjetoScript>().EnInventario = false;
-        // This needs an ObjetoScript on the bucket as well, while the code above reads
-        // ObjetoScriptIndirect from it.
-        Cubeta.GetComponent<ObjetoScript>().EnInventario = false;
+        cubObj.EnInventario = false;
         Charco.SetActive(true);
         gameObject.SetActive(false);
     }

@@ -66,6 +66,12 @@ public class MarketTests
         Click(host, item);
         Assert.True(item.transform.parent == host.Scene.Inventory.InvPoint, item.name + " was not picked up");
         host.Wait(0.8f);
+        Select(host, item);
+    }
+
+    /// <summary>Turns the wheel until the thing is in hand.</summary>
+    static void Select(Host host, GameObject item)
+    {
         for (int i = 0; i < 5 && host.Scene.Inventory.currentObj != item; i++) host.Wheel(1);
         Assert.Same(item, host.Scene.Inventory.currentObj);
     }
@@ -184,6 +190,191 @@ public class MarketTests
         Assert.StartsWith("Muchas Gracias por su compra!", host.Scene.Cajero.Gracias.text);
         Assert.True(host.WaitUntil(() => c == null, 30f), "the customer never left");
         Assert.True(Engine.Errors.Count == 0, Errors());
+    }
+
+    /// <summary>The Inspector's chore pools narrowed to one chore each (in the test's scene), so the shift picks these three.</summary>
+    static void Chores(Scene s, Component first, Component second, Component third)
+    {
+        s.Market.spawnearClientes = false;
+        s.MarketTareas.Tareas1 = Enumerable.Repeat(first.gameObject, 9).ToArray();
+        s.MarketTareas.Tareas2 = Enumerable.Repeat(second.gameObject, 9).ToArray();
+        s.MarketTareas.Tareas3 = Enumerable.Repeat(third.gameObject, 9).ToArray();
+    }
+
+    /// <summary>Holds the click while stepping left and right (work that needs the player walking), until done.</summary>
+    static void WorkWalking(Host host, Func<bool> done, float max)
+    {
+        host.Hold("mouse");
+        for (int i = 0; i * 0.3f < max && !done(); i++)
+        {
+            string key = i % 2 == 0 ? "a" : "d";
+            host.Hold(key);
+            host.Wait(0.3f);
+            host.Release(key);
+        }
+        host.Release("mouse");
+        host.Frame();
+    }
+
+    /// <summary>Clicks again and again (work done by pressing), until done.</summary>
+    static void Pump(Host host, Func<bool> done, int max = 60)
+    {
+        for (int i = 0; i < max && !done(); i++) host.Tap("mouse");
+        host.Frame();
+    }
+
+    /// <summary>Holds the click (work done by holding) until done.</summary>
+    static void HoldClick(Host host, Func<bool> done, float max)
+    {
+        host.Hold("mouse");
+        host.WaitUntil(done, max);
+        host.Release("mouse");
+        host.Frame();
+    }
+
+    static bool Done(Component chore) { return chore.CompareTag("TareaCompleta"); }
+
+    /// <summary>The board: each of the shift's three chores struck through.</summary>
+    static void AllStruck(Host host)
+    {
+        host.Frame();
+        MarketController market = host.Scene.Market;
+        foreach (string line in new[] { market.TareaString1, market.TareaString2, market.TareaString3 })
+            Assert.Contains("<s>-" + line + "</s>", host.Scene.MarketTareas.TextoTareas.text);
+        Assert.True(host.Scene.MarketTareas.TerminoTareas);
+    }
+
+    [Fact]
+    public void ChoresRestockSweepAndHangPosters()
+    {
+        Host host = InPlay(s => Chores(s, s.TareaCajas, s.TareaBarrer, s.TareaCarteles));
+        Scene s = host.Scene;
+        Working(host);
+        Assert.Contains("-" + s.Market.TareaString1, s.MarketTareas.TextoTareas.text);
+        Assert.DoesNotContain("<s>", s.MarketTareas.TextoTareas.text);
+
+        Take(host, s.TareaCajas.Caja);
+        Assert.True(s.TareaCajas.Caja.GetComponent<CajaTareaObjScript>().AuraObjetivo.activeSelf);
+        Aim(host, s.TareaCajas.CajaObjetivo);
+        HoldClick(host, () => Done(s.TareaCajas), 5f);
+        Assert.True(Done(s.TareaCajas));
+        Assert.False(s.TareaCajas.Caja.activeSelf);
+        Assert.All(s.TareaCajas.ProductosObj, p => Assert.True(p.GetComponent<MeshRenderer>().enabled));
+
+        Take(host, s.TareaBarrer.Escoba);
+        Aim(host, s.TareaBarrer.Sucio);
+        WorkWalking(host, () => Done(s.TareaBarrer), 12f);
+        Assert.True(Done(s.TareaBarrer));
+        Assert.False(s.TareaBarrer.Sucio.activeSelf);
+
+        foreach (var (poster, spot) in new[] { (s.TareaCarteles.Cartel1, s.TareaCarteles.CartelObjetivo1), (s.TareaCarteles.Cartel2, s.TareaCarteles.CartelObjetivo2) })
+        {
+            Take(host, poster);
+            Aim(host, spot);
+            HoldClick(host, () => !poster.activeSelf, 4f);
+            Assert.True(spot.GetComponent<MeshRenderer>().enabled);
+        }
+        Assert.True(Done(s.TareaCarteles));
+        AllStruck(host);
+        Assert.True(Engine.Errors.Count == 0, Errors());
+    }
+
+    [Fact]
+    public void ChoresMopTakeOutTheTrashAndSprayTheInsects()
+    {
+        Host host = InPlay(s => Chores(s, s.TareaCharco, s.TareaBasuras, s.TareaInsectos));
+        Scene s = host.Scene;
+        Working(host);
+
+        TrapeadorScript mop = s.TareaCharco.Trapeador.GetComponent<TrapeadorScript>();
+        Take(host, mop.gameObject);
+        int wrung = 0;
+        while (!Done(s.TareaCharco) && wrung < 4)
+        {
+            Aim(host, s.TareaCharco.Charco);
+            WorkWalking(host, () => Done(s.TareaCharco) || mop.Mojado >= 1f, 8f);
+            if (Done(s.TareaCharco)) break;
+            Assert.True(mop.CuboAura.activeSelf);
+            Click(host, s.TareaCharco.Cubeta);
+            Assert.Equal(0f, mop.Mojado);
+            wrung++;
+        }
+        Assert.True(Done(s.TareaCharco));
+        Assert.Equal(2, wrung);
+        Assert.False(s.TareaCharco.Charco.activeSelf);
+
+        foreach (GameObject bag in new[] { s.TareaBasuras.Basura1, s.TareaBasuras.Basura2, s.TareaBasuras.Basura3 })
+        {
+            Take(host, bag);
+            Click(host, s.TareaBasuras.Basurero);
+            Assert.False(bag.activeSelf);
+        }
+        Assert.True(Done(s.TareaBasuras));
+
+        Take(host, s.TareaInsectos.Insecticida);
+        Aim(host, s.TareaInsectos.Insectos);
+        HoldClick(host, () => Done(s.TareaInsectos), 4f);
+        Assert.True(Done(s.TareaInsectos));
+        Assert.False(s.TareaInsectos.Insectos.activeSelf);
+        AllStruck(host);
+        Assert.True(Engine.Errors.Count == 0, Errors());
+    }
+
+    [Fact]
+    public void ChoresRefillTheSoapUnblockTheToiletAndCleanTheFridgeGlass()
+    {
+        Host host = InPlay(s => Chores(s, s.TareaJabon, s.TareaPoceta, s.TareaSpray));
+        Scene s = host.Scene;
+        Working(host);
+
+        Take(host, s.TareaJabon.JabonObj);
+        Aim(host, s.TareaJabon.dispensadorScript.gameObject);
+        Pump(host, () => Done(s.TareaJabon));
+        Assert.True(Done(s.TareaJabon));
+        Assert.Equal(Vector3.one, s.TareaJabon.dispensadorScript.JabonDispensador.transform.localScale);
+
+        Take(host, s.TareaPoceta.PlungerObj);
+        Aim(host, s.TareaPoceta.PocetaCube);
+        Pump(host, () => Done(s.TareaPoceta));
+        Assert.True(Done(s.TareaPoceta));
+        Assert.False(s.TareaPoceta.PocetaCube.activeSelf);
+
+        SprayMugreScript dirty = s.TareaSpray.Mugres[s.TareaSpray.mugreEscogida];
+        Assert.Equal(1f, dirty.Mugre.GetComponent<MeshRenderer>().sharedMaterial.color.a);
+        Take(host, s.TareaSpray.sprayObj);
+        Aim(host, dirty.gameObject);
+        Pump(host, () => Done(s.TareaSpray));
+        Assert.True(Done(s.TareaSpray));
+        Assert.Equal(0f, dirty.Mugre.GetComponent<MeshRenderer>().sharedMaterial.color.a);
+        AllStruck(host);
+        Assert.True(Engine.Errors.Count == 0, Errors());
+    }
+
+    [Fact]
+    public void TheNextShiftResetsAHalfDonePuddleChore()
+    {
+        Host host = InPlay(s => Chores(s, s.TareaCharco, s.TareaBasuras, s.TareaInsectos));
+        Scene s = host.Scene;
+        Working(host);
+        GameObject mop = s.TareaCharco.Trapeador, bucket = s.TareaCharco.Cubeta;
+        Vector3 mopHome = s.TareaCharco.TrapOriginalPos;
+        Take(host, mop);
+        Take(host, bucket);
+        Select(host, mop);
+        Aim(host, s.TareaCharco.Charco);
+        WorkWalking(host, () => false, 1f);
+        Assert.True(s.TareaCharco.Charco.GetComponent<CharcoObjScript>().ProgresoTrapeado > 0f);
+
+        s.Market.PrepararParaTrabajo();
+        host.Wait(1f);
+        Assert.True(Engine.Errors.Count == 0, Errors());
+        Assert.Null(s.Inventory.Slot1);
+        Assert.False(mop.GetComponent<ObjetoScript>().EnInventario);
+        Assert.False(bucket.GetComponent<ObjetoScriptIndirect>().EnInventario);
+        Assert.Equal(mopHome, mop.transform.position);
+        Assert.True(s.TareaCharco.Charco.activeInHierarchy);
+        Assert.Same(s.TareaCharco.gameObject, s.Market.Tarea1);
+        Assert.Equal("Untagged", s.TareaCharco.tag);
     }
 
     [Fact]
