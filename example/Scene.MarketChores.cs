@@ -143,8 +143,8 @@ public sealed partial class Scene
         TareaCarteles.CartelObjetivo1 = spots[0];
         TareaCarteles.CartelObjetivo2 = spots[1];
 
-        // Insects in the middle aisle, the insecticide in the back room.
-        GameObject insectsTask = MkAt("TareaInsectos", chores, new Vector3(0f, 0f, 2f), false);
+        // Insects by the baskets, the insecticide in the back room.
+        GameObject insectsTask = MkAt("TareaInsectos", chores, new Vector3(-3.5f, 0f, -6.5f), false);
         TareaInsectos = Add<TareaInsectosScript>(insectsTask);
         var can = MkTool("Insecticida", insectsTask, new Vector3(7f, 0.9f, 6f), "Cervezas", "Insecticida", "Insecticide");
         Add<InsecticidaScript>(can.gameObject, s =>
@@ -152,7 +152,7 @@ public sealed partial class Scene
             s.Aura = MkAura(can.gameObject); s.Sonido = MkSound(can.gameObject, "Rociando", 1f, true);
             s.Particulas = Add<ParticleSystem>(Obj("NubeInsecticida", can.gameObject), p => p.playOnAwake = false);
         });
-        GameObject insects = MkThing("Insectos", insectsTask, new Vector3(0f, 0.3f, 2f), new Vector3(1.5f, 0.6f, 1.5f));
+        GameObject insects = MkThing("Insectos", insectsTask, new Vector3(-3.5f, 0.3f, -6.5f), new Vector3(1.5f, 0.6f, 1.5f));
         insects.GetComponent<BoxCollider>().isTrigger = true;
         Common(Add<InsectosScript>(insects, s => { s.Insecticida = can.gameObject; s.TareaParent = insectsTask; s.Aura = MkAura(insects); }));
         TareaInsectos.Insecticida = can.gameObject;

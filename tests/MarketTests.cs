@@ -378,6 +378,173 @@ public class MarketTests
     }
 
     [Fact]
+    public void ACustomerWhoStepsInThePuddleAndMeetsTheInsectsMakesTwoFaults()
+    {
+        Host host = InPlay(s => Chores(s, s.TareaCharco, s.TareaBasuras, s.TareaInsectos));
+        MarketController market = Working(host);
+        market.SpawnearCliente();
+        Assert.True(host.WaitUntil(() => market.Faltas == 2, 10f), "faults: " + market.Faltas);
+        host.Frame();
+        Assert.Contains("<br>-Un cliente piso un charco de agua<br>-Un cliente se encontro con insectos dentro del supermercado<br>", market.TextoFaltas.text);
+        market.SpawnearCliente();
+        host.Wait(8f);
+        Assert.Equal(2, market.Faltas);
+        Assert.True(Engine.Errors.Count == 0, Errors());
+    }
+
+    [Fact]
+    public void FaultsAreFiveAtMostTheFourthGrantsAnAchievementAndNoneCountsDuringAConversation()
+    {
+        Host host = InPlay(s => s.Market.spawnearClientes = false);
+        MarketController market = Working(host);
+        host.Scene.Master.DesactivarCamaraMovimiento();
+        market.AñadirFalta("en una conversacion");
+        host.Scene.Master.ActivarCamaraMovimiento();
+        Assert.Equal(0, market.Faltas);
+        for (int i = 1; i <= 6; i++)
+        {
+            market.AñadirFalta("falta " + i);
+            Assert.Equal(i >= 4, host.Scene.Logros.Logros[24]);
+        }
+        host.Frame();
+        Assert.Equal(5, market.Faltas);
+        Assert.Equal("<align=center><b>FALTAS COMETIDAS<align=left></b><br>-falta 1<br>-falta 2<br>-falta 3<br>-falta 4<br>-falta 5", market.TextoFaltas.text);
+        Assert.True(Engine.Errors.Count == 0, Errors());
+    }
+
+    [Fact]
+    public void ACustomerLeftWaitingAMinuteGivesUpAndIsAFault()
+    {
+        Host host = InPlay(s => Chores(s, s.TareaCajas, s.TareaBarrer, s.TareaCarteles));
+        MarketController market = Working(host);
+        NPCClienteScript c = CustomerAtTheTill(host);
+        GameObject[] products = c.Productos.ToArray();
+        Take(host, products[0]);
+        Click(host, host.Scene["LaserMercado"]);
+        Assert.True(host.WaitUntil(() => c.seCanso, 61f), "the customer kept waiting");
+        host.Frame();
+        Assert.Equal(1, market.Faltas);
+        Assert.Contains("<br>-Un cliente se canso de esperar y se fue<br>", market.TextoFaltas.text);
+        Assert.Empty(market.Clientes);
+        Assert.Null(market.ClientePagando);
+        Assert.False(market.BolsaVenta.activeSelf);
+        Assert.All(products, p => Assert.True(p == null));
+        Assert.Null(host.Scene.Inventory.Slot1);
+        Assert.False(host.Scene.Cajero.Total.enabled);
+        Assert.Equal(6, c.caminando);
+        Assert.True(Engine.Errors.Count == 0, Errors());
+    }
+
+    /// <summary>A thief from the spawner's call.</summary>
+    static NPCLadronScript Thief(Host host)
+    {
+        MarketController market = host.Scene.Market;
+        market.SpawnearLadron();
+        return market.Clientes[market.Clientes.Count - 1].GetComponent<NPCLadronScript>();
+    }
+
+    [Fact]
+    public void AThiefCaughtInTheStoreDropsWhatHeTookAndRunsOff()
+    {
+        Host host = InPlay(s => Chores(s, s.TareaCajas, s.TareaBarrer, s.TareaCarteles));
+        MarketController market = Working(host);
+        NPCLadronScript thief = Thief(host);
+        Assert.True(host.WaitUntil(() => thief.ProductoRobado != null, 30f), "the thief never took anything");
+        GameObject loot = thief.ProductoRobado;
+        Aim(host, thief.gameObject);
+        Assert.Equal("RedCross", host.Scene.Raycast.Crosshair.sprite.name);
+        host.Tap("mouse");
+        Assert.True(thief.Espantado);
+        Assert.True(market.TalvatorHey.isPlaying);
+        Assert.Null(loot.transform.parent);
+        Assert.False(loot.GetComponent<Rigidbody>().isKinematic);
+        Assert.True(host.WaitUntil(() => market.Clientes.Count == 0, 10f), "the thief never ran off");
+        Assert.False(thief.escapoSupermercado);
+        Assert.Empty(market.Clientes);
+        Assert.Equal(0, market.Faltas);
+        Assert.True(Engine.Errors.Count == 0, Errors());
+    }
+
+    [Fact]
+    public void AThiefWhoGetsOutWithAProductIsAFault()
+    {
+        Host host = InPlay(s => Chores(s, s.TareaCajas, s.TareaBarrer, s.TareaCarteles));
+        MarketController market = Working(host);
+        NPCLadronScript thief = Thief(host);
+        Assert.True(host.WaitUntil(() => market.Clientes.Count == 0, 40f), "the thief never left");
+        host.Frame();
+        Assert.Equal(1, market.Faltas);
+        Assert.Contains("<br>-Un ladron se robo un producto del supermercado<br>", market.TextoFaltas.text);
+        Assert.Empty(market.Clientes);
+        Assert.True(Engine.Errors.Count == 0, Errors());
+    }
+
+    /// <summary>The soap, the toilet and the insects, the quick chores, done.</summary>
+    static void QuickChoresDone(Host host)
+    {
+        Scene s = host.Scene;
+        Take(host, s.TareaJabon.JabonObj);
+        Aim(host, s.TareaJabon.dispensadorScript.gameObject);
+        Pump(host, () => Done(s.TareaJabon));
+        Take(host, s.TareaPoceta.PlungerObj);
+        Aim(host, s.TareaPoceta.PocetaCube);
+        Pump(host, () => Done(s.TareaPoceta));
+        Take(host, s.TareaInsectos.Insecticida);
+        Aim(host, s.TareaInsectos.Insectos);
+        HoldClick(host, () => Done(s.TareaInsectos), 4f);
+        AllStruck(host);
+    }
+
+    static string FuseSays(Host host)
+    {
+        Aim(host, host.Scene.Fusible.gameObject);
+        return host.Scene.Raycast.InfoText.text;
+    }
+
+    [Fact]
+    public void TheFuseBoxRefusesDuringTheShiftWithChoresLeftAndWithCustomersInside()
+    {
+        Host host = InPlay(s => { Chores(s, s.TareaJabon, s.TareaPoceta, s.TareaInsectos); s.Market.minutosTrabajo = 3; });
+        MarketController market = Working(host);
+        Assert.Equal("Todavia no puedes cerrar el supermercado", FuseSays(host));
+        Assert.True(host.WaitUntil(() => market.TerminoTrabajo, 4f));
+        Assert.Equal("Termina las tareas antes de irte", FuseSays(host));
+        market.SpawnearCliente();
+        Assert.Equal("Termina de atender a los clientes que quedan", FuseSays(host));
+        host.Tap("mouse");
+        Assert.True(market.Abierto);
+        Assert.True(Engine.Errors.Count == 0, Errors());
+    }
+
+    [Fact(Skip = "CerrarMercado stops the radio, which the city's part builds (issue 6); unskip once it is in the scene")]
+    public void ClosingAfterTheShiftPaysTheWageLessFivePerFaultAndClearsTheFaults()
+    {
+        Host host = InPlay(s => { Chores(s, s.TareaJabon, s.TareaPoceta, s.TareaInsectos); s.Market.minutosTrabajo = 3; });
+        Scene s = host.Scene;
+        MarketController market = Working(host);
+        market.AñadirFalta(market.faltaRobo);
+        market.AñadirFalta(market.faltaRobo);
+        Assert.True(host.WaitUntil(() => market.TerminoTrabajo, 4f));
+        QuickChoresDone(host);
+        Assert.Equal(s.Input.InteractGeneric + "para cerrar el supermercado", FuseSays(host));
+        Assert.Equal("RedCross", s.Raycast.Crosshair.sprite.name);
+        int money = s.Money.Dinero;
+        host.Tap("mouse");
+        Assert.False(market.Abierto);
+        Assert.All(market.Luces, l => Assert.False(l.activeSelf));
+        Assert.False(s.Cajero.Pantalla.activeSelf);
+        Assert.False(market.MusicaMercado.isPlaying);
+        host.Wait(1.1f);
+        Assert.Equal(money + 40 - 2 * 5, s.Money.Dinero);
+        Assert.Equal(0, market.Faltas);
+        host.Wait(1f);
+        market.PrepararParaTrabajo();
+        host.Frame();
+        Assert.Equal("<align=center><b>FALTAS COMETIDAS<align=left></b><br><br><br><br><br>", market.TextoFaltas.text);
+        Assert.True(Engine.Errors.Count == 0, Errors());
+    }
+
+    [Fact]
     public void ClockingInStartsTheShiftWhichEndsAfterItsTime()
     {
         Host host = InPlay(s => { s.Market.minutosTrabajo = 12; s.Market.clientesSpawnRate = 2f; });
