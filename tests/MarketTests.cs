@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using UnityEngine;
-using UnityEngine.InputSystem;
 using Xunit;
 
 public class MarketTests
@@ -97,17 +96,6 @@ public class MarketTests
         return c;
     }
 
-    /// <summary>Each product: taken from the counter, charged at the laser, put in the bag.</summary>
-    static void RingUp(Host host, NPCClienteScript c)
-    {
-        foreach (GameObject p in c.Productos.ToArray())
-        {
-            Take(host, p);
-            Click(host, host.Scene["LaserMercado"]);
-            Click(host, host.Scene.Market.BolsaVenta);
-        }
-    }
-
     /// <summary>
     /// Takes the customer's payment as it comes (the customer tosses a coin between cash and card):
     /// cash goes in the register, which gives the change to hand back; a card goes on the machine
@@ -143,53 +131,6 @@ public class MarketTests
     {
         Aim(host, c.gameObject);
         host.Tap("mouse");
-    }
-
-    [Fact]
-    public void ACustomerIsRungUpPaysTakesTheBagAndLeaves()
-    {
-        Host host = InPlay(s => s.Market.spawnearClientes = false);
-        MarketController market = Working(host);
-        NPCClienteScript c = CustomerAtTheTill(host);
-        Assert.Same(c.gameObject, market.ClientePagando);
-        Assert.True(market.BolsaVenta.activeSelf);
-        Assert.InRange(c.Productos.Count, 2, 4);
-        Assert.All(c.Productos, p => Assert.Contains(p.transform.position, market.CajeroPoints.Select(t => t.position)));
-
-        int total = 0;
-        foreach (GameObject p in c.Productos.ToArray())
-        {
-            ProductoScript product = p.GetComponent<ProductoScript>();
-            total += product.precio;
-            Take(host, p);
-            Click(host, host.Scene["LaserMercado"]);
-            Assert.True(product.pagado);
-            Assert.Equal(product.nombre, host.Scene.Cajero.Producto.text);
-            Assert.Equal("Coste: " + product.precio + "R$", host.Scene.Cajero.Precio.text);
-            Assert.Equal("Total a pagar: " + total + "R$", host.Scene.Cajero.Total.text);
-            Click(host, market.BolsaVenta);
-            Assert.True(product.embolsado);
-            Assert.False(p.activeSelf);
-        }
-        Assert.Equal(total, market.ventaTotal);
-        Assert.False(market.BolsaVenta.activeSelf);
-        GameObject bag = market.ProductosEnBolsa;
-        Assert.NotNull(bag);
-
-        GameObject back = TakePayment(host, c);
-        Hand(host, c);
-        Assert.True(c.CambioEntregado);
-        Assert.False(back.activeSelf);
-        Take(host, bag);
-        Hand(host, c);
-        Assert.True(c.BolsaEntregada);
-        Assert.NotNull(c.BolsaActual);
-        Assert.Equal(6, c.caminando);
-        Assert.Empty(market.Clientes);
-        Assert.Null(market.ClientePagando);
-        Assert.StartsWith("Muchas Gracias por su compra!", host.Scene.Cajero.Gracias.text);
-        Assert.True(host.WaitUntil(() => c == null, 30f), "the customer never left");
-        Assert.True(Engine.Errors.Count == 0, Errors());
     }
 
     /// <summary>The Inspector's chore pools narrowed to one chore each (in the test's scene), so the shift picks these three.</summary>
@@ -242,6 +183,118 @@ public class MarketTests
         foreach (string line in new[] { market.TareaString1, market.TareaString2, market.TareaString3 })
             Assert.Contains("<s>-" + line + "</s>", host.Scene.MarketTareas.TextoTareas.text);
         Assert.True(host.Scene.MarketTareas.TerminoTareas);
+    }
+
+    /// <summary>A thief from the spawner's call.</summary>
+    static NPCLadronScript Thief(Host host)
+    {
+        MarketController market = host.Scene.Market;
+        market.SpawnearLadron();
+        return market.Clientes[market.Clientes.Count - 1].GetComponent<NPCLadronScript>();
+    }
+
+    /// <summary>The soap, the toilet and the insects, the quick chores, done.</summary>
+    static void QuickChoresDone(Host host)
+    {
+        Scene s = host.Scene;
+        Take(host, s.TareaJabon.JabonObj);
+        Aim(host, s.TareaJabon.dispensadorScript.gameObject);
+        Pump(host, () => Done(s.TareaJabon));
+        Take(host, s.TareaPoceta.PlungerObj);
+        Aim(host, s.TareaPoceta.PocetaCube);
+        Pump(host, () => Done(s.TareaPoceta));
+        Take(host, s.TareaInsectos.Insecticida);
+        Aim(host, s.TareaInsectos.Insectos);
+        HoldClick(host, () => Done(s.TareaInsectos), 4f);
+        AllStruck(host);
+    }
+
+    static string FuseSays(Host host)
+    {
+        Aim(host, host.Scene.Fusible.gameObject);
+        return host.Scene.Raycast.InfoText.text;
+    }
+
+    // ---- the jobs ----
+
+    [Fact]
+    public void ClockingInStartsTheShiftWhichEndsAfterItsTime()
+    {
+        Host host = InPlay(s => { s.Market.minutosTrabajo = 12; s.Market.clientesSpawnRate = 2f; });
+        MarketController market = host.Scene.Market;
+        market.PrepararParaTrabajo();
+        host.Wait(1f);
+        Assert.True(market.Abierto);
+        Assert.All(market.Luces, l => Assert.True(l.activeSelf));
+        Assert.True(market.TrabajoTriggerer.activeSelf);
+        string board = host.Scene.MarketTareas.TextoTareas.text;
+        Assert.StartsWith("<align=center><b>TAREAS PENDIENTES", board);
+        Assert.Equal(3, board.Split("<br>-").Length - 1);
+        Assert.True(new[] { market.Tarea1, market.Tarea2, market.Tarea3 }.All(t => t.activeSelf));
+
+        ClockIn(host);
+        Assert.False(market.TrabajoTriggerer.activeSelf);
+        Assert.Contains("Bienvenida", host.Scene.Cajero.Gracias.text);
+        Assert.True(host.Scene.Cajero.Pantalla.activeSelf);
+        Assert.True(host.WaitUntil(() => market.Clientes.Count > 0, 3f), "no customer came");
+        Assert.NotNull(market.Clientes[0].GetComponent<NPCClienteScript>());
+
+        Click(host, host.Scene.MarketClock.gameObject);
+        Assert.True(host.WaitUntil(() => host.Scene.Dialog.dialogText.text.Contains("Faltan 1 minutos"), 2f), host.Scene.Dialog.dialogText.text);
+
+        Assert.True(host.WaitUntil(() => market.TerminoTrabajo, 12f), "the shift never ended");
+        Assert.False(market.estaTrabajando);
+        int customers = Engine.FindAll<NPCClienteScript>().Length;
+        host.Wait(4f);
+        Assert.Equal(customers, Engine.FindAll<NPCClienteScript>().Length);
+        Assert.True(Engine.Errors.Count == 0, Errors());
+    }
+
+    [Fact]
+    public void ACustomerIsRungUpPaysTakesTheBagAndLeaves()
+    {
+        Host host = InPlay(s => s.Market.spawnearClientes = false);
+        MarketController market = Working(host);
+        NPCClienteScript c = CustomerAtTheTill(host);
+        Assert.Same(c.gameObject, market.ClientePagando);
+        Assert.True(market.BolsaVenta.activeSelf);
+        Assert.InRange(c.Productos.Count, 2, 4);
+        Assert.All(c.Productos, p => Assert.Contains(p.transform.position, market.CajeroPoints.Select(t => t.position)));
+
+        int total = 0;
+        foreach (GameObject p in c.Productos.ToArray())
+        {
+            ProductoScript product = p.GetComponent<ProductoScript>();
+            total += product.precio;
+            Take(host, p);
+            Click(host, host.Scene["LaserMercado"]);
+            Assert.True(product.pagado);
+            Assert.Equal(product.nombre, host.Scene.Cajero.Producto.text);
+            Assert.Equal("Coste: " + product.precio + "R$", host.Scene.Cajero.Precio.text);
+            Assert.Equal("Total a pagar: " + total + "R$", host.Scene.Cajero.Total.text);
+            Click(host, market.BolsaVenta);
+            Assert.True(product.embolsado);
+            Assert.False(p.activeSelf);
+        }
+        Assert.Equal(total, market.ventaTotal);
+        Assert.False(market.BolsaVenta.activeSelf);
+        GameObject bag = market.ProductosEnBolsa;
+        Assert.NotNull(bag);
+
+        GameObject back = TakePayment(host, c);
+        Hand(host, c);
+        Assert.True(c.CambioEntregado);
+        Assert.False(back.activeSelf);
+        Take(host, bag);
+        Hand(host, c);
+        Assert.True(c.BolsaEntregada);
+        Assert.NotNull(c.BolsaActual);
+        Assert.Equal(6, c.caminando);
+        Assert.Empty(market.Clientes);
+        Assert.Null(market.ClientePagando);
+        Assert.StartsWith("Muchas Gracias por su compra!", host.Scene.Cajero.Gracias.text);
+        Assert.True(host.WaitUntil(() => c == null, 30f), "the customer never left");
+        Assert.True(Engine.Errors.Count == 0, Errors());
     }
 
     [Fact]
@@ -351,99 +404,6 @@ public class MarketTests
     }
 
     [Fact]
-    public void TheNextShiftResetsAHalfDonePuddleChore()
-    {
-        Host host = InPlay(s => Chores(s, s.TareaCharco, s.TareaBasuras, s.TareaInsectos));
-        Scene s = host.Scene;
-        Working(host);
-        GameObject mop = s.TareaCharco.Trapeador, bucket = s.TareaCharco.Cubeta;
-        Vector3 mopHome = s.TareaCharco.TrapOriginalPos;
-        Take(host, mop);
-        Take(host, bucket);
-        Select(host, mop);
-        Aim(host, s.TareaCharco.Charco);
-        WorkWalking(host, () => false, 1f);
-        Assert.True(s.TareaCharco.Charco.GetComponent<CharcoObjScript>().ProgresoTrapeado > 0f);
-
-        s.Market.PrepararParaTrabajo();
-        host.Wait(1f);
-        Assert.True(Engine.Errors.Count == 0, Errors());
-        Assert.Null(s.Inventory.Slot1);
-        Assert.False(mop.GetComponent<ObjetoScript>().EnInventario);
-        Assert.False(bucket.GetComponent<ObjetoScriptIndirect>().EnInventario);
-        Assert.Equal(mopHome, mop.transform.position);
-        Assert.True(s.TareaCharco.Charco.activeInHierarchy);
-        Assert.Same(s.TareaCharco.gameObject, s.Market.Tarea1);
-        Assert.Equal("Untagged", s.TareaCharco.tag);
-    }
-
-    [Fact]
-    public void ACustomerWhoStepsInThePuddleAndMeetsTheInsectsMakesTwoFaults()
-    {
-        Host host = InPlay(s => Chores(s, s.TareaCharco, s.TareaBasuras, s.TareaInsectos));
-        MarketController market = Working(host);
-        market.SpawnearCliente();
-        Assert.True(host.WaitUntil(() => market.Faltas == 2, 10f), "faults: " + market.Faltas);
-        host.Frame();
-        Assert.Contains("<br>-Un cliente piso un charco de agua<br>-Un cliente se encontro con insectos dentro del supermercado<br>", market.TextoFaltas.text);
-        market.SpawnearCliente();
-        host.Wait(8f);
-        Assert.Equal(2, market.Faltas);
-        Assert.True(Engine.Errors.Count == 0, Errors());
-    }
-
-    [Fact]
-    public void FaultsAreFiveAtMostTheFourthGrantsAnAchievementAndNoneCountsDuringAConversation()
-    {
-        Host host = InPlay(s => s.Market.spawnearClientes = false);
-        MarketController market = Working(host);
-        host.Scene.Master.DesactivarCamaraMovimiento();
-        market.AñadirFalta("en una conversacion");
-        host.Scene.Master.ActivarCamaraMovimiento();
-        Assert.Equal(0, market.Faltas);
-        for (int i = 1; i <= 6; i++)
-        {
-            market.AñadirFalta("falta " + i);
-            Assert.Equal(i >= 4, host.Scene.Logros.Logros[24]);
-        }
-        host.Frame();
-        Assert.Equal(5, market.Faltas);
-        Assert.Equal("<align=center><b>FALTAS COMETIDAS<align=left></b><br>-falta 1<br>-falta 2<br>-falta 3<br>-falta 4<br>-falta 5", market.TextoFaltas.text);
-        Assert.True(Engine.Errors.Count == 0, Errors());
-    }
-
-    [Fact]
-    public void ACustomerLeftWaitingAMinuteGivesUpAndIsAFault()
-    {
-        Host host = InPlay(s => Chores(s, s.TareaCajas, s.TareaBarrer, s.TareaCarteles));
-        MarketController market = Working(host);
-        NPCClienteScript c = CustomerAtTheTill(host);
-        GameObject[] products = c.Productos.ToArray();
-        Take(host, products[0]);
-        Click(host, host.Scene["LaserMercado"]);
-        Assert.True(host.WaitUntil(() => c.seCanso, 61f), "the customer kept waiting");
-        host.Frame();
-        Assert.Equal(1, market.Faltas);
-        Assert.Contains("<br>-Un cliente se canso de esperar y se fue<br>", market.TextoFaltas.text);
-        Assert.Empty(market.Clientes);
-        Assert.Null(market.ClientePagando);
-        Assert.False(market.BolsaVenta.activeSelf);
-        Assert.All(products, p => Assert.True(p == null));
-        Assert.Null(host.Scene.Inventory.Slot1);
-        Assert.False(host.Scene.Cajero.Total.enabled);
-        Assert.Equal(6, c.caminando);
-        Assert.True(Engine.Errors.Count == 0, Errors());
-    }
-
-    /// <summary>A thief from the spawner's call.</summary>
-    static NPCLadronScript Thief(Host host)
-    {
-        MarketController market = host.Scene.Market;
-        market.SpawnearLadron();
-        return market.Clientes[market.Clientes.Count - 1].GetComponent<NPCLadronScript>();
-    }
-
-    [Fact]
     public void AThiefCaughtInTheStoreDropsWhatHeTookAndRunsOff()
     {
         Host host = InPlay(s => Chores(s, s.TareaCajas, s.TareaBarrer, s.TareaCarteles));
@@ -462,57 +422,6 @@ public class MarketTests
         Assert.False(thief.escapoSupermercado);
         Assert.Empty(market.Clientes);
         Assert.Equal(0, market.Faltas);
-        Assert.True(Engine.Errors.Count == 0, Errors());
-    }
-
-    [Fact]
-    public void AThiefWhoGetsOutWithAProductIsAFault()
-    {
-        Host host = InPlay(s => Chores(s, s.TareaCajas, s.TareaBarrer, s.TareaCarteles));
-        MarketController market = Working(host);
-        NPCLadronScript thief = Thief(host);
-        Assert.True(host.WaitUntil(() => market.Clientes.Count == 0, 40f), "the thief never left");
-        host.Frame();
-        Assert.Equal(1, market.Faltas);
-        Assert.Contains("<br>-Un ladron se robo un producto del supermercado<br>", market.TextoFaltas.text);
-        Assert.Empty(market.Clientes);
-        Assert.True(Engine.Errors.Count == 0, Errors());
-    }
-
-    /// <summary>The soap, the toilet and the insects, the quick chores, done.</summary>
-    static void QuickChoresDone(Host host)
-    {
-        Scene s = host.Scene;
-        Take(host, s.TareaJabon.JabonObj);
-        Aim(host, s.TareaJabon.dispensadorScript.gameObject);
-        Pump(host, () => Done(s.TareaJabon));
-        Take(host, s.TareaPoceta.PlungerObj);
-        Aim(host, s.TareaPoceta.PocetaCube);
-        Pump(host, () => Done(s.TareaPoceta));
-        Take(host, s.TareaInsectos.Insecticida);
-        Aim(host, s.TareaInsectos.Insectos);
-        HoldClick(host, () => Done(s.TareaInsectos), 4f);
-        AllStruck(host);
-    }
-
-    static string FuseSays(Host host)
-    {
-        Aim(host, host.Scene.Fusible.gameObject);
-        return host.Scene.Raycast.InfoText.text;
-    }
-
-    [Fact]
-    public void TheFuseBoxRefusesDuringTheShiftWithChoresLeftAndWithCustomersInside()
-    {
-        Host host = InPlay(s => { Chores(s, s.TareaJabon, s.TareaPoceta, s.TareaInsectos); s.Market.minutosTrabajo = 3; });
-        MarketController market = Working(host);
-        Assert.Equal("Todavia no puedes cerrar el supermercado", FuseSays(host));
-        Assert.True(host.WaitUntil(() => market.TerminoTrabajo, 4f));
-        Assert.Equal("Termina las tareas antes de irte", FuseSays(host));
-        market.SpawnearCliente();
-        Assert.Equal("Termina de atender a los clientes que quedan", FuseSays(host));
-        host.Tap("mouse");
-        Assert.True(market.Abierto);
         Assert.True(Engine.Errors.Count == 0, Errors());
     }
 
@@ -544,38 +453,119 @@ public class MarketTests
         Assert.True(Engine.Errors.Count == 0, Errors());
     }
 
+    // ---- the rules they rest on ----
+
     [Fact]
-    public void ClockingInStartsTheShiftWhichEndsAfterItsTime()
+    public void ACustomerWhoStepsInThePuddleAndMeetsTheInsectsMakesTwoFaults()
     {
-        Host host = InPlay(s => { s.Market.minutosTrabajo = 12; s.Market.clientesSpawnRate = 2f; });
-        MarketController market = host.Scene.Market;
-        market.PrepararParaTrabajo();
-        host.Wait(1f);
-        Assert.True(market.Abierto);
-        Assert.All(market.Luces, l => Assert.True(l.activeSelf));
-        Assert.True(market.TrabajoTriggerer.activeSelf);
-        string board = host.Scene.MarketTareas.TextoTareas.text;
-        Assert.StartsWith("<align=center><b>TAREAS PENDIENTES", board);
-        Assert.Equal(3, board.Split("<br>-").Length - 1);
-        Assert.True(new[] { market.Tarea1, market.Tarea2, market.Tarea3 }.All(t => t.activeSelf));
-
-        ClockIn(host);
-        Assert.False(market.TrabajoTriggerer.activeSelf);
-        Assert.Contains("Bienvenida", host.Scene.Cajero.Gracias.text);
-        Assert.True(host.Scene.Cajero.Pantalla.activeSelf);
-        Assert.True(host.WaitUntil(() => market.Clientes.Count > 0, 3f), "no customer came");
-        Assert.NotNull(market.Clientes[0].GetComponent<NPCClienteScript>());
-
-        host.Scene.Player.transform.position = host.Scene.MarketClock.transform.position + new Vector3(0f, -1.8f, -1.5f);
-        host.Scene.Face(host.Scene.MarketClock.transform.position);
-        host.Tap("mouse");
-        Assert.True(host.WaitUntil(() => host.Scene.Dialog.dialogText.text.Contains("Faltan 1 minutos"), 2f), host.Scene.Dialog.dialogText.text);
-
-        Assert.True(host.WaitUntil(() => market.TerminoTrabajo, 12f), "the shift never ended");
-        Assert.False(market.estaTrabajando);
-        int people = market.Clientes.Count;
-        host.Wait(4f);
-        Assert.Equal(people, market.Clientes.Count);
+        Host host = InPlay(s => Chores(s, s.TareaCharco, s.TareaBasuras, s.TareaInsectos));
+        MarketController market = Working(host);
+        market.SpawnearCliente();
+        Assert.True(host.WaitUntil(() => market.Faltas == 2, 10f), "faults: " + market.Faltas);
+        host.Frame();
+        Assert.Contains("<br>-Un cliente piso un charco de agua<br>-Un cliente se encontro con insectos dentro del supermercado<br>", market.TextoFaltas.text);
+        market.SpawnearCliente();
+        host.Wait(8f);
+        Assert.Equal(2, market.Faltas);
         Assert.True(Engine.Errors.Count == 0, Errors());
+    }
+
+    [Fact]
+    public void ACustomerLeftWaitingAMinuteGivesUpAndIsAFault()
+    {
+        Host host = InPlay(s => Chores(s, s.TareaCajas, s.TareaBarrer, s.TareaCarteles));
+        MarketController market = Working(host);
+        NPCClienteScript c = CustomerAtTheTill(host);
+        GameObject[] products = c.Productos.ToArray();
+        Take(host, products[0]);
+        Click(host, host.Scene["LaserMercado"]);
+        Assert.True(host.WaitUntil(() => c.seCanso, 61f), "the customer kept waiting");
+        host.Frame();
+        Assert.Equal(1, market.Faltas);
+        Assert.Contains("<br>-Un cliente se canso de esperar y se fue<br>", market.TextoFaltas.text);
+        Assert.Empty(market.Clientes);
+        Assert.Null(market.ClientePagando);
+        Assert.False(market.BolsaVenta.activeSelf);
+        Assert.All(products, p => Assert.True(p == null));
+        Assert.Null(host.Scene.Inventory.Slot1);
+        Assert.False(host.Scene.Cajero.Total.enabled);
+        Assert.Equal(6, c.caminando);
+        Assert.True(Engine.Errors.Count == 0, Errors());
+    }
+
+    [Fact]
+    public void FaultsAreFiveAtMostTheFourthGrantsAnAchievementAndNoneCountsDuringAConversation()
+    {
+        Host host = InPlay(s => s.Market.spawnearClientes = false);
+        MarketController market = Working(host);
+        host.Scene.Master.DesactivarCamaraMovimiento();
+        market.AñadirFalta("en una conversacion");
+        host.Scene.Master.ActivarCamaraMovimiento();
+        Assert.Equal(0, market.Faltas);
+        for (int i = 1; i <= 6; i++)
+        {
+            market.AñadirFalta("falta " + i);
+            Assert.Equal(i >= 4, host.Scene.Logros.Logros[24]);
+        }
+        host.Frame();
+        Assert.Equal(5, market.Faltas);
+        Assert.Equal("<align=center><b>FALTAS COMETIDAS<align=left></b><br>-falta 1<br>-falta 2<br>-falta 3<br>-falta 4<br>-falta 5", market.TextoFaltas.text);
+        Assert.True(Engine.Errors.Count == 0, Errors());
+    }
+
+    [Fact]
+    public void AThiefWhoGetsOutWithAProductIsAFault()
+    {
+        Host host = InPlay(s => Chores(s, s.TareaCajas, s.TareaBarrer, s.TareaCarteles));
+        MarketController market = Working(host);
+        NPCLadronScript thief = Thief(host);
+        Assert.True(host.WaitUntil(() => market.Clientes.Count == 0, 40f), "the thief never left");
+        host.Frame();
+        Assert.Equal(1, market.Faltas);
+        Assert.Contains("<br>-Un ladron se robo un producto del supermercado<br>", market.TextoFaltas.text);
+        Assert.Empty(market.Clientes);
+        Assert.True(Engine.Errors.Count == 0, Errors());
+    }
+
+    [Fact]
+    public void TheFuseBoxRefusesDuringTheShiftWithChoresLeftAndWithCustomersInside()
+    {
+        Host host = InPlay(s => { Chores(s, s.TareaJabon, s.TareaPoceta, s.TareaInsectos); s.Market.minutosTrabajo = 3; });
+        MarketController market = Working(host);
+        Assert.Equal("Todavia no puedes cerrar el supermercado", FuseSays(host));
+        Assert.True(host.WaitUntil(() => market.TerminoTrabajo, 4f));
+        Assert.Equal("Termina las tareas antes de irte", FuseSays(host));
+        market.SpawnearCliente();
+        Assert.Equal("Termina de atender a los clientes que quedan", FuseSays(host));
+        host.Tap("mouse");
+        Assert.True(market.Abierto);
+        Assert.True(Engine.Errors.Count == 0, Errors());
+    }
+
+    [Fact]
+    public void TheNextShiftResetsAHalfDonePuddleChore()
+    {
+        Host host = InPlay(s => Chores(s, s.TareaCharco, s.TareaBasuras, s.TareaInsectos));
+        Scene s = host.Scene;
+        Working(host);
+        GameObject mop = s.TareaCharco.Trapeador, bucket = s.TareaCharco.Cubeta;
+        Vector3 mopHome = s.TareaCharco.TrapOriginalPos;
+        Take(host, mop);
+        Take(host, bucket);
+        Select(host, mop);
+        Aim(host, s.TareaCharco.Charco);
+        WorkWalking(host, () => false, 1f);
+        Assert.True(s.TareaCharco.Charco.GetComponent<CharcoObjScript>().ProgresoTrapeado > 0f);
+
+        s.Market.PrepararParaTrabajo();
+        host.Wait(1f);
+        Assert.True(Engine.Errors.Count == 0, Errors());
+        Assert.Null(s.Inventory.Slot1);
+        Assert.False(mop.GetComponent<ObjetoScript>().EnInventario);
+        Assert.False(bucket.GetComponent<ObjetoScriptIndirect>().EnInventario);
+        Assert.Equal(mopHome, mop.transform.position);
+        Assert.True(s.TareaCharco.Charco.activeInHierarchy);
+        Assert.Same(s.TareaCharco.gameObject, s.Market.Tarea1);
+        Assert.Equal("Untagged", s.TareaCharco.tag);
     }
 }
