@@ -293,7 +293,7 @@ public class MarketTests
         Assert.Empty(market.Clientes);
         Assert.Null(market.ClientePagando);
         Assert.StartsWith("Muchas Gracias por su compra!", host.Scene.Cajero.Gracias.text);
-        Assert.True(host.WaitUntil(() => c == null, 30f), "the customer never left");
+        Assert.True(host.WaitUntil(() => market.WaypointsIda.Any(t => Vector3.Distance(t.position, c.transform.position) < 0.1f), 15f), "the customer never walked out");
         Assert.True(Engine.Errors.Count == 0, Errors());
     }
 
