@@ -106,11 +106,14 @@ public sealed class Host
         Frame();
     }
 
-    /// <summary>Turns the mouse wheel by notches (up positive) in one frame.</summary>
+    /// <summary>Turns the mouse wheel by notches (up positive), one notch a frame.</summary>
     public void Wheel(int notches)
     {
-        Mouse.current.scroll.Set(new Vector2(0f, 120f * notches));
-        Frame();
+        for (int i = 0; i < Math.Abs(notches); i++)
+        {
+            Mouse.current.scroll.Set(new Vector2(0f, 120f * Math.Sign(notches)));
+            Frame();
+        }
     }
 
     /// <summary>Clicks the UI button of that name that can be clicked now (its picture takes clicks); says whether one was.</summary>
@@ -180,12 +183,34 @@ public sealed class Host
         return true;
     }
 
+    /// <summary>Puts the player before the live object of that name (one made while playing too, e.g. "ClienteA(Clone)"), looking at its collider's middle; says whether there was one.</summary>
+    public bool Aim(string name)
+    {
+        GameObject go = GameObject.Find(name);
+        if (go == null) return false;
+        BoxCollider box = go.GetComponent<BoxCollider>();
+        Scene.Face(box != null ? go.transform.TransformPoint(box.center) : go.transform.position);
+        Frame();
+        return true;
+    }
+
+    /// <summary>Sends a message to the live object of that name, as another part of the game calls it (e.g. the day's controller opening the market); says whether there was one.</summary>
+    public bool Call(string name, string method)
+    {
+        GameObject go = GameObject.Find(name);
+        if (go == null) return false;
+        go.SendMessage(method);
+        Frame();
+        return true;
+    }
+
     // ---- the input lines ----
 
     /// <summary>
     /// One line: "key NAME" (a tap), "hold NAME", "release NAME", "look DX DY", "wheel N", "button NAME"
     /// (a UI button by its object's name), "set NAME VALUE" (a slider, toggle, dropdown or input field),
-    /// "wait SECONDS", and the host's shortcuts "play", "face NAME", "show NAME"; '#' starts a comment.
+    /// "wait SECONDS", and the host's shortcuts "play", "face NAME", "show NAME", "aim NAME",
+    /// "call NAME METHOD"; '#' starts a comment.
     /// </summary>
     public void Do(string line)
     {
@@ -215,6 +240,11 @@ public sealed class Host
             case "play": Play(); break;
             case "face": if (!Face(arg)) Print("(no object '" + arg + "' to face)"); break;
             case "show": if (!Show(arg)) Print("(no object '" + arg + "' to show)"); break;
+            case "aim": if (!Aim(arg)) Print("(no object '" + arg + "' to aim at)"); break;
+            case "call":
+                string[] m = arg.Split(' ');
+                if (!Call(m[0], m[1])) Print("(no object '" + m[0] + "' to call)");
+                break;
             default: Print("(unknown line: " + line + ")"); break;
         }
     }
