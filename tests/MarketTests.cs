@@ -403,7 +403,7 @@ public class MarketTests
         Assert.True(Engine.Errors.Count == 0, Errors());
     }
 
-    [Fact(Skip = "SpawnearLadron shows the thief's tutorial first (TutorialController, the days' part, issue 4); unskip once it is in the scene")]
+    [Fact]
     public void AThiefCaughtInTheStoreDropsWhatHeTookAndRunsOff()
     {
         Host host = InPlay(s => Chores(s, s.TareaCajas, s.TareaBarrer, s.TareaCarteles));
@@ -513,7 +513,7 @@ public class MarketTests
         Assert.True(Engine.Errors.Count == 0, Errors());
     }
 
-    [Fact(Skip = "SpawnearLadron shows the thief's tutorial first (TutorialController, the days' part, issue 4); unskip once it is in the scene")]
+    [Fact]
     public void AThiefWhoGetsOutWithAProductIsAFault()
     {
         Host host = InPlay(s => Chores(s, s.TareaCajas, s.TareaBarrer, s.TareaCarteles));
