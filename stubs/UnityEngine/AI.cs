@@ -50,6 +50,8 @@ namespace UnityEngine.AI
 
         internal override void EngineDisable() { currentVelocity = Vector3.zero; }
 
+        internal override bool Ticks { get { return true; } }
+
         internal override void EngineTick()
         {
             if (!hasTarget || isStopped || Time.deltaTime <= 0f) { currentVelocity = Vector3.zero; return; }

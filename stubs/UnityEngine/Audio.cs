@@ -55,6 +55,8 @@ namespace UnityEngine
 
         internal override void EngineDisable() { Stop(); }
 
+        internal override bool Ticks { get { return true; } }
+
         internal override void EngineTick()
         {
             if (!isPlaying || clip == null) return;

@@ -40,6 +40,7 @@ namespace UnityEngine
 
         static readonly List<GameObject> objects = new List<GameObject>();
         static readonly List<Behaviour> behaviours = new List<Behaviour>();
+        static readonly List<Behaviour> pendingStarts = new List<Behaviour>();
         static readonly List<Coroutine> coroutines = new List<Coroutine>();
         static readonly List<InvokeEntry> invokes = new List<InvokeEntry>();
         static readonly List<KeyValuePair<Object, float>> toDestroy = new List<KeyValuePair<Object, float>>();
@@ -54,12 +55,20 @@ namespace UnityEngine
             public MonoBehaviour owner;
             public string method;
             public float due, repeat;
+            public bool cancelled;
+        }
+
+        static void Remove(InvokeEntry e)
+        {
+            e.cancelled = true;
+            invokes.Remove(e);
         }
 
         /// <summary>A fresh engine: no objects, time at zero, input released, PlayerPrefs read from the folder.</summary>
         public static void Reset(string dataPath = null, int seed = 1)
         {
             objects.Clear(); behaviours.Clear(); coroutines.Clear(); invokes.Clear(); toDestroy.Clear();
+            pendingStarts.Clear();
             Errors.Clear(); Log.Clear(); OpenedUrls.Clear();
             FrameCount = 0; GameTime = 0; RealTime = 0; fixedAccumulator = 0;
             timeScale = 1f; deltaTime = 0; unscaledDeltaTime = 0;
@@ -114,27 +123,25 @@ namespace UnityEngine
             GameTime += deltaTime;
             InputSystem.InputState.BeginFrame();
 
+            Behaviour[] all = behaviours.ToArray();
             fixedAccumulator += deltaTime;
             while (fixedAccumulator >= FixedStep)
             {
                 fixedAccumulator -= FixedStep;
-                foreach (Behaviour b in behaviours.ToArray())
-                    if (b is MonoBehaviour && b.started && b.isActiveAndEnabled) Call(b, "FixedUpdate");
+                CallEach(all, FixedUpdateIndex);
                 Physics.Step(FixedStep);
             }
 
             RunStarts();
-            foreach (Behaviour b in behaviours.ToArray())
-                if (b is MonoBehaviour && b.started && b.isActiveAndEnabled) Call(b, "Update");
+            all = behaviours.ToArray();
+            CallEach(all, UpdateIndex);
             RunInvokes();
             RunCoroutines();
-            foreach (Behaviour b in behaviours.ToArray())
-                if (!(b is MonoBehaviour) && b.isActiveAndEnabled) Safe(b.EngineTick);
-            foreach (Behaviour b in behaviours.ToArray())
-                if (b is MonoBehaviour && b.started && b.isActiveAndEnabled) Call(b, "LateUpdate");
+            foreach (Behaviour b in all)
+                if (!(b is MonoBehaviour) && b.Ticks && b.isActiveAndEnabled) Safe(b.EngineTick);
+            CallEach(all, LateUpdateIndex);
             GUI.BeginFrame();
-            foreach (Behaviour b in behaviours.ToArray())
-                if (b is MonoBehaviour && b.started && b.isActiveAndEnabled) Call(b, "OnGUI");
+            CallEach(all, OnGUIIndex);
             RunDestroys();
             InputSystem.InputState.EndFrame();
 
@@ -144,16 +151,43 @@ namespace UnityEngine
 
         static void RunStarts()
         {
-            while (true)
+            while (pendingStarts.Count > 0)
             {
-                Behaviour[] pending = behaviours.Where(b => b is MonoBehaviour && b.awoken && !b.started && b.isActiveAndEnabled).ToArray();
-                if (pending.Length == 0) return;
+                Behaviour[] pending = pendingStarts.ToArray();
+                pendingStarts.Clear();
+                bool any = false;
                 foreach (Behaviour b in pending)
                 {
-                    if (b.started || !b.isActiveAndEnabled) continue;
+                    // One switched off before its Start waits until it is live again (EnableBehaviour adds it back).
+                    if (b.started || b.destroyed || !b.isActiveAndEnabled) continue;
                     b.started = true;
+                    any = true;
                     CallMessage(b, "Start", null);
                 }
+                if (!any) break;
+            }
+        }
+
+        const int FixedUpdateIndex = 0, UpdateIndex = 1, LateUpdateIndex = 2, OnGUIIndex = 3;
+        static readonly string[] FrameMessages = { "FixedUpdate", "Update", "LateUpdate", "OnGUI" };
+        static readonly Dictionary<Type, MethodInfo[]> frameMethods = new Dictionary<Type, MethodInfo[]>();
+
+        /// <summary>The frame's message to every started, active and enabled script that has it.</summary>
+        static void CallEach(Behaviour[] all, int message)
+        {
+            foreach (Behaviour b in all)
+            {
+                if (!(b is MonoBehaviour) || !b.started) continue;
+                if (b.frame == null)
+                {
+                    Type t = b.GetType();
+                    if (!frameMethods.TryGetValue(t, out b.frame))
+                        frameMethods[t] = b.frame = FrameMessages.Select(n => FindMethod(t, n)).ToArray();
+                }
+                MethodInfo m = b.frame[message];
+                if (m == null || !b.isActiveAndEnabled) continue;
+                try { m.Invoke(b, null); }
+                catch (TargetInvocationException e) { Debug.LogException(e.InnerException ?? e); }
             }
         }
 
@@ -201,6 +235,7 @@ namespace UnityEngine
         {
             if (b.live) return;
             b.live = true;
+            if (b is MonoBehaviour && !b.started) pendingStarts.Add(b);
             b.EngineEnable();
             CallMessage(b, "OnEnable", null);
         }
@@ -436,7 +471,7 @@ namespace UnityEngine
                 if (b is MonoBehaviour mb)
                 {
                     StopCoroutines(mb, r => true);
-                    invokes.RemoveAll(i => i.owner == mb);
+                    invokes.RemoveAll(i => i.owner == mb && (i.cancelled = true));
                 }
             }
             Physics.Remove(c);
@@ -485,7 +520,7 @@ namespace UnityEngine
 
         internal static void CancelInvoke(MonoBehaviour owner, string method)
         {
-            invokes.RemoveAll(i => i.owner == owner && (method == null || i.method == method));
+            invokes.RemoveAll(i => i.owner == owner && (method == null || i.method == method) && (i.cancelled = true));
         }
 
         internal static bool IsInvoking(MonoBehaviour owner, string method)
@@ -497,9 +532,9 @@ namespace UnityEngine
         {
             foreach (InvokeEntry e in invokes.ToArray())
             {
-                if (!invokes.Contains(e) || e.due > GameTime + 1e-6f) continue;
-                if (e.owner == null) { invokes.Remove(e); continue; }
-                if (e.repeat > 0f) e.due += e.repeat; else invokes.Remove(e);
+                if (e.cancelled || e.due > GameTime + 1e-6f) continue;
+                if (e.owner == null) { Remove(e); continue; }
+                if (e.repeat > 0f) e.due += e.repeat; else Remove(e);
                 if (!CallMessage(e.owner, e.method, null))
                     Debug.LogError("Trying to Invoke method: " + e.owner.GetType().Name + "." + e.method + " couldn't be called.");
             }
@@ -590,6 +625,7 @@ namespace UnityEngine
             foreach (GameObject go in objects.ToArray())
                 if (!go.destroyed && go.transform.parentTransform == null) DestroyNow(go);
             objects.Clear(); behaviours.Clear(); coroutines.Clear(); invokes.Clear(); toDestroy.Clear();
+            pendingStarts.Clear();
             Physics.Clear();
             ScenesLoaded++;
             Building = true;

@@ -249,6 +249,7 @@ namespace UnityEngine
     {
         bool enabledFlag = true;
         internal bool awoken, started, live;
+        internal System.Reflection.MethodInfo[] frame;
 
         public bool enabled
         {
@@ -271,6 +272,7 @@ namespace UnityEngine
         internal virtual void EngineEnable() { }
         internal virtual void EngineDisable() { }
         internal virtual void EngineTick() { }
+        internal virtual bool Ticks { get { return false; } }
     }
 
     public class YieldInstruction { }
