@@ -55,7 +55,7 @@ public sealed partial class Scene
         GameObject floor = Obj("SueloApartamento", apart);
         floor.transform.position = ApartPos + new Vector3(0f, -0.5f, 0f);
         floor.layer = LayerMask.NameToLayer("Concreto");
-        Add<BoxCollider>(floor, b => b.size = new Vector3(10f, 1f, 10f));
+        Add<BoxCollider>(floor, b => b.size = new Vector3(12f, 1f, 12f));
 
         GameObject spot = Obj("PlayerApartPos", apart);
         spot.transform.position = ApartPos;
