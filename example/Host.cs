@@ -163,12 +163,22 @@ public sealed class Host
         return true;
     }
 
+    /// <summary>Turns the player where it stands to look at the middle of a scene object (its box collider's centre); says whether there was one.</summary>
+    public bool Turn(string name)
+    {
+        if (!Scene.Has(name)) return false;
+        BoxCollider box = Scene[name].GetComponent<BoxCollider>();
+        Scene.Aim(box != null ? box.transform.TransformPoint(box.center) : Scene[name].transform.position);
+        Frame();
+        return true;
+    }
+
     // ---- the input lines ----
 
     /// <summary>
     /// One line: "key NAME" (a tap), "hold NAME", "release NAME", "look DX DY", "button NAME"
     /// (a UI button by its object's name), "set NAME VALUE" (a slider, toggle or dropdown),
-    /// "wait SECONDS", and the host's shortcuts "play", "face NAME", "show NAME"; '#' starts a comment.
+    /// "wait SECONDS", and the host's shortcuts "play", "face NAME", "show NAME", "turn NAME"; '#' starts a comment.
     /// </summary>
     public void Do(string line)
     {
@@ -197,6 +207,7 @@ public sealed class Host
             case "play": Play(); break;
             case "face": if (!Face(arg)) Print("(no object '" + arg + "' to face)"); break;
             case "show": if (!Show(arg)) Print("(no object '" + arg + "' to show)"); break;
+            case "turn": if (!Turn(arg)) Print("(no object '" + arg + "' to turn to)"); break;
             default: Print("(unknown line: " + line + ")"); break;
         }
     }

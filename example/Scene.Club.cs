@@ -72,9 +72,4 @@ public sealed partial class Scene
         Set(dancer, "PuntNecesaria", puntos);
         return dancer;
     }
-
-    void WireClub()
-    {
-        Common(Club);
-    }
 }

@@ -186,9 +186,4 @@ public sealed partial class Scene
         Vector3 d = Player.transform.position - point;
         Face(point, new Vector3(d.x, 0f, d.z).magnitude);
     }
-
-    void WireFair()
-    {
-        Common(Feria);
-    }
 }
