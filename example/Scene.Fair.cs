@@ -5,8 +5,8 @@ using UnityEngine.UI;
 /// <summary>
 /// The fair, east of the street: its gate, three booths in a row (balls, rings, shooting), each with
 /// its seller, a counter with what the player throws or shoots, the player's spot before it, the
-/// scorers or the animals 5-6 m ahead and a wall behind them; the "hand of God" high above the
-/// booths; FeriaMinijuegosScript with the fair's music; and on the player's canvas the minigames'
+/// scorers or the animals 5-6 m ahead and a wall behind them; FeriaMinijuegosScript with the fair's
+/// music; the football court beside it (ManoDeDiosScript's goal); and on the player's canvas the minigames'
 /// score, points pop-up and countdown (the club's dance battles use the same score and pop-up).
 /// Closed as the scene starts: CiudadController.AbrirFeria switches the gate off and the sellers on
 /// (FeriaPuertas, FeriaPersistentes; MusicaFeria is the fair's sound).
@@ -19,7 +19,12 @@ public sealed partial class Scene
     public GameObject[] FeriaPuertas;
     public GameObject[] FeriaPersistentes;
 
+    public ObjetoLanzableScript Balon;
+
     public static Vector3 FeriaPos { get { return PlayerStart + new Vector3(60f, 0f, 60f); } }
+
+    /// <summary>The court's penalty spot, facing the goal 8 m north.</summary>
+    public static Vector3 CanchaPos { get { return FeriaPos + new Vector3(0f, 0f, 30f); } }
 
     /// <summary>Where booth i (0 balls, 1 rings, 2 shooting) has the player's spot, facing north.</summary>
     public static Vector3 Puesto(int i) { return FeriaPos + new Vector3(-8f + 8f * i, 0f, 0f); }
@@ -31,7 +36,7 @@ public sealed partial class Scene
         GameObject ground = Obj("SueloFeria");
         ground.transform.position = FeriaPos + new Vector3(0f, -0.5f, 0f);
         ground.layer = LayerMask.NameToLayer("Concreto");
-        Add<BoxCollider>(ground, b => b.size = new Vector3(40f, 1f, 40f));
+        Add<BoxCollider>(ground, b => b.size = new Vector3(40f, 1f, 80f));
         GameObject gate = Obj("PuertaFeria");
         gate.transform.position = FeriaPos + new Vector3(0f, 0f, -10f);
         Add<BoxCollider>(gate, b => { b.center = new Vector3(0f, 1.5f, 0f); b.size = new Vector3(12f, 3f, 0.3f); });
@@ -86,12 +91,31 @@ public sealed partial class Scene
         Feria.NPCCazadores = Seller<NPCCazadoresDial>("NPCCazadores", 2).gameObject;
         FeriaPersistentes = new[] { Feria.NPCBolas, Feria.NPCAnillos, Feria.NPCCazadores };
 
-        GameObject mano = Obj("ManoDeDios");
-        mano.transform.position = FeriaPos + new Vector3(0f, 15f, 0f);
-        Add<BoxCollider>(mano, b => { b.isTrigger = true; b.size = new Vector3(40f, 4f, 40f); });
-        Add<ManoDeDiosScript>(mano, m => m.logros = Logros);
-
         Common(Feria);
+        BuildCancha();
+    }
+
+    /// <summary>
+    /// The football court north of the fair: a goal whose mouth is ManoDeDiosScript's trigger (a
+    /// ball thrown in by hand, hard enough, is the "hand of God"), and a ball on the penalty spot
+    /// that the player picks up and throws, again and again.
+    /// </summary>
+    void BuildCancha()
+    {
+        GameObject goal = Obj("PorteriaCancha");
+        goal.transform.position = CanchaPos + new Vector3(0f, 0f, 8f);
+        Add<BoxCollider>(goal, b => { b.isTrigger = true; b.center = new Vector3(0f, 1f, 0f); b.size = new Vector3(5f, 2f, 1f); });
+        Add<ManoDeDiosScript>(goal, m => m.logros = Logros);
+
+        GameObject ball = Obj("BalonCancha");
+        ball.transform.position = CanchaPos + new Vector3(0f, 0.11f, 0f);
+        ball.tag = "InteractObj";
+        ball.layer = InteractLayer;
+        Add<BoxCollider>(ball, b => b.size = new Vector3(0.22f, 0.22f, 0.22f));
+        Add<Rigidbody>(ball);
+        Add<AudioSource>(ball, a => { a.playOnAwake = false; a.clip = Clip("Lanzar", 0.5f); });
+        Common(Add<ObjetoScript>(ball, o => { o.PuedeSerRecogido = true; o.NewTag = "Pelota"; o.PickSPA = "Balon"; o.PickENG = "Ball"; }));
+        Balon = Add<ObjetoLanzableScript>(ball, l => { l.puedeLanzar = true; l.puedeVolverLanzar = true; });
     }
 
     /// <summary>The minigames' score readout, points pop-up (five lines per grade) and nothing else: the fair's and the club's.</summary>

@@ -190,25 +190,23 @@ public class FairTests
         Assert.Empty(Engine.Errors);
     }
 
-    [Fact]
-    public void OnlyAHardThrowUpIntoTheSkyGrantsTheHandOfGod()
+    [Theory]
+    [InlineData(0.25f, false)]
+    [InlineData(0.4f, true)]
+    public void OnlyAHardThrowIntoTheCourtsGoalIsTheHandOfGod(float hold, bool granted)
     {
-        Host host = OpenFair(10);
+        Host host = OpenFair(0);
         Scene s = host.Scene;
-        FeriaMinijuegosScript feria = s.Feria;
-        PlayRound(host, "NPCTiraBolas");
-        PickUp(host, feria.Bolas[0]);
-        PickUp(host, feria.Bolas[1]);
-        Vector3 sky = s.Player.transform.position + new Vector3(0f, 15f, 3f);
-        Throw(host, sky, 0.25f);
-        Assert.True(feria.Bolas[0].potenciaLance <= 0.3f);
-        host.Wait(3f);
-        Assert.True(feria.Bolas[0].transform.position.y > 17f, "soft ball y " + feria.Bolas[0].transform.position.y);
-        Assert.False(s.Logros.Logros[13]);
-        Throw(host, sky, 0.4f);
-        Assert.True(feria.Bolas[1].potenciaLance > 0.3f);
-        host.Wait(1f);
-        Assert.True(s.Logros.Logros[13]);
+        ObjetoLanzableScript ball = s.Balon;
+        s.Face(ball.transform.position, 1f);
+        PickUp(host, ball);
+        Vector3 goal = s["PorteriaCancha"].transform.position + new Vector3(0f, 1f, 0f);
+        Throw(host, goal, hold);
+        Assert.Equal(granted, ball.potenciaLance > 0.3f);
+        host.Wait(2f);
+        Assert.True(ball.transform.position.z > goal.z + 1f, "the ball never went through the goal");
+        Assert.Equal(granted, s.Logros.Logros[13]);
+        Assert.Equal(granted, SteamUserStats.UnlockedAchievements.Contains("ACH_Marad"));
         Assert.Empty(Engine.Errors);
     }
 }
