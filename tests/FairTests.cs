@@ -1,7 +1,6 @@
 using System.Linq;
 using Steamworks;
 using UnityEngine;
-using UnityEngine.InputSystem;
 using Xunit;
 
 /// <summary>The fair's booths played as the player does: talk to the seller, pay, pick up, aim, hold and release or click, and the prize.</summary>
@@ -48,18 +47,10 @@ public class FairTests
         host.Wait(0.8f);
     }
 
-    /// <summary>Takes the next item in hand with a notch of the wheel.</summary>
-    static void Wheel(Host host)
-    {
-        Mouse.current.scroll.Set(new Vector2(0f, 120f));
-        host.Frame();
-        host.Frame();
-    }
-
     /// <summary>Takes the first item in hand, aims, holds the click for a while and lets go.</summary>
     static void Throw(Host host, Vector3 at, float hold)
     {
-        Wheel(host);
+        host.Wheel(1);
         host.Scene.Aim(at);
         host.Hold("mouse");
         host.Wait(hold);
@@ -132,7 +123,7 @@ public class FairTests
         FeriaMinijuegosScript feria = s.Feria;
         PlayRound(host, "NPCCazadores");
         PickUp(host, feria.Rifle);
-        Wheel(host);
+        host.Wheel(1);
         Assert.Equal("You have 6 bullets left ", s.Raycast.InfoText.text);
         foreach (Animator animal in feria.AnimalesAnim.Concat(feria.AnimalesAnim.Take(1)))
         {
