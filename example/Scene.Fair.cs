@@ -3,7 +3,7 @@ using UnityEngine;
 using UnityEngine.UI;
 
 /// <summary>
-/// The fair, east of the street: its gate, three booths in a row (balls, rings, shooting), each with
+/// The fair, north-east of the player's start: its gate, three booths in a row (balls, rings, shooting), each with
 /// its seller, a counter with what the player throws or shoots, the player's spot before it, the
 /// scorers or the animals 5-6 m ahead and a wall behind them; FeriaMinijuegosScript with the fair's
 /// music; the football court beside it (ManoDeDiosScript's goal); and on the player's canvas the minigames'
