@@ -183,6 +183,16 @@ public sealed class Host
         return true;
     }
 
+    /// <summary>Turns the player where it stands to look at the middle of a scene object (its box collider's centre); says whether there was one.</summary>
+    public bool Turn(string name)
+    {
+        if (!Scene.Has(name)) return false;
+        BoxCollider box = Scene[name].GetComponent<BoxCollider>();
+        Scene.Aim(box != null ? box.transform.TransformPoint(box.center) : Scene[name].transform.position);
+        Frame();
+        return true;
+    }
+
     /// <summary>Puts the player before the live object of that name (one made while playing too, e.g. "ClienteA(Clone)"), looking at its collider's middle; says whether there was one.</summary>
     public bool Aim(string name)
     {
@@ -209,7 +219,7 @@ public sealed class Host
     /// <summary>
     /// One line: "key NAME" (a tap), "hold NAME", "release NAME", "look DX DY", "wheel N", "button NAME"
     /// (a UI button by its object's name), "set NAME VALUE" (a slider, toggle, dropdown or input field),
-    /// "wait SECONDS", and the host's shortcuts "play", "face NAME", "show NAME", "aim NAME",
+    /// "wait SECONDS", and the host's shortcuts "play", "face NAME", "show NAME", "turn NAME", "aim NAME",
     /// "call NAME METHOD"; '#' starts a comment.
     /// </summary>
     public void Do(string line)
@@ -240,6 +250,7 @@ public sealed class Host
             case "play": Play(); break;
             case "face": if (!Face(arg)) Print("(no object '" + arg + "' to face)"); break;
             case "show": if (!Show(arg)) Print("(no object '" + arg + "' to show)"); break;
+            case "turn": if (!Turn(arg)) Print("(no object '" + arg + "' to turn to)"); break;
             case "aim": if (!Aim(arg)) Print("(no object '" + arg + "' to aim at)"); break;
             case "call":
                 string[] m = arg.Split(' ');
