@@ -99,6 +99,17 @@ public sealed class Host
 
     public void Release(string name) { Control(name).Release(); }
 
+    /// <summary>Turns the mouse wheel by notches, one a frame (up: +1), as when switching the item in hand.</summary>
+    public void Wheel(int notches)
+    {
+        for (int i = 0; i < Math.Abs(notches); i++)
+        {
+            Mouse.current.scroll.Set(new Vector2(0f, notches > 0 ? 120f : -120f));
+            Frame();
+        }
+        Frame();
+    }
+
     /// <summary>Moves the mouse by this much in one frame.</summary>
     public void Look(float dx, float dy)
     {
@@ -145,11 +156,14 @@ public sealed class Host
         Frame();
     }
 
-    /// <summary>Puts the player before a scene object (a person or a thing at about chest height) looking at it; says whether there was one.</summary>
+    /// <summary>Puts the player before a scene object (a person or a thing at about chest height, a lower box at its middle) looking at it; says whether there was one.</summary>
     public bool Face(string name)
     {
         if (!Scene.Has(name)) return false;
-        Scene.Face(Scene[name].transform.position + new Vector3(0f, 1.2f, 0f));
+        Vector3 at = Scene[name].transform.position + new Vector3(0f, 1.2f, 0f);
+        BoxCollider box = Scene[name].GetComponent<BoxCollider>();
+        if (box != null && box.transform.TransformPoint(box.center).y + box.size.y / 2f < at.y) at = box.transform.TransformPoint(box.center);
+        Scene.Face(at);
         Frame();
         return true;
     }
@@ -166,9 +180,10 @@ public sealed class Host
     // ---- the input lines ----
 
     /// <summary>
-    /// One line: "key NAME" (a tap), "hold NAME", "release NAME", "look DX DY", "button NAME"
+    /// One line: "key NAME" (a tap), "hold NAME", "release NAME", "look DX DY", "wheel N"
+    /// (mouse wheel notches), "button NAME"
     /// (a UI button by its object's name), "set NAME VALUE" (a slider, toggle or dropdown),
-    /// "wait SECONDS", and the host's shortcuts "play", "face NAME", "show NAME"; '#' starts a comment.
+    /// "wait SECONDS", and the host's shortcuts "play", "face NAME", "show NAME", "condo open|cell"; '#' starts a comment.
     /// </summary>
     public void Do(string line)
     {
@@ -186,6 +201,7 @@ public sealed class Host
                 string[] d = arg.Split(' ');
                 Look(float.Parse(d[0], CultureInfo.InvariantCulture), float.Parse(d[1], CultureInfo.InvariantCulture));
                 break;
+            case "wheel": Wheel(int.Parse(arg)); break;
             case "button":
                 if (!Click(arg)) Print("(no button '" + arg + "' to click)");
                 break;
@@ -197,6 +213,7 @@ public sealed class Host
             case "play": Play(); break;
             case "face": if (!Face(arg)) Print("(no object '" + arg + "' to face)"); break;
             case "show": if (!Show(arg)) Print("(no object '" + arg + "' to show)"); break;
+            case "condo": if (!Scene.CondoShortcut(arg)) Print("(no condo '" + arg + "')"); Frame(); break;
             default: Print("(unknown line: " + line + ")"); break;
         }
     }

@@ -1,0 +1,261 @@
+using Steamworks;
+using UnityEngine;
+using Xunit;
+
+/// <summary>The condominium: getting in and out, its puzzles, Helena, the kidnapper; and the tool chores in the city.</summary>
+public class CondoTests
+{
+    const int English = 1;
+
+    /// <summary>A fresh game in English with the player in play on the street.</summary>
+    static Host Street()
+    {
+        Host host = Play.Start();
+        host.Scene.Lang.LangIndex = English;
+        host.Play();
+        return host;
+    }
+
+    /// <summary>The player in the condominium's cell, as the days' cutscene leaves him, with the run set.</summary>
+    static Host Cell()
+    {
+        Host host = Street();
+        Assert.True(host.Scene.CondoShortcut("cell"));
+        host.Wait(0.1f);
+        Assert.True(host.Scene.Condo.ComenzoJuego);
+        return host;
+    }
+
+    /// <summary>Aims at the item, clicks, waits out the pick-up, and takes it in hand.</summary>
+    static void Take(Host host, GameObject item)
+    {
+        Assert.True(host.Face(item.name), item.name);
+        host.Tap("mouse");
+        host.Wait(0.8f);
+        host.Wheel(1);
+        Assert.Same(item, host.Scene.Inventory.currentObj);
+    }
+
+    static string Prompt(Host host) { return host.Scene.Raycast.InfoText.text; }
+
+    [Fact]
+    public void TheEntranceTakesThePlayerInOnlyOnceOpenAndTheLiftOutLeavingHelenaGrantsAchievement20()
+    {
+        Host host = Street();
+        Scene s = host.Scene;
+        host.Face("EntradaCondominio");
+        host.Tap("mouse");
+        host.Wait(3f);
+        Assert.False(s.Condo.entroCondominio);
+
+        s.CondoShortcut("open");
+        host.Face("EntradaCondominio");
+        Assert.Equal("(RedCross)", "(" + s.Raycast.Crosshair.sprite.name + ")");
+        host.Tap("mouse");
+        Assert.False(s.Movement.canMove);
+        host.Wait(3f);
+        Assert.True(s.Condo.entroCondominio);
+        Assert.True(s.Movement.canMove);
+        Assert.Equal(2, s.Master.dondeEsta);
+        Assert.True(s["Condominio"].activeInHierarchy);
+        Assert.Equal(s.Condo.entradaPoint.position, s.Player.transform.position);
+        Assert.False(s["ObstaculoEdificio"].activeSelf);
+        Assert.Equal(Color.black, RenderSettings.fogColor);
+
+        s.Condo.SetJuego();
+        host.Face("SalidaCondominio");
+        host.Tap("mouse");
+        host.Wait(3f);
+        Assert.Equal(2, s.Master.dondeEsta);
+
+        s.Condo.AbrioElevador();
+        host.Face("SalidaCondominio");
+        host.Tap("mouse");
+        host.Wait(3f);
+        Assert.True(s.Condo.salioCondominio);
+        Assert.Equal(0, s.Master.dondeEsta);
+        Assert.Equal(s.Condo.salidaPoint.position, s.Player.transform.position);
+        Assert.False(s["Condominio"].activeInHierarchy);
+        Assert.False(s["Secuestrador"].activeInHierarchy);
+        Assert.True(s["ObstaculoEdificio"].activeSelf);
+        Assert.Equal(5, s.Health.Salud);
+        Assert.True(s.Logros.Logros[20]);
+        Assert.Contains("ACH_NoAcuerda", SteamUserStats.UnlockedAchievements);
+        Assert.Empty(Engine.Errors);
+    }
+
+    [Fact]
+    public void TheRockKnocksTheCellsBarLooseAndThenThePlayerGetsOut()
+    {
+        Host host = Cell();
+        Scene s = host.Scene;
+        RocaCeldaScript bar = s.Condo.RocaScript;
+        Take(host, s.Condo.RocaObj);
+        host.Face("RocaCelda");
+        Assert.Equal("Press <sprite=3> to hit the piece of metal", Prompt(host));
+        for (int i = 0; i < 30 && bar.Salud > 0; i++)
+        {
+            host.Tap("mouse");
+            host.Wait(1.3f);
+        }
+        Assert.Equal(0, bar.Salud);
+        Assert.Null(bar.MetalBlock.transform.parent);
+        Assert.False(bar.MetalBlock.GetComponent<Rigidbody>().isKinematic);
+        Assert.Equal("Press <sprite=3> to escape", Prompt(host));
+        host.Tap("mouse");
+        host.Wait(2.6f);
+        Assert.Equal(bar.PlayerTPPoint.position, s.Player.transform.position);
+        Assert.True(s.Movement.canMove);
+        Assert.Empty(Engine.Errors);
+    }
+
+    [Fact]
+    public void TheOldKeyOpensTheOldDoorAndWidensTheKidnappersSearch()
+    {
+        Host host = Cell();
+        Scene s = host.Scene;
+        Take(host, s.Condo.llaveAntigua);
+        host.Face("PuertaAntigua");
+        Assert.Equal("Press <sprite=3> to open the door", Prompt(host));
+        host.Tap("mouse");
+        Assert.False(s.Condo.llaveAntigua.activeSelf);
+        Assert.Null(s.Inventory.Slot1);
+        Assert.Equal("PuertaAntiguaAbierta", s.Condo.puertascript.anim.CurrentState(0));
+        Assert.Equal(4, s.Secuestrador.searchPoints.Count);
+        Assert.True(s.Condo.puertascript.Obstaculo.activeSelf);
+        host.Wait(3.1f);
+        Assert.False(s.Condo.puertascript.Obstaculo.activeSelf);
+        Assert.Empty(Engine.Errors);
+    }
+
+    [Fact]
+    public void DieselHeldInFillsTheForkliftThenItStartsAndMovesOutOfTheWay()
+    {
+        Host host = Cell();
+        Scene s = host.Scene;
+        ForklifkScript fork = s.Condo.forkScript;
+        Take(host, s.Condo.Diesel);
+        host.Face("Forklift");
+        Assert.Equal("Press <sprite=3> to fill the tank", Prompt(host));
+        host.Hold("mouse");
+        host.Wait(1f);
+        Assert.StartsWith("Filling", Prompt(host));
+        Assert.True(fork.DieselParticles.isPlaying);
+        host.Wait(2.2f);
+        host.Release("mouse");
+        host.Frame();
+        Assert.Equal("Press <sprite=3> to turn on the forklift", Prompt(host));
+        host.Tap("mouse");
+        Assert.Equal("ForkliftMover", fork.anim.CurrentState(0));
+        host.Wait(5.1f);
+        Assert.False(fork.Obstaculo.activeSelf);
+        Assert.Equal(4, s.Secuestrador.searchPoints.Count);
+        Assert.Empty(Engine.Errors);
+    }
+
+    [Fact]
+    public void TheCrowbarBreaksEachOfTheThreePlanksAndTheLastOneClearsThePassage()
+    {
+        Host host = Cell();
+        Scene s = host.Scene;
+        Take(host, s.Condo.Palanca);
+        foreach (TablaScript plank in s.Condo.Tablas)
+        {
+            Assert.True(plank.Obstaculo.activeSelf);
+            host.Face(plank.name);
+            Assert.Equal("Press <sprite=3> repeatedly to break the table", Prompt(host));
+            for (int i = 0; i < 20 && !plank.tablaRota; i++) host.Tap("mouse");
+            Assert.True(plank.tablaRota);
+            Assert.False(plank.GetComponent<Rigidbody>().isKinematic);
+        }
+        Assert.False(s.Condo.Tablas[0].Obstaculo.activeSelf);
+        Assert.Empty(Engine.Errors);
+    }
+
+    [Fact]
+    public void TheValveIsPutInPlaceThenTurnedUntilTheLiftOpens()
+    {
+        Host host = Cell();
+        Scene s = host.Scene;
+        ValvulaScript valve = s.Condo.valvScript;
+        Take(host, s.Condo.Valvula);
+        host.Face("ValvulaElevador");
+        Assert.Equal("Press <sprite=3> to place the valve", Prompt(host));
+        host.Tap("mouse");
+        Assert.True(valve.tieneValvula);
+        Assert.False(s.Condo.Valvula.activeSelf);
+        host.Frame();
+        Assert.Equal("Press <sprite=3> to rotate the valve", Prompt(host));
+        host.Hold("mouse");
+        host.Wait(3f);
+        host.Release("mouse");
+        host.Wait(1f);
+        Assert.False(s.Condo.puedeSalir);
+        Assert.InRange(valve.giradoPorcentaje, 0.4f, 0.5f);
+        host.Hold("mouse");
+        host.Wait(3.8f);
+        host.Release("mouse");
+        Assert.True(s.Condo.puedeSalir);
+        Assert.False(valve.puedeInteractuar);
+        Assert.Empty(Engine.Errors);
+    }
+
+    [Fact]
+    public void TheKeysFreeHelenaWhoThanksThePlayerAndAchievement4Follows()
+    {
+        Host host = Cell();
+        Scene s = host.Scene;
+        Take(host, s.Condo.HelenaLlaves);
+        host.Face("CeldaHelena");
+        Assert.Equal("Press <sprite=3> to open the cell", Prompt(host));
+        host.Tap("mouse");
+        Assert.False(s.Movement.canMove);
+        host.Wait(3.3f);
+        Assert.Equal("<color=#FFFFFF>Thank you so much! Thank you! Thank you! Thank you! I will never forget you, thank you!", s.Dialog.dialogText.text);
+        host.Wait(1.5f);
+        Assert.False(s["HelenaSecuestrada"].activeSelf);
+        Assert.True(s.Dias.salvoHelena);
+        Assert.False(s.Logros.Logros[4]);
+        host.Wait(1.1f);
+        Assert.True(s.Movement.canMove);
+        Assert.True(s.Logros.Logros[4]);
+        Assert.Contains("ACH_GoodHeart", SteamUserStats.UnlockedAchievements);
+        Assert.Empty(Engine.Errors);
+    }
+
+    [Fact]
+    public void TheWrongItemOrNoneLeavesEachPuzzleAsItWasAndTheForkliftOnlyFailsToStartNoisily()
+    {
+        Host host = Cell();
+        Scene s = host.Scene;
+        foreach (string fixture in new[] { "RocaCelda", "PuertaAntigua", "Tabla1", "ValvulaElevador" })
+        {
+            host.Face(fixture);
+            Assert.Equal("", Prompt(host));
+            host.Tap("mouse");
+        }
+        Take(host, s.Condo.Lampara);
+        foreach (string fixture in new[] { "RocaCelda", "PuertaAntigua", "Tabla1", "ValvulaElevador", "CeldaHelena" })
+        {
+            host.Face(fixture);
+            Assert.DoesNotContain("<sprite", Prompt(host));
+            host.Tap("mouse");
+            host.Wait(1.5f);
+        }
+        Assert.Equal(4, s.Condo.RocaScript.Salud);
+        Assert.True(s.Condo.puertascript.Obstaculo.activeSelf);
+        Assert.False(s.Condo.Tablas[0].tablaRota);
+        Assert.False(s.Condo.valvScript.tieneValvula);
+        Assert.False(s.Dias.salvoHelena);
+        Assert.True(s["HelenaSecuestrada"].activeSelf);
+        Assert.Same(s.Condo.Lampara, s.Inventory.currentObj);
+
+        host.Face("Forklift");
+        Assert.Equal("Press <sprite=3> to turn on the forklift", Prompt(host));
+        host.Tap("mouse");
+        Assert.True(s.Condo.forkScript.NoArranca.isPlaying);
+        host.Wait(5.5f);
+        Assert.True(s.Condo.forkScript.Obstaculo.activeSelf);
+        Assert.Empty(Engine.Errors);
+    }
+}
