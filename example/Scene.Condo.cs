@@ -147,7 +147,7 @@ public sealed partial class Scene
 
         // The kidnapper, its trigger, the points it searches as the way opens, and a noise trap.
         GameObject kidnapper = Obj("Secuestrador", condominio, false);
-        kidnapper.transform.position = CondoAt(95f, 21.6f, 75f);
+        kidnapper.transform.position = CondoAt(75f, 21.6f, 72f);
         kidnapper.transform.rotation = Quaternion.Euler(0f, 180f, 0f);
         Secuestrador = Kidnapper(kidnapper, 0, false);
         c.Secuestrador = kidnapper;

@@ -258,4 +258,169 @@ public class CondoTests
         Assert.True(s.Condo.forkScript.Obstaculo.activeSelf);
         Assert.Empty(Engine.Errors);
     }
+
+    /// <summary>Out of the cell (as escaping leaves him), the player walks into the kidnapper's trigger.</summary>
+    static void WakeTheKidnapper(Host host)
+    {
+        Scene s = host.Scene;
+        s.Master.Teleport(s.Condo.RocaScript.PlayerTPPoint);
+        host.Hold("w");
+        host.Wait(1.2f);
+        host.Release("w");
+        Assert.Equal(1, s.Secuestrador.Estado);
+    }
+
+    /// <summary>Puts the player at this far before (or, negative, behind) the kidnapper, facing him.</summary>
+    static void StandBefore(Host host, float metres)
+    {
+        Transform k = host.Scene.Secuestrador.transform;
+        host.Scene.Player.transform.position = k.position + k.forward * metres;
+        host.Scene.Player.transform.LookAt(k.position);
+        host.Wait(0.3f);
+    }
+
+    [Fact]
+    public void WokenByItsTriggerTheKidnapperSearchesItsPointsThenSeesChasesAndHurtsThePlayer()
+    {
+        Host host = Cell();
+        Scene s = host.Scene;
+        SecuestradorScript k = s.Secuestrador;
+        Assert.Equal(0, k.Estado);
+        WakeTheKidnapper(host);
+        Assert.False(s.Condo.SecuestradorActivador.activeSelf);
+        Vector3 start = k.transform.position;
+        host.Wait(6.6f);
+        Assert.Contains(k.currentSearching, s.Condo.PuntosParte1);
+        host.Wait(1f);
+        Assert.True(Vector3.Distance(k.transform.position, k.currentSearching.position) < Vector3.Distance(start, k.currentSearching.position) - 1f);
+        Assert.True(k.GetComponent<Animator>().GetBool("Walking"));
+
+        StandBefore(host, 5f);
+        Assert.Equal(2, k.Estado);
+        Assert.True(s.Health.Jumpscared);
+        Assert.True(host.WaitUntil(() => s.Health.Salud < 3, 4f), "the kidnapper never hit the player");
+        Assert.Equal(2, s.Health.Salud);
+        Assert.True(s.Health.aturdido);
+        Assert.False(s.Movement.canMove);
+        Assert.Equal("NuevoDaño", s.Health.DañoAnim.CurrentState(0));
+        Assert.Equal("Attack", k.GetComponent<Animator>().CurrentState(0));
+        Assert.Empty(Engine.Errors);
+    }
+
+    [Fact]
+    public void TheKidnapperMissesThePlayerBehindHimButHearsTheNoiseTrapAndFindsHimThere()
+    {
+        Host host = Cell();
+        Scene s = host.Scene;
+        SecuestradorScript k = s.Secuestrador;
+        WakeTheKidnapper(host);
+        StandBefore(host, -5f);
+        Assert.Equal(1, k.Estado);
+
+        Transform trap = s["RuidoColision"].transform;
+        s.Player.transform.position = trap.position + new Vector3(0f, 0f, -2.5f);
+        s.Player.transform.rotation = Quaternion.identity;
+        host.Hold("w");
+        Assert.True(host.WaitUntil(() => k.currentSearching == trap, 2f), "the kidnapper never heard the trap");
+        host.Release("w");
+        Assert.Equal(trap.position, k.GetComponent<UnityEngine.AI.NavMeshAgent>().destination);
+        Assert.True(trap.GetComponent<AudioSource>().isPlaying);
+        Assert.Equal(1, k.Estado);
+        host.Wait(1f);
+        Assert.Equal(2, k.Estado);
+        Assert.Empty(Engine.Errors);
+    }
+
+    [Fact]
+    public void DayThreesKidnapperRunsAtThePlayerAndHisBatStunsHim()
+    {
+        Host host = Street();
+        Scene s = host.Scene;
+        host.Face("SecuestradorD3");
+        host.Show("SecuestradorD3");
+        Assert.True(host.WaitUntil(() => s.Health.aturdido, 3f), "the bat never stunned the player");
+        Assert.Equal(3, s.Health.Salud);
+        Assert.False(s.Movement.canMove);
+        Assert.Equal(1f, s.Blackscreen.GetComponent<UnityEngine.UI.Image>().color.a);
+        host.Wait(6f);
+        Assert.True(s.Health.aturdido);
+        Assert.Empty(Engine.Errors);
+    }
+
+    [Fact]
+    public void ReadingTheFolderInTheOfficeShutsTheDoorAndTheKidnapperBehindStunsThePlayer()
+    {
+        Host host = Street();
+        Scene s = host.Scene;
+        s.CondoShortcut("open");
+        host.Face("EntradaCondominio");
+        host.Tap("mouse");
+        host.Wait(2.6f);
+        s.Condo.PrepararDocumento();
+        GameObject folder = s.Condo.Carpeta;
+        Assert.True(folder.activeSelf);
+        host.Face("PuertaOficina");
+        host.Tap("mouse");
+        Assert.True(s.Condo.puertaOficina.Abierta);
+        host.Wait(0.8f);
+
+        host.Face(folder.name);
+        float facing = s.Player.transform.eulerAngles.y;
+        NotaScript nota = folder.GetComponent<NotaScript>();
+        if (nota.notac != null) host.Tap("mouse");
+        else nota.Leido = true;
+        host.Wait(1f);
+        Assert.StartsWith("<color=#FFFFFF>This folder", s.Dialog.dialogText.text);
+        Assert.False(folder.GetComponent<MeshRenderer>().enabled);
+        host.Wait(1f);
+        Assert.False(s.Condo.puertaOficina.Abierta);
+        Assert.Equal("Cerrar", s.Condo.puertaOficina.doorAnim.CurrentState(0));
+        host.Wait(1.8f);
+        Assert.True(s["SecuestradorCarpeta"].activeSelf);
+        Assert.Equal("Attack", s["SecuestradorCarpeta"].GetComponent<Animator>().CurrentState(0));
+        host.Wait(1f);
+        Assert.True(s.Health.aturdido);
+        Assert.Equal((facing + 180f) % 360f, s.Player.transform.eulerAngles.y, 1);
+        Assert.False(s["SecuestradorCarpeta"].activeSelf);
+        Assert.False(folder.activeSelf);
+        Assert.Empty(Engine.Errors);
+    }
+
+    [Fact]
+    public void WithTheShovelHeldFiveSecondsOfDiggingClearTheSpotWhichWithoutItAsksForATool()
+    {
+        Host host = Street();
+        Scene s = host.Scene;
+        host.Face("TierraCavar");
+        Assert.Equal("You need something to dig this", Prompt(host));
+        Take(host, s["Pala"]);
+        host.Face("TierraCavar");
+        Assert.Equal("Press <sprite=3> to dig this land", Prompt(host));
+        host.Hold("mouse");
+        host.Wait(2.5f);
+        Assert.StartsWith("Digging", Prompt(host));
+        Assert.True(s.Cavar.cavarParticulas.isPlaying);
+        Assert.True(s["TierraCavar"].activeSelf);
+        host.Wait(2.6f);
+        host.Release("mouse");
+        Assert.False(s["TierraCavar"].activeSelf);
+        Assert.Empty(Engine.Errors);
+    }
+
+    [Fact]
+    public void WithThePliersAboutThirtyClicksCutTheWireWhichWithoutThemAsksForATool()
+    {
+        Host host = Street();
+        Scene s = host.Scene;
+        host.Face("Alambre");
+        Assert.Equal("You need something to cut these wires", Prompt(host));
+        Take(host, s["Alicate"]);
+        host.Face("Alambre");
+        Assert.Equal("Press <sprite=3> repeatedly to cut these wires", Prompt(host));
+        int clicks = 0;
+        for (; clicks < 40 && s.Alambre.GetComponent<Collider>().enabled; clicks++) host.Tap("mouse");
+        Assert.InRange(clicks, 29, 33);
+        Assert.Equal("AlambreRoto", s.Alambre.GetComponent<Renderer>().sharedMaterial.name);
+        Assert.Empty(Engine.Errors);
+    }
 }
