@@ -199,12 +199,18 @@ public sealed partial class Scene
 
     /// <summary>
     /// The host's "condo" line, for what only the days (7 and 8) do: "open" opens the entrance as day
-    /// 7 does; "cell" leaves the player in the cell as the days' cutscene does (the condominium
+    /// 7 does (and once the player is in, puts the folder in the office); "cell" leaves the player in the cell as the days' cutscene does (the condominium
     /// unpacked, the player inside; a frame later in the cell, the run set). Says whether it knew the word.
     /// </summary>
     public bool CondoShortcut(string what)
     {
-        if (what == "open") { Condo.puedeEntrar = true; Condo.puedeSalir = false; return true; }
+        if (what == "open")
+        {
+            Condo.puedeEntrar = true;
+            Condo.puedeSalir = false;
+            Condo.StartCoroutine(OnceInside());
+            return true;
+        }
         if (what != "cell") return false;
         CondominioPacker.Desempacar();
         Master.dondeEsta = 2;
@@ -213,6 +219,13 @@ public sealed partial class Scene
         Condo.SetAmbient();
         Condo.StartCoroutine(IntoTheCell());
         return true;
+    }
+
+    /// <summary>Day 7, once the player is in: the folder in the office.</summary>
+    System.Collections.IEnumerator OnceInside()
+    {
+        while (!Condo.entroCondominio && Master.dondeEsta != 2) yield return null;
+        Condo.PrepararDocumento();
     }
 
     System.Collections.IEnumerator IntoTheCell()

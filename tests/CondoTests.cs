@@ -356,7 +356,6 @@ public class CondoTests
         host.Face("EntradaCondominio");
         host.Tap("mouse");
         host.Wait(2.6f);
-        s.Condo.PrepararDocumento();
         GameObject folder = s.Condo.Carpeta;
         Assert.True(folder.activeSelf);
         host.Face("PuertaOficina");
