@@ -99,17 +99,6 @@ public sealed class Host
 
     public void Release(string name) { Control(name).Release(); }
 
-    /// <summary>Turns the mouse wheel by notches, one a frame (up: +1), as when switching the item in hand.</summary>
-    public void Wheel(int notches)
-    {
-        for (int i = 0; i < Math.Abs(notches); i++)
-        {
-            Mouse.current.scroll.Set(new Vector2(0f, notches > 0 ? 120f : -120f));
-            Frame();
-        }
-        Frame();
-    }
-
     /// <summary>Moves the mouse by this much in one frame.</summary>
     public void Look(float dx, float dy)
     {
@@ -166,14 +155,11 @@ public sealed class Host
         Frame();
     }
 
-    /// <summary>Puts the player before a scene object (a person or a thing at about chest height, a lower box at its middle) looking at it; says whether there was one.</summary>
+    /// <summary>Puts the player before a scene object (a person or a thing at about chest height) looking at it; says whether there was one.</summary>
     public bool Face(string name)
     {
         if (!Scene.Has(name)) return false;
-        Vector3 at = Scene[name].transform.position + new Vector3(0f, 1.2f, 0f);
-        BoxCollider box = Scene[name].GetComponent<BoxCollider>();
-        if (box != null && box.transform.TransformPoint(box.center).y + box.size.y / 2f < at.y) at = box.transform.TransformPoint(box.center);
-        Scene.Face(at);
+        Scene.Face(Scene[name].transform.position + new Vector3(0f, 1.2f, 0f));
         Frame();
         return true;
     }
@@ -187,13 +173,41 @@ public sealed class Host
         return true;
     }
 
+    /// <summary>Puts the player before the live object of that name (one made while playing too, e.g. "ClienteA(Clone)"), looking at its collider's middle; says whether there was one.</summary>
+    public bool Aim(string name)
+    {
+        GameObject go = GameObject.Find(name);
+        if (go == null) return false;
+        BoxCollider box = go.GetComponent<BoxCollider>();
+        Scene.Face(box != null ? go.transform.TransformPoint(box.center) : go.transform.position);
+        Frame();
+        return true;
+    }
+
+    /// <summary>Turns the mouse wheel by this many notches (up is positive).</summary>
+    public void Wheel(int notches)
+    {
+        Mouse.current.scroll.Set(new Vector2(0f, 120f * notches));
+        Frame();
+    }
+
+    /// <summary>Sends a message to the live object of that name, as another part of the game calls it (e.g. the day's controller opening the market); says whether there was one.</summary>
+    public bool Call(string name, string method)
+    {
+        GameObject go = GameObject.Find(name);
+        if (go == null) return false;
+        go.SendMessage(method);
+        Frame();
+        return true;
+    }
+
     // ---- the input lines ----
 
     /// <summary>
-    /// One line: "key NAME" (a tap), "hold NAME", "release NAME", "look DX DY", "wheel N"
-    /// (mouse wheel notches), "button NAME"
+    /// One line: "key NAME" (a tap), "hold NAME", "release NAME", "look DX DY", "button NAME"
     /// (a UI button by its object's name), "set NAME VALUE" (a slider, toggle, dropdown or input field),
-    /// "wait SECONDS", and the host's shortcuts "play", "face NAME", "show NAME", "condo open|cell"; '#' starts a comment.
+    /// "wait SECONDS", and the host's shortcuts "play", "face NAME", "show NAME", "aim NAME", "wheel N",
+    /// "call NAME METHOD"; '#' starts a comment.
     /// </summary>
     public void Do(string line)
     {
@@ -211,7 +225,6 @@ public sealed class Host
                 string[] d = arg.Split(' ');
                 Look(float.Parse(d[0], CultureInfo.InvariantCulture), float.Parse(d[1], CultureInfo.InvariantCulture));
                 break;
-            case "wheel": Wheel(int.Parse(arg)); break;
             case "button":
                 if (!Click(arg)) Print("(no button '" + arg + "' to click)");
                 break;
@@ -220,10 +233,16 @@ public sealed class Host
                 if (v < 0 || !(Type(arg.Substring(0, v), arg.Substring(v + 1)) || float.TryParse(arg.Substring(v + 1), NumberStyles.Float, CultureInfo.InvariantCulture, out float f) && Set(arg.Substring(0, v), f))) Print("(nothing '" + arg + "' to set)");
                 break;
             case "wait": Wait(float.Parse(arg, CultureInfo.InvariantCulture)); break;
+            case "condo": if (!Scene.CondoShortcut(arg)) Print("(no condo '" + arg + "')"); Frame(); break; // the condominium's days: "condo open", "condo cell"
             case "play": Play(); break;
             case "face": if (!Face(arg)) Print("(no object '" + arg + "' to face)"); break;
             case "show": if (!Show(arg)) Print("(no object '" + arg + "' to show)"); break;
-            case "condo": if (!Scene.CondoShortcut(arg)) Print("(no condo '" + arg + "')"); Frame(); break;
+            case "aim": if (!Aim(arg)) Print("(no object '" + arg + "' to aim at)"); break;
+            case "wheel": Wheel(int.Parse(arg, CultureInfo.InvariantCulture)); break;
+            case "call":
+                string[] m = arg.Split(' ');
+                if (!Call(m[0], m[1])) Print("(no object '" + m[0] + "' to call)");
+                break;
             default: Print("(unknown line: " + line + ")"); break;
         }
     }

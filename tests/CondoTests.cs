@@ -29,7 +29,7 @@ public class CondoTests
     /// <summary>Aims at the item, clicks, waits out the pick-up, and takes it in hand.</summary>
     static void Take(Host host, GameObject item)
     {
-        Assert.True(host.Face(item.name), item.name);
+        Assert.True(host.Aim(item.name), item.name);
         host.Tap("mouse");
         host.Wait(0.8f);
         host.Wheel(1);
@@ -43,13 +43,13 @@ public class CondoTests
     {
         Host host = Street();
         Scene s = host.Scene;
-        host.Face("EntradaCondominio");
+        host.Aim("EntradaCondominio");
         host.Tap("mouse");
         host.Wait(3f);
         Assert.False(s.Condo.entroCondominio);
 
         s.CondoShortcut("open");
-        host.Face("EntradaCondominio");
+        host.Aim("EntradaCondominio");
         Assert.Equal("(RedCross)", "(" + s.Raycast.Crosshair.sprite.name + ")");
         host.Tap("mouse");
         Assert.False(s.Movement.canMove);
@@ -63,13 +63,13 @@ public class CondoTests
         Assert.Equal(Color.black, RenderSettings.fogColor);
 
         s.Condo.SetJuego();
-        host.Face("SalidaCondominio");
+        host.Aim("SalidaCondominio");
         host.Tap("mouse");
         host.Wait(3f);
         Assert.Equal(2, s.Master.dondeEsta);
 
         s.Condo.AbrioElevador();
-        host.Face("SalidaCondominio");
+        host.Aim("SalidaCondominio");
         host.Tap("mouse");
         host.Wait(3f);
         Assert.True(s.Condo.salioCondominio);
@@ -91,7 +91,7 @@ public class CondoTests
         Scene s = host.Scene;
         RocaCeldaScript bar = s.Condo.RocaScript;
         Take(host, s.Condo.RocaObj);
-        host.Face("RocaCelda");
+        host.Aim("RocaCelda");
         Assert.Equal("Press <sprite=3> to hit the piece of metal", Prompt(host));
         for (int i = 0; i < 30 && bar.Salud > 0; i++)
         {
@@ -115,7 +115,7 @@ public class CondoTests
         Host host = Cell();
         Scene s = host.Scene;
         Take(host, s.Condo.llaveAntigua);
-        host.Face("PuertaAntigua");
+        host.Aim("PuertaAntigua");
         Assert.Equal("Press <sprite=3> to open the door", Prompt(host));
         host.Tap("mouse");
         Assert.False(s.Condo.llaveAntigua.activeSelf);
@@ -135,7 +135,7 @@ public class CondoTests
         Scene s = host.Scene;
         ForklifkScript fork = s.Condo.forkScript;
         Take(host, s.Condo.Diesel);
-        host.Face("Forklift");
+        host.Aim("Forklift");
         Assert.Equal("Press <sprite=3> to fill the tank", Prompt(host));
         host.Hold("mouse");
         host.Wait(1f);
@@ -162,7 +162,7 @@ public class CondoTests
         foreach (TablaScript plank in s.Condo.Tablas)
         {
             Assert.True(plank.Obstaculo.activeSelf);
-            host.Face(plank.name);
+            host.Aim(plank.name);
             Assert.Equal("Press <sprite=3> repeatedly to break the table", Prompt(host));
             for (int i = 0; i < 20 && !plank.tablaRota; i++) host.Tap("mouse");
             Assert.True(plank.tablaRota);
@@ -179,7 +179,7 @@ public class CondoTests
         Scene s = host.Scene;
         ValvulaScript valve = s.Condo.valvScript;
         Take(host, s.Condo.Valvula);
-        host.Face("ValvulaElevador");
+        host.Aim("ValvulaElevador");
         Assert.Equal("Press <sprite=3> to place the valve", Prompt(host));
         host.Tap("mouse");
         Assert.True(valve.tieneValvula);
@@ -206,7 +206,7 @@ public class CondoTests
         Host host = Cell();
         Scene s = host.Scene;
         Take(host, s.Condo.HelenaLlaves);
-        host.Face("CeldaHelena");
+        host.Aim("CeldaHelena");
         Assert.Equal("Press <sprite=3> to open the cell", Prompt(host));
         host.Tap("mouse");
         Assert.False(s.Movement.canMove);
@@ -230,14 +230,14 @@ public class CondoTests
         Scene s = host.Scene;
         foreach (string fixture in new[] { "RocaCelda", "PuertaAntigua", "Tabla1", "ValvulaElevador" })
         {
-            host.Face(fixture);
+            host.Aim(fixture);
             Assert.Equal("", Prompt(host));
             host.Tap("mouse");
         }
         Take(host, s.Condo.Lampara);
         foreach (string fixture in new[] { "RocaCelda", "PuertaAntigua", "Tabla1", "ValvulaElevador", "CeldaHelena" })
         {
-            host.Face(fixture);
+            host.Aim(fixture);
             Assert.DoesNotContain("<sprite", Prompt(host));
             host.Tap("mouse");
             host.Wait(1.5f);
@@ -250,7 +250,7 @@ public class CondoTests
         Assert.True(s["HelenaSecuestrada"].activeSelf);
         Assert.Same(s.Condo.Lampara, s.Inventory.currentObj);
 
-        host.Face("Forklift");
+        host.Aim("Forklift");
         Assert.Equal("Press <sprite=3> to turn on the forklift", Prompt(host));
         host.Tap("mouse");
         Assert.True(s.Condo.forkScript.NoArranca.isPlaying);
@@ -353,17 +353,17 @@ public class CondoTests
         Host host = Street();
         Scene s = host.Scene;
         s.CondoShortcut("open");
-        host.Face("EntradaCondominio");
+        host.Aim("EntradaCondominio");
         host.Tap("mouse");
         host.Wait(2.6f);
         GameObject folder = s.Condo.Carpeta;
         Assert.True(folder.activeSelf);
-        host.Face("PuertaOficina");
+        host.Aim("PuertaOficina");
         host.Tap("mouse");
         Assert.True(s.Condo.puertaOficina.Abierta);
         host.Wait(0.8f);
 
-        host.Face(folder.name);
+        host.Aim(folder.name);
         float facing = s.Player.transform.eulerAngles.y;
         NotaScript nota = folder.GetComponent<NotaScript>();
         if (nota.notac != null) host.Tap("mouse");
@@ -390,10 +390,10 @@ public class CondoTests
     {
         Host host = Street();
         Scene s = host.Scene;
-        host.Face("TierraCavar");
+        host.Aim("TierraCavar");
         Assert.Equal("You need something to dig this", Prompt(host));
         Take(host, s["Pala"]);
-        host.Face("TierraCavar");
+        host.Aim("TierraCavar");
         Assert.Equal("Press <sprite=3> to dig this land", Prompt(host));
         host.Hold("mouse");
         host.Wait(2.5f);
@@ -411,10 +411,10 @@ public class CondoTests
     {
         Host host = Street();
         Scene s = host.Scene;
-        host.Face("Alambre");
+        host.Aim("Alambre");
         Assert.Equal("You need something to cut these wires", Prompt(host));
         Take(host, s["Alicate"]);
-        host.Face("Alambre");
+        host.Aim("Alambre");
         Assert.Equal("Press <sprite=3> repeatedly to cut these wires", Prompt(host));
         int clicks = 0;
         for (; clicks < 40 && s.Alambre.GetComponent<Collider>().enabled; clicks++) host.Tap("mouse");
