@@ -51,7 +51,6 @@ public sealed partial class Scene
         c.EdificiosObstaculos = new[] { CondoThing("ObstaculoEdificio", CondoStreet + new Vector3(0f, 0f, 8f), new Vector3(6f, 3f, 1f), null, null) };
         c.entradaPoint = CondoPoint("CondominioEntrada", CondoAt(70f, 21.6f, 34f), 0f, condominio);
         c.salidaPoint = CondoPoint("CondominioSalida", CondoStreet + new Vector3(0f, 0f, 3f), 180f, null);
-        Dias.condo = c;
         Dias.TalvatorCeldaPoint = CondoPoint("TalvatorCeldaPoint", CondoAt(61f, 21.6f, 56f), 0f, condominio);
 
         // The way in (on the street) and out (the lift, once its valve has turned).
