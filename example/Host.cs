@@ -187,8 +187,11 @@ public sealed class Host
     /// <summary>Turns the mouse wheel by this many notches (up is positive).</summary>
     public void Wheel(int notches)
     {
-        Mouse.current.scroll.Set(new Vector2(0f, 120f * notches));
-        Frame();
+        for (int i = 0; i < Math.Abs(notches); i++)
+        {
+            Mouse.current.scroll.Set(new Vector2(0f, 120f * Math.Sign(notches)));
+            Frame();
+        }
     }
 
     /// <summary>Sends a message to the live object of that name, as another part of the game calls it (e.g. the day's controller opening the market); says whether there was one.</summary>
