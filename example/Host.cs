@@ -106,6 +106,16 @@ public sealed class Host
         Frame();
     }
 
+    /// <summary>Turns the mouse wheel by notches (up positive), one notch a frame.</summary>
+    public void Wheel(int notches)
+    {
+        for (int i = 0; i < Math.Abs(notches); i++)
+        {
+            Mouse.current.scroll.Set(new Vector2(0f, 120f * Math.Sign(notches)));
+            Frame();
+        }
+    }
+
     /// <summary>Clicks the UI button of that name that can be clicked now (its picture takes clicks); says whether one was.</summary>
     public bool Click(string name)
     {
@@ -184,16 +194,6 @@ public sealed class Host
         return true;
     }
 
-    /// <summary>Turns the mouse wheel by this many notches (up is positive).</summary>
-    public void Wheel(int notches)
-    {
-        for (int i = 0; i < Math.Abs(notches); i++)
-        {
-            Mouse.current.scroll.Set(new Vector2(0f, 120f * Math.Sign(notches)));
-            Frame();
-        }
-    }
-
     /// <summary>Sends a message to the live object of that name, as another part of the game calls it (e.g. the day's controller opening the market); says whether there was one.</summary>
     public bool Call(string name, string method)
     {
@@ -207,9 +207,9 @@ public sealed class Host
     // ---- the input lines ----
 
     /// <summary>
-    /// One line: "key NAME" (a tap), "hold NAME", "release NAME", "look DX DY", "button NAME"
+    /// One line: "key NAME" (a tap), "hold NAME", "release NAME", "look DX DY", "wheel N", "button NAME"
     /// (a UI button by its object's name), "set NAME VALUE" (a slider, toggle, dropdown or input field),
-    /// "wait SECONDS", and the host's shortcuts "play", "face NAME", "show NAME", "aim NAME", "wheel N",
+    /// "wait SECONDS", and the host's shortcuts "play", "face NAME", "show NAME", "aim NAME",
     /// "call NAME METHOD"; '#' starts a comment.
     /// </summary>
     public void Do(string line)
@@ -228,6 +228,7 @@ public sealed class Host
                 string[] d = arg.Split(' ');
                 Look(float.Parse(d[0], CultureInfo.InvariantCulture), float.Parse(d[1], CultureInfo.InvariantCulture));
                 break;
+            case "wheel": Wheel(int.Parse(arg, CultureInfo.InvariantCulture)); break;
             case "button":
                 if (!Click(arg)) Print("(no button '" + arg + "' to click)");
                 break;
@@ -241,7 +242,6 @@ public sealed class Host
             case "face": if (!Face(arg)) Print("(no object '" + arg + "' to face)"); break;
             case "show": if (!Show(arg)) Print("(no object '" + arg + "' to show)"); break;
             case "aim": if (!Aim(arg)) Print("(no object '" + arg + "' to aim at)"); break;
-            case "wheel": Wheel(int.Parse(arg, CultureInfo.InvariantCulture)); break;
             case "call":
                 string[] m = arg.Split(' ');
                 if (!Call(m[0], m[1])) Print("(no object '" + m[0] + "' to call)");
