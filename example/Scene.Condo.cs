@@ -7,7 +7,7 @@ using UnityEngine.AI;
 /// its own and the lift out, the cell with the metal bar, the puzzles (old door, forklift, planks,
 /// valve) with their items, Helena in her cell, the office with the folder's ambush, and the
 /// kidnapper with its trigger, search points and noise trap. The kidnapper of day 3 (SecuestradorD3)
-/// is rigged the same way. Beside the entrance, the tool chores: a spot to dig with a shovel and a
+/// is rigged the same way, and so is the one of day 8's kidnapping at the supermarket. Beside the entrance, the tool chores: a spot to dig with a shovel and a
 /// wire to cut with pliers.
 /// </summary>
 public sealed partial class Scene
@@ -170,7 +170,33 @@ public sealed partial class Scene
         d3.transform.position = PlayerStart + new Vector3(10f, 0f, -15f);
         Kidnapper(d3, 99, true);
 
+        BuildKidnapping();
         BuildTools();
+    }
+
+    /// <summary>
+    /// Day 8 at the supermarket: by the till, where the player works, the kidnapping (off until the
+    /// day turns it on), with the power cut's sound, a block across the way out, the staff room's door
+    /// and the kidnapper who comes in and stuns the player.
+    /// </summary>
+    void BuildKidnapping()
+    {
+        GameObject at = Obj("Secuestro", null, false);
+        at.transform.position = MarketPos + new Vector3(4f, 0f, -7f);
+        SecuestroScript secuestro = Add<SecuestroScript>(at, k => { k.Player = Player; k.market = Market; });
+        secuestro.LuzCortada = CondoSound(at, "LuzCortada", 2f);
+        secuestro.Obstaculos = new[] { CondoThing("ObstaculoSecuestro", MarketPos + new Vector3(0f, 0f, -9f), new Vector3(3f, 2.5f, 0.3f), null, null) };
+        secuestro.Obstaculos[0].SetActive(false);
+        GameObject door = CondoThing("PuertaPersonalMercado", MarketPos + new Vector3(6f, 0f, 6f), new Vector3(1f, 2.1f, 0.1f), null);
+        Add<Animator>(door, a => a.defaultState = "Abierta");
+        CondoSound(door, "Puerta", 0.8f);
+        Obj("HandTarget", door).transform.localPosition = new Vector3(0.4f, 1f, -0.1f);
+        secuestro.PuertasMercado = new[] { Common(Add<normalDoorScript>(door, d => { d.SePuedeAbrir = true; d.Abierta = true; })) };
+        GameObject kidnapper = Obj("SecuestradorMercado", null, false);
+        kidnapper.transform.position = MarketPos + new Vector3(0f, 0f, -8f);
+        Kidnapper(kidnapper, 99, true);
+        secuestro.Secuestrador = kidnapper;
+        Dias.secuestro = secuestro;
     }
 
     /// <summary>The tool chores beside the condominium's entrance, each tool lying by its job.</summary>

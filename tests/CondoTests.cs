@@ -348,6 +348,35 @@ public class CondoTests
     }
 
     [Fact]
+    public void Day8sKidnappingAtTheTillClosesTheStoreAndItsKidnapperStunsThePlayer()
+    {
+        Host host = Street();
+        Scene s = host.Scene;
+        SecuestroScript secuestro = s.Dias.secuestro;
+        s.Market.PrepararParaTrabajo();
+        host.Show("Secuestro");
+        s.Player.transform.position = secuestro.transform.position + new Vector3(0f, 0f, 1f);
+        host.Frame();
+        secuestro.Secuestro();
+        host.Frame();
+        Assert.True(secuestro.comenzoSecuestro);
+        Assert.False(s.Market.Abierto);
+        Assert.False(s.Market.LuzGerente.activeSelf);
+        Assert.True(secuestro.LuzCortada.isPlaying);
+        Assert.True(secuestro.Obstaculos[0].activeSelf);
+        Assert.False(secuestro.PuertasMercado[0].SePuedeAbrir);
+        Assert.Equal("Cerrar", secuestro.PuertasMercado[0].doorAnim.CurrentState(0));
+        host.Wait(3f);
+        Assert.True(secuestro.Secuestrador.activeSelf);
+        Assert.True(host.WaitUntil(() => s.Health.aturdido, 5f), "the kidnapper never stunned the player");
+        host.Wait(4.6f);
+        Assert.False(secuestro.Secuestrador.activeSelf);
+        Assert.False(secuestro.Obstaculos[0].activeSelf);
+        Assert.True(secuestro.PuertasMercado[0].SePuedeAbrir);
+        Assert.Empty(Engine.Errors);
+    }
+
+    [Fact]
     public void ReadingTheFolderInTheOfficeShutsTheDoorAndTheKidnapperBehindStunsThePlayer()
     {
         Host host = Street();
