@@ -247,6 +247,7 @@ public sealed class Host
                 if (v < 0 || !(Type(arg.Substring(0, v), arg.Substring(v + 1)) || float.TryParse(arg.Substring(v + 1), NumberStyles.Float, CultureInfo.InvariantCulture, out float f) && Set(arg.Substring(0, v), f))) Print("(nothing '" + arg + "' to set)");
                 break;
             case "wait": Wait(float.Parse(arg, CultureInfo.InvariantCulture)); break;
+            case "condo": if (!Scene.CondoShortcut(arg)) Print("(no condo '" + arg + "')"); Frame(); break; // the condominium's days: "condo open", "condo cell"
             case "play": Play(); break;
             case "face": if (!Face(arg)) Print("(no object '" + arg + "' to face)"); break;
             case "show": if (!Show(arg)) Print("(no object '" + arg + "' to show)"); break;
