@@ -218,7 +218,6 @@ public sealed partial class Scene
 
         // The pedestrians: three routes of six points along the block, people of three kinds.
         PeatonSpawner.transform.position = CityPos + new Vector3(-18f, 0f, -14f);
-        Common(PeatonSpawner);
         PeatonSpawner.Pisadas = Clip("Pisadas", 0.6f);
         PeatonSpawner.Ruta1 = Route("RutaPeatones1_", -14f, 6, new Vector3(6f, 0f, 0f));
         PeatonSpawner.Ruta2 = Route("RutaPeatones2_", -12f, 6, new Vector3(6f, 0f, 1f));

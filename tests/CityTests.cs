@@ -68,7 +68,7 @@ public class CityTests
     {
         Host host = InPlay();
         Scene s = host.Scene;
-        ClickOn(host, "CartaAsia", 0.8f);
+        ClickOn(host, "CartaAsia", 0.02f);
         Assert.True(s.Notas.Nota.gameObject.activeSelf);
         Assert.Equal("CartaAsia", s.Notas.Nota.sprite.name);
         Assert.False(s.Notas.TextoNota.gameObject.activeSelf);
@@ -100,7 +100,7 @@ public class CityTests
         Scene s = host.Scene;
         for (int i = 0; i < 2; i++)
         {
-            ClickOn(host, "SobreDinero", 0.8f);
+            ClickOn(host, "SobreDinero", 0.02f);
             Assert.True(host.Click("ClickNota"));
             Assert.Equal("For whoever finds it. Good luck.", s.Notas.TextoNota.text);
             Assert.False(s.Notas.Botones.activeSelf);
@@ -140,11 +140,160 @@ public class CityTests
         Assert.False(tv.Interferencia.activeSelf);
         Assert.True(tv.Programa.activeSelf);
         Assert.True(s.Logros.Logros[16]);
-        System.Console.WriteLine($"pi={tv.puedeInteractuar} manos={s.IK.ManosOcupadas} ray={s.Raycast.PuedeInteractuar} enc={s.Raycast.EncontroInteraccion} cam={s.MainCam.transform.position} fwd={s.MainCam.transform.forward} tv={tv.transform.position}");
         host.Tap("mouse");
         host.Wait(0.5f);
         Assert.False(tv.encendido);
         Assert.False(tv.Programa.activeSelf);
+        Assert.Empty(Engine.Errors);
+    }
+
+    [Fact]
+    public void WalkingIntoTheShopIsInsideAndOutAgainOutside()
+    {
+        Host host = InPlay();
+        Scene s = host.Scene;
+        host.Scene.Face(s["PuertaTienda"].transform.position + new Vector3(0f, 1f, 0f), 2f);
+        host.Wait(0.2f);
+        Assert.True(s.Master.fog.isEmitting);
+        float outside = s.Master.sonidos.audioPlayer.volume;
+        host.Hold("w");
+        host.Wait(2f);
+        host.Release("w");
+        Assert.True(s.Master.estaInterior);
+        Assert.False(s.Master.fog.isEmitting);
+        Assert.Equal(outside / 2f, s.Master.sonidos.audioPlayer.volume, 3);
+        host.Hold("s");
+        host.Wait(2f);
+        host.Release("s");
+        Assert.False(s.Master.estaInterior);
+        Assert.True(s.Master.fog.isEmitting);
+        Assert.Equal(outside, s.Master.sonidos.audioPlayer.volume, 3);
+        Assert.Empty(Engine.Errors);
+    }
+
+    [Fact]
+    public void TheShopsPackerHidesItsThingsFarFromThePlayerAndShowsThemNear()
+    {
+        Host host = InPlay();
+        Scene s = host.Scene;
+        GameObject shelf = s["EstanteTienda1"];
+        host.Wait(1f);
+        Assert.True(s.TiendaPacker.Empacados);
+        Assert.False(shelf.activeInHierarchy);
+        s.Face(s["PuertaTienda"].transform.position + new Vector3(0f, 1f, 0f), 3f);
+        host.Wait(1f);
+        Assert.False(s.TiendaPacker.Empacados);
+        Assert.True(shelf.activeInHierarchy);
+        Assert.Null(shelf.transform.parent);
+        Assert.Empty(Engine.Errors);
+    }
+
+    [Fact]
+    public void TheBusStopTakesThePlayerHomeOnlyWhenItMay()
+    {
+        Host host = InPlay();
+        Scene s = host.Scene;
+        ClickOn(host, "ParadaBus");
+        Assert.Equal("You can't go home yet", s.Raycast.InfoText.text);
+        Assert.True(s.Movement.canMove);
+
+        s.BusStop.puedeIrse = true;
+        host.Wait(0.2f);
+        host.Tap("mouse");
+        Assert.False(s.Movement.canMove);
+        host.Wait(4.2f);
+        Assert.Equal(s["CasaPoint"].transform.position.x, s.Player.transform.position.x, 1);
+        Assert.Equal(s["CasaPoint"].transform.position.z, s.Player.transform.position.z, 1);
+        Assert.Equal(1, s.Master.dondeEsta);
+        Assert.True(s.Master.estaInterior);
+        Assert.True(s["Apartamento"].activeInHierarchy);
+        Assert.False(s["EstanteTienda1"].activeInHierarchy);
+        Assert.True(s.Movement.canMove);
+        Assert.Empty(Engine.Errors);
+    }
+
+    [Fact]
+    public void CtrlF1ShowsTheStatsAndCtrlF2TheLog()
+    {
+        Host host = InPlay();
+        Scene s = host.Scene;
+        host.Hold("ctrl");
+        host.Tap("f1");
+        Assert.True(s.DebugOverlay.text.enabled);
+        Assert.Matches(@"^Terminal 81 \(Alpha 0.1.0\)<br>FPS: 59<br>RAM: \d+MB<br>", s.DebugOverlay.text.text);
+        host.Tap("f1");
+        Assert.False(s.DebugOverlay.text.enabled);
+        Assert.Empty(GUI.Drawn);
+        Debug.Log("estamos en el dia: 0 y el diaprogreso es: 0");
+        host.Tap("f2");
+        Assert.Equal("...\nestamos en el dia: 0 y el diaprogreso es: 0", Assert.Single(GUI.Drawn));
+        host.Tap("f2");
+        host.Release("ctrl");
+        Assert.Empty(GUI.Drawn);
+        Assert.Empty(Engine.Errors);
+    }
+
+    [Fact]
+    public void TheCityDrawsItsParkedCarsPeopleAndOnePosterAtTheStart()
+    {
+        Host host = InPlay();
+        Scene s = host.Scene;
+        System.Console.WriteLine("cars " + string.Join(",", s.Ciudad.Carros.Select(c => c.activeSelf)) + " npcs " + string.Join(",", s.Ciudad.NpcsNegocios.Concat(s.Ciudad.NpcsParque).Concat(s.Ciudad.NpcsVagabundos).Select(c => c.activeSelf)));
+        Assert.Contains(s.Ciudad.Carros, c => c.activeSelf);
+        Assert.Contains(s.Ciudad.Carros, c => !c.activeSelf);
+        var posters = s.Ciudad.billboards[0].billboards.Select(b => b.GetComponent<MeshRenderer>().sharedMaterial.shader.name).ToArray();
+        Assert.Equal(posters[0], posters[1]);
+        Assert.True(RenderSettings.fog);
+        Assert.Empty(Engine.Errors);
+    }
+
+    [Fact]
+    public void PedestriansAndCarsComeOutWhileAllowedAndWalkTheirRoutes()
+    {
+        Host host = InPlay();
+        Scene s = host.Scene;
+        s.PeatonSpawner.PuedeSpawnear = true;
+        s.CarroSpawner.PuedeSpawnear = true;
+        NPCWandererScript Walker() { return Engine.FindAll<NPCWandererScript>().FirstOrDefault(w => w.name.EndsWith("(Clone)")); }
+        CarroWandererScript Car() { return Engine.FindAll<CarroWandererScript>().FirstOrDefault(); }
+        Assert.True(host.WaitUntil(() => Walker() != null, 30f));
+        NPCWandererScript walker = Walker();
+        MonoBehaviour talk = walker.GetComponents<MonoBehaviour>().Single(m => m.GetType().Name.StartsWith("NPC3Dials"));
+        Assert.Same(s.Dialog, talk.GetType().GetField("dialogScript").GetValue(talk));
+        Assert.Equal("InteractNPC", walker.tag);
+        Assert.Equal(1.75f, walker.GetComponent<UnityEngine.AI.NavMeshAgent>().speed);
+        Assert.Equal(1, walker.Caminando);
+        host.Wait(4f);
+        Assert.Equal(2, walker.Caminando);
+
+        Assert.True(host.WaitUntil(() => Car() != null, 30f));
+        CarroWandererScript car = Car();
+        Assert.Contains(car.GetComponent<MeshRenderer>().sharedMaterial.shader.name, new[] { "CarroRojo", "CarroAzul", "CarroBlanco" });
+        host.Wait(2f);
+        Assert.True(car.Camino > 1);
+        Assert.True(car.carroSonido.isPlaying);
+        Assert.True(walker == null, "the pedestrian did not go away at the end of its route");
+        Assert.Empty(Engine.Errors);
+    }
+
+    [Fact]
+    public void RainStartsWithItsSoundAndStops()
+    {
+        Host host = InPlay();
+        Scene s = host.Scene;
+        for (int i = 0; i < 100 && !s.Master.estaLloviendo; i++) s.Master.Lluvia();
+        Assert.True(s.Master.estaLloviendo);
+        Assert.True(s.Master.rain.isPlaying);
+        Assert.True(s.Master.sonidos.Lluvia.isPlaying);
+        host.Wait(1f);
+        Assert.InRange(s.Master.sonidos.Lluvia.volume, 0.2f, 0.4f);
+        host.Wait(1.5f);
+        Assert.InRange(s.Master.sonidos.Lluvia.volume, 0.6f, 0.61f);
+        for (int i = 0; i < 100 && s.Master.estaLloviendo; i++) s.Master.Lluvia();
+        Assert.False(s.Master.estaLloviendo);
+        Assert.False(s.Master.rain.isEmitting);
+        host.Wait(2.5f);
+        Assert.False(s.Master.sonidos.Lluvia.isPlaying);
         Assert.Empty(Engine.Errors);
     }
 
