@@ -296,13 +296,4 @@ public class CityTests
         Assert.False(s.Master.sonidos.Lluvia.isPlaying);
         Assert.Empty(Engine.Errors);
     }
-
-    [Fact]
-    public void Scratch()
-    {
-        Host host = InPlay();
-        host.Wait(5f);
-        Assert.Empty(Engine.Errors);
-        System.Console.WriteLine(string.Join("\n", Engine.Log));
-    }
 }
