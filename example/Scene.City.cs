@@ -214,7 +214,7 @@ public sealed partial class Scene
             carteles[i].transform.position = CityPos + new Vector3(-8f + 16f * i, 4f, 18f);
             Add<MeshRenderer>(carteles[i]);
         }
-        Ciudad.billboards = new[] { Add<BillboardScript>(Obj("Carteles"), b => { b.billboards = carteles; b.posters = posters; }) };
+        Ciudad.billboards = new[] { Add<BillboardScript>(Obj("CartelesCiudad"), b => { b.billboards = carteles; b.posters = posters; }) };
 
         // The pedestrians: three routes of six points along the block, people of three kinds.
         PeatonSpawner.transform.position = CityPos + new Vector3(-18f, 0f, -14f);
