@@ -110,9 +110,9 @@ namespace UnityEngine
         {
             get
             {
-                if (destroyed || isAsset) return false;
+                if (destroyed) return false;
                 for (Transform t = tr; t != null; t = t.parentTransform)
-                    if (!t.gameObject.activeSelfFlag) return false;
+                    if (!t.gameObject.activeSelfFlag || t.gameObject.isAsset) return false;
                 return true;
             }
         }
@@ -249,6 +249,7 @@ namespace UnityEngine
     {
         bool enabledFlag = true;
         internal bool awoken, started, live;
+        internal System.Reflection.MethodInfo[] frame;
 
         public bool enabled
         {
@@ -271,6 +272,7 @@ namespace UnityEngine
         internal virtual void EngineEnable() { }
         internal virtual void EngineDisable() { }
         internal virtual void EngineTick() { }
+        internal virtual bool Ticks { get { return false; } }
     }
 
     public class YieldInstruction { }
