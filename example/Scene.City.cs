@@ -6,8 +6,9 @@ using UnityEngine.UI;
 /// <summary>
 /// Around the city: the apartment's door and the bus stop that take the player between home and
 /// the street, the shop with its doors, its inside (InteriorEnabler) and its packer, the notes and
-/// the note reader, money on the ground, the TV, the debug overlay, and the city that runs by itself
-/// (CiudadController's draws, the spawners' routes and prefabs).
+/// the note reader, money on the ground, the TV, the radio in the market's staff room, the debug
+/// overlay, and the city that runs by itself (CiudadController's draws, the spawners' routes and
+/// prefabs).
 /// </summary>
 public sealed partial class Scene
 {
@@ -16,6 +17,7 @@ public sealed partial class Scene
     public BusStopScript BusStop;
     public CiudadController Ciudad;
     public DebugScript DebugOverlay;
+    public RadioScript Radio;
     public ObjectPacker TiendaPacker;
 
     /// <summary>The city block the spawners walk and drive (beside the street of the start).</summary>
@@ -36,6 +38,7 @@ public sealed partial class Scene
         BuildStreetThings();
         BuildCityLife();
         BuildDebug();
+        BuildRadio();
 
         Dias.puertaApart = PuertaApartamento;
         Dias.busStop = BusStop;
@@ -278,6 +281,20 @@ public sealed partial class Scene
         Add<BoxCollider>(sensor, b => { b.isTrigger = true; b.size = new Vector3(2f, 1.5f, 2f); });
         Add<CarroObstaculoScript>(sensor);
         return Engine.Prefab(car);
+    }
+
+    // ---- the radio in the market's staff room ----
+
+    void BuildRadio()
+    {
+        GameObject radio = Interactable("Radio", MarketPos + new Vector3(3f, 0.9f, 9.5f), new Vector3(0.4f, 0.25f, 0.2f));
+        Radio = Common(Add<RadioScript>(radio));
+        Radio.emisor = Add<AudioSource>(radio, a => a.playOnAwake = false);
+        Radio.Musica1 = Clip("Radio1", 10f);
+        Radio.Musica2 = Clip("Radio2", 10f);
+        Radio.Musica3 = Clip("Radio3", 10f);
+        Radio.Musica4 = Clip("Radio4", 10f);
+        Radio.Musica5 = Clip("Radio5", 10f);
     }
 
     // ---- the debug overlay ----

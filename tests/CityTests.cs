@@ -189,25 +189,43 @@ public class CityTests
     }
 
     [Fact]
-    public void TheBusStopTakesThePlayerHomeOnlyWhenItMay()
+    public void TheApartmentDoorTakesThePlayerToWorkAndTheBusStopBringsHerHomeEachOnlyWhenItMay()
     {
         Host host = InPlay();
         Scene s = host.Scene;
-        ClickOn(host, "ParadaBus");
-        Assert.Equal("You can't go home yet", s.Raycast.InfoText.text);
+        s.Master.Teleport(s["CasaPoint"].transform);
+        host.Wait(0.2f);
+        ClickOn(host, "PuertaApartamento");
+        Assert.Equal("You can't go to the city right now", s.Raycast.InfoText.text);
         Assert.True(s.Movement.canMove);
 
-        s.BusStop.puedeIrse = true;
+        s.Market.PrepararParaTrabajo();
+        s.PuertaApartamento.PuedeIr = true;
         host.Wait(0.2f);
         host.Tap("mouse");
         Assert.False(s.Movement.canMove);
+        host.Wait(1.6f);
+        Assert.True(s.Master.AtuendoTrabajo.activeSelf);
+        Assert.False(s.Master.AtuendoCasual.activeSelf);
+        Assert.Equal(s["BusPoint"].transform.position, s.Player.transform.position);
+        Assert.Equal(0, s.Master.dondeEsta);
+        Assert.False(s["Apartamento"].activeInHierarchy);
+        host.Wait(2.6f);
+        Assert.True(s.Movement.canMove);
+
+        ClickOn(host, "ParadaBus");
+        Assert.Equal("You can't go home yet", s.Raycast.InfoText.text);
+        s.BusStop.puedeIrse = true;
+        host.Wait(0.2f);
+        host.Tap("mouse");
         host.Wait(4.2f);
         Assert.Equal(s["CasaPoint"].transform.position.x, s.Player.transform.position.x, 1);
         Assert.Equal(s["CasaPoint"].transform.position.z, s.Player.transform.position.z, 1);
         Assert.Equal(1, s.Master.dondeEsta);
         Assert.True(s.Master.estaInterior);
+        Assert.True(s.Master.AtuendoCasual.activeSelf);
         Assert.True(s["Apartamento"].activeInHierarchy);
-        Assert.False(s["EstanteTienda1"].activeInHierarchy);
+        Assert.True(s.TiendaPacker.Empacados);
         Assert.True(s.Movement.canMove);
         Assert.Empty(Engine.Errors);
     }
@@ -294,6 +312,48 @@ public class CityTests
         Assert.False(s.Master.rain.isEmitting);
         host.Wait(2.5f);
         Assert.False(s.Master.sonidos.Lluvia.isPlaying);
+        Assert.Empty(Engine.Errors);
+    }
+
+    [Fact]
+    public void TheRadioWorksWhileTheMarketIsOpenItsChoicesSwitchAndStepTheSongsAndItMovesOnByItself()
+    {
+        Host host = InPlay();
+        Scene s = host.Scene;
+        ClickOn(host, "Radio", 0.1f);
+        Assert.Equal("", s.Raycast.InfoText.text);
+        Assert.DoesNotContain("radio", s.Dialog.dialogText.text);
+
+        s.Market.PrepararParaTrabajo();
+        host.Tap("mouse");
+        host.Wait(2.5f);
+        Assert.Contains("Should I turn on the radio?", s.Dialog.dialogText.text);
+        Assert.Equal("Turn on", s.Decisions.Texto1.text);
+        Assert.True(host.Click("Respuesta1"));
+        Assert.True(s.Radio.Encendido);
+        Assert.Equal("Radio1", s.Radio.emisor.clip.name);
+        Assert.True(s.Radio.emisor.isPlaying);
+        Assert.True(s.Movement.canMove);
+
+        host.Wait(0.8f);
+        host.Tap("mouse");
+        host.Wait(2.5f);
+        Assert.Contains("Should I turn off the radio?", s.Dialog.dialogText.text);
+        Assert.True(host.Click("Respuesta2"));
+        Assert.Equal("Radio2", s.Radio.emisor.clip.name);
+        host.Wait(10.2f);
+        Assert.Equal("Radio3", s.Radio.emisor.clip.name);
+
+        host.Tap("mouse");
+        host.Wait(2.5f);
+        Assert.True(host.Click("Respuesta3"));
+        Assert.Equal("Radio2", s.Radio.emisor.clip.name);
+        host.Wait(0.8f);
+        host.Tap("mouse");
+        host.Wait(2.5f);
+        Assert.True(host.Click("Respuesta1"));
+        Assert.False(s.Radio.Encendido);
+        Assert.False(s.Radio.emisor.isPlaying);
         Assert.Empty(Engine.Errors);
     }
 }

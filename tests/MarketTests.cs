@@ -425,7 +425,7 @@ public class MarketTests
         Assert.True(Engine.Errors.Count == 0, Errors());
     }
 
-    [Fact(Skip = "CerrarMercado stops the radio, which the city's part builds (issue 6); unskip once it is in the scene")]
+    [Fact]
     public void ClosingAfterTheShiftPaysTheWageLessFivePerFaultAndClearsTheFaults()
     {
         Host host = InPlay(s => { Chores(s, s.TareaJabon, s.TareaPoceta, s.TareaInsectos); s.Market.minutosTrabajo = 3; });
