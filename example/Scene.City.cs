@@ -197,7 +197,9 @@ public sealed partial class Scene
     {
         GameObject ciudad = Obj("Ciudad");
         Ciudad = Add<CiudadController>(ciudad, c => { c.activarFog = true; c.SortearCarrosStart = true; c.SortearNpcsStart = true; });
-        Ciudad.FeriaSound = Sound(ciudad, "Feria", 60f);
+        Ciudad.PuertasFeria = FeriaPuertas;
+        Ciudad.NpcsFeriaPersistentes = FeriaPersistentes;
+        Ciudad.FeriaSound = Feria.MusicaFeria;
         var parked = new GameObject[6];
         for (int i = 0; i < parked.Length; i++)
         {
