@@ -347,7 +347,7 @@ public class CondoTests
         Assert.Empty(Engine.Errors);
     }
 
-    [Fact(Skip = "SecuestroScript closes the market (CerrarMercado), which stops the radio the city's part builds (issue 6); unskip once it is in the scene")]
+    [Fact]
     public void Day8sKidnappingAtTheTillClosesTheStoreAndItsKidnapperStunsThePlayer()
     {
         Host host = Street();
