@@ -14,7 +14,7 @@ namespace ES3Types
     /// skipped on load.
     /// </summary>
     [UnityEngine.Scripting.PreserveAttribute]
-    [ES3PropertiesAttribute(new string[] {"DiaActivo", "Dia","diaProgreso","timer1","timer2","timer3","doOnce1","doOnce2","doOnce3","puedeDormir","dineroCaridad","EndingIndex","tiempoPartida","relacionDaniel","relacionMaria","relacionVagabundo","HabloGerenteD1","HabloMariaD1","HabloDanielD1","prestoDineroMaria","habloArgentinoD1","habloTV","habloMatteoD2","habloMariaD2","habloHenriqueD2","habloDanielD2","conocioPark","habloDanielD3","habloHelenaD3","protegioMaria","AccionoPoliciaD3","MurioMaria","vioSecuestradorD3","habloVagabundoD4","habloDanielD4","habloGerenteD4","habloMatteoD4","habloMariaD4","MatteoPreparando","policiaVisitoD4","protegioDaniel","HabloDanielD5","HabloGerenteD5","habloParkD5","habloVagabundoD5","murioDaniel","habloHelenaD6","habloVagabundoD6","habloGerenteD6","habloParkD6","habloMatteoD6","habloMariaD6","vioSecuestradorD6","accionoPoliciaD6","dialogoTalvatorD6","aQuienBuscaPolicia","habloPoliciaD7","habloParkD7","habloGerenteD7","habloDanielD7","habloDanielMMD7","habloMatteoD7","habloVagabundoD7","tieneLlavesCondominio","fueApartMatteo","salvoHelena","guardoPartidaCelda","habloNuevaGerente","leyoCartaMaria","habloHelenaArrepentida","habloDanielFinal","habloVagabundoFinal","habloParkFinal","habloTVFinal","habloArgentinoFinal","habloMamaDanielFinal","habloMatteoFinal","haPasadoSemana"})]
+    [ES3PropertiesAttribute(new string[] {"DiaActivo", "Dia","diaProgreso","timer1","timer2","timer3","doOnce1","doOnce2","doOnce3","puedeDormir","dineroCaridad","EndingIndex","tiempoPartida","relacionDaniel","relacionMaria","relacionVagabundo","HabloGerenteD1","HabloMariaD1","HabloDanielD1","prestoDineroMaria","habloArgentinoD1","habloTV","habloMatteoD2","habloMariaD2","habloHenriqueD2","habloDanielD2","conocioPark","habloDanielD3","habloHelenaD3","protegioMaria","AccionoPoliciaD3","MurioMaria","vioSecuestradorD3","habloVagabundoD4","habloDanielD4","habloGerenteD4","habloMatteoD4","habloMariaD4","MatteoPreparando","policiaVisitoD4","habloParkD4","protegioDaniel","HabloDanielD5","HabloGerenteD5","habloParkD5","habloVagabundoD5","murioDaniel","habloHelenaD6","habloVagabundoD6","habloGerenteD6","habloParkD6","habloMatteoD6","habloMariaD6","vioSecuestradorD6","accionoPoliciaD6","dialogoTalvatorD6","aQuienBuscaPolicia","habloPoliciaD7","habloParkD7","habloGerenteD7","habloDanielD7","habloDanielMMD7","habloMatteoD7","habloVagabundoD7","tieneLlavesCondominio","fueApartMatteo","salvoHelena","guardoPartidaCelda","habloNuevaGerente","leyoCartaMaria","habloHelenaArrepentida","habloDanielFinal","habloVagabundoFinal","habloParkFinal","habloTVFinal","habloArgentinoFinal","habloMamaDanielFinal","habloMatteoFinal","haPasadoSemana"})]
     public class ES3UserType_DiasControllers : ES3ComponentType
     {
         // Set by the constructor, so it stays null until Easy Save 3 has created this type; the
@@ -73,6 +73,7 @@ namespace ES3Types
 			writer.WriteProperty("habloMariaD4", instance.habloMariaD4, ES3Type_bool.Instance);
 			writer.WriteProperty("MatteoPreparando", instance.MatteoPreparando, ES3Type_bool.Instance);
 			writer.WriteProperty("policiaVisitoD4", instance.policiaVisitoD4, ES3Type_bool.Instance);
+			writer.WriteProperty("habloParkD4", instance.habloParkD4, ES3Type_bool.Instance);
 			writer.WriteProperty("protegioDaniel", instance.protegioDaniel, ES3Type_bool.Instance);
 			writer.WriteProperty("HabloDanielD5", instance.HabloDanielD5, ES3Type_bool.Instance);
 			writer.WriteProperty("HabloGerenteD5", instance.HabloGerenteD5, ES3Type_bool.Instance);
@@ -247,6 +248,9 @@ namespace ES3Types
 						break;
 					case "policiaVisitoD4":
 						instance.policiaVisitoD4 = reader.Read<System.Boolean>(ES3Type_bool.Instance);
+						break;
+					case "habloParkD4":
+						instance.habloParkD4 = reader.Read<System.Boolean>(ES3Type_bool.Instance);
 						break;
 					case "protegioDaniel":
 						instance.protegioDaniel = reader.Read<System.Boolean>(ES3Type_bool.Instance);
