@@ -126,6 +126,19 @@ public sealed class Host
         return true;
     }
 
+    GameObject hovered;
+
+    /// <summary>Moves the pointer onto the live object of that name (off the one it was on, as EventTriggers hear it); an empty name moves it off; says whether there was one.</summary>
+    public bool Hover(string name)
+    {
+        GameObject go = name == "" ? null : GameObject.Find(name);
+        if (hovered != null && hovered != go) foreach (var t in hovered.GetComponents<UnityEngine.EventSystems.EventTrigger>()) t.OnPointerExit(new UnityEngine.EventSystems.PointerEventData());
+        if (go != null && go != hovered) foreach (var t in go.GetComponents<UnityEngine.EventSystems.EventTrigger>()) t.OnPointerEnter(new UnityEngine.EventSystems.PointerEventData());
+        hovered = go;
+        Frame();
+        return go != null || name == "";
+    }
+
     /// <summary>Moves the UI slider, toggle (0 or 1) or dropdown of that name that can be used now to a value; says whether one was.</summary>
     public bool Set(string name, float value)
     {
@@ -218,7 +231,7 @@ public sealed class Host
 
     /// <summary>
     /// One line: "key NAME" (a tap), "hold NAME", "release NAME", "look DX DY", "wheel N", "button NAME"
-    /// (a UI button by its object's name), "set NAME VALUE" (a slider, toggle, dropdown or input field),
+    /// (a UI button by its object's name), "hover NAME" (the pointer onto an object, off with no name), "set NAME VALUE" (a slider, toggle, dropdown or input field),
     /// "wait SECONDS", and the host's shortcuts "play", "face NAME", "show NAME", "turn NAME", "aim NAME",
     /// "call NAME METHOD"; '#' starts a comment.
     /// </summary>
@@ -242,6 +255,7 @@ public sealed class Host
             case "button":
                 if (!Click(arg)) Print("(no button '" + arg + "' to click)");
                 break;
+            case "hover": if (!Hover(arg)) Print("(no object '" + arg + "' to hover)"); break;
             case "set":
                 int v = arg.LastIndexOf(' ');
                 if (v < 0 || !(Type(arg.Substring(0, v), arg.Substring(v + 1)) || float.TryParse(arg.Substring(v + 1), NumberStyles.Float, CultureInfo.InvariantCulture, out float f) && Set(arg.Substring(0, v), f))) Print("(nothing '" + arg + "' to set)");

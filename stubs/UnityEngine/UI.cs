@@ -1,5 +1,6 @@
 // Stand-in for UnityEngine.UI: graphics keep their colour and sprite; buttons, toggles and sliders
-// keep their state and fire their events. The host clicks a button through Button.Click.
+// keep their state and fire their events. The host clicks a button through Button.Click and moves
+// the pointer onto and off an object through its EventTrigger.
 using System;
 using UnityEngine.Events;
 
@@ -122,7 +123,43 @@ namespace UnityEngine.EventSystems
         static EventSystem() { Engine.Resetting += () => current = null; }
     }
 
-    public class EventTrigger : MonoBehaviour { }
+    public class BaseEventData { }
+
+    public class PointerEventData : BaseEventData { }
+
+    public enum EventTriggerType { PointerEnter = 0, PointerExit = 1 }
+
+    /// <summary>The scene's pointer calls on an object (hover in and out); the host moves the pointer with OnPointerEnter/OnPointerExit.</summary>
+    public class EventTrigger : MonoBehaviour
+    {
+        [Serializable]
+        public class TriggerEvent : UnityEvent<BaseEventData> { }
+
+        [Serializable]
+        public class Entry
+        {
+            public EventTriggerType eventID;
+            public TriggerEvent callback = new TriggerEvent();
+        }
+
+        [SerializeField] System.Collections.Generic.List<Entry> m_Delegates = new System.Collections.Generic.List<Entry>();
+
+        public System.Collections.Generic.List<Entry> triggers { get { return m_Delegates; } set { m_Delegates = value; } }
+
+        public virtual void OnPointerEnter(PointerEventData eventData) { Execute(EventTriggerType.PointerEnter, eventData); }
+
+        public virtual void OnPointerExit(PointerEventData eventData) { Execute(EventTriggerType.PointerExit, eventData); }
+
+        void Execute(EventTriggerType id, BaseEventData eventData)
+        {
+            foreach (Entry e in m_Delegates.ToArray())
+                if (e.eventID == id)
+                {
+                    try { e.callback.Invoke(eventData); }
+                    catch (Exception ex) { Debug.LogException(ex); }
+                }
+        }
+    }
 }
 
 namespace UnityEngine.SceneManagement

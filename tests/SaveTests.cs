@@ -1,0 +1,170 @@
+using UnityEngine;
+using Xunit;
+
+/// <summary>Saving at the book and the days' own saves, loading from the title menu, and the menu's notices.</summary>
+public class SaveTests
+{
+    const int Spanish = 0, English = 1;
+
+    /// <summary>The game started anew on that folder (its language stored), at the title menu's signs.</summary>
+    static Host AtMenu(string folder)
+    {
+        Engine.Reset(folder);
+        PlayerPrefs.SetInt("idioma", English);
+        PlayerPrefs.Save();
+        Host host = Play.Start(folder);
+        Play.PastIntro(host);
+        Assert.True(host.WaitUntil(() => host.Scene.Menu.Botones[0].activeSelf, 5f), "no menu");
+        return host;
+    }
+
+    static string Shown(GameObject go) { return go.GetComponent<TMPro.TextMeshProUGUI>().text; }
+
+    [Fact]
+    public void WhatTheBookSavesLoadGameBringsBackIntoTheGame()
+    {
+        string folder = Play.NewFolder();
+        Host host = ShopsTests.Street(200, English, folder);
+        Scene s = host.Scene;
+
+        // A room bought, an item taken, day 8 begun in the rain (as sleeping ends), and what talks leave.
+        ShopsTests.Use(host, "ComputadoraMuebles");
+        Assert.True(host.Click("ComprarProducto2"));
+        host.Wait(3.2f);
+        ShopsTests.PickUp(host, s.Libreta.gameObject);
+        Assert.Same(s.Libreta.gameObject, s.Inventory.Slot1);
+        s.Dias.Dia = 8;
+        s.Dias.CorrerDia();
+        Assert.True(host.WaitUntil(() => s.Dias.diaProgreso == 2, 4f), "day 8 never began");
+        s.Dias.relacionDaniel = 2;
+        s.Dias.conocioPark = true;
+        s.Dias.habloParkD4 = true;
+        s.Master.estaLloviendo = true;
+        s.Master.rain.Play();
+
+        Assert.True(host.Aim("LibroGuardado"));
+        host.Tap("mouse");
+        ShopsTests.Answer(host, 1);
+        Assert.Equal("Saving...", Shown(s.Save.GuardandoObj));
+        Assert.True(s.Save.CheckSave());
+        Vector3 saved = s.Player.transform.position;
+
+        // Back at the title menu everything is as a new game has it, until the game is loaded.
+        host = AtMenu(folder);
+        s = host.Scene;
+        Assert.Equal(0, s.Dias.Dia);
+        Assert.Equal(0, s.Money.Dinero);
+        Assert.False(s.Master.estaLloviendo);
+        Assert.Null(s.Inventory.Slot1);
+        Assert.True(s["CuartoViejo"].activeSelf);
+        Assert.True(host.Click("Cargar Partida"));
+        Assert.Equal("Loading...", Shown(s.Save.GuardandoObj));
+        Assert.True(host.WaitUntil(() => s.Movement.canMove, 4f), "the load never gave the player control");
+        Assert.Equal(80, s.Money.Dinero);
+        Assert.Equal("80R$", s.Money.DineroText.text);
+        Assert.Equal(8, s.Dias.Dia);
+        Assert.True(s.Dias.DiaActivo);
+        Assert.Equal(2, s.Dias.diaProgreso);
+        Assert.Equal(2, s.Dias.relacionDaniel);
+        Assert.True(s.Dias.conocioPark);
+        Assert.True(s.Dias.habloParkD4);
+        Assert.Same(s.Libreta.gameObject, s.Inventory.Slot1);
+        Assert.False(s.Libreta.gameObject.activeSelf);
+        Assert.True(s.Muebles.comproCuarto);
+        Assert.True(s["CuartoNuevo"].activeSelf);
+        Assert.False(s["CuartoViejo"].activeSelf);
+        Assert.Equal(saved, s.Player.transform.position);
+        Assert.True(s.Master.rain.isPlaying);
+        Assert.False(s.MenuCam.activeSelf);
+
+        // The notebook comes back to hand from its slot.
+        host.Wheel(1);
+        Assert.True(s.Libreta.gameObject.activeSelf);
+        Assert.Same(s.Inventory.InvPoint, s.Libreta.transform.parent);
+        Assert.Empty(Engine.Errors);
+    }
+
+    [Fact]
+    public void NotNowSavesNothingAndTheBookWaitsTwoSecondsBeforeAskingAgain()
+    {
+        Host host = ShopsTests.Street(0, English);
+        Scene s = host.Scene;
+        Assert.True(host.Aim("LibroGuardado"));
+        Assert.Equal("RedCross", s.Raycast.Crosshair.sprite.name);
+        host.Tap("mouse");
+        Assert.Equal("Should I save my progress?", s.Dialog.sentence);
+        ShopsTests.Answer(host, 2);
+        Assert.False(s.Save.CheckSave());
+        Assert.True(ShopsTests.Free(host));
+
+        Assert.Equal("WhiteCross", s.Raycast.Crosshair.sprite.name);
+        host.Tap("mouse");
+        Assert.False(s.Master.Interactuando);
+        host.Wait(2f);
+        Assert.Equal("RedCross", s.Raycast.Crosshair.sprite.name);
+        host.Tap("mouse");
+        Assert.True(s.Master.Interactuando);
+        Assert.Empty(Engine.Errors);
+    }
+
+    [Fact]
+    public void InTheCellTheDaySavesByItselfAndLoadingPutsThePlayerBackInTheCondominium()
+    {
+        string folder = Play.NewFolder();
+        Host host = ShopsTests.Street(0, Spanish, folder);
+        Scene s = host.Scene;
+        // Day 8's escape, as its cutscene leaves the player in the cell.
+        Assert.True(s.CondoShortcut("cell"));
+        s.Dias.Dia = 8;
+        s.Dias.diaProgreso = 50;
+        s.Dias.DiaActivo = true;
+        Assert.True(host.WaitUntil(() => s.Tuto.Titulo.enabled, 3f), "no tutorial in the cell");
+        host.Wait(1f);
+        host.Tap("mouse");
+        Assert.True(host.WaitUntil(() => s.Save.CheckSave(), 2f), "no save in the cell");
+        Assert.True(s.Dias.guardoPartidaCelda);
+        Assert.Equal("Guardando...", Shown(s.Save.GuardandoObj));
+        Vector3 cell = s.Player.transform.position;
+
+        host = AtMenu(folder);
+        s = host.Scene;
+        Assert.False(s["Condominio"].activeSelf);
+        Assert.True(host.Click("Cargar Partida"));
+        Assert.True(host.WaitUntil(() => s.Movement.canMove, 4f), "the load never gave the player control");
+        Assert.True(s["Condominio"].activeInHierarchy);
+        Assert.Equal(2, s.Master.dondeEsta);
+        Assert.True(s.Master.estaInterior);
+        Assert.Equal(cell, s.Player.transform.position);
+        Assert.Equal(50, s.Dias.diaProgreso);
+        Assert.True(s.Condo.ComenzoJuego);
+        Assert.Empty(Engine.Errors);
+    }
+
+    [Fact]
+    public void TheMenuSaysThereIsNoSaveToLoadOrThatANewGameWillDeleteIt()
+    {
+        Host host = AtMenu(Play.NewFolder());
+        Scene s = host.Scene;
+        TMPro.TMP_Text aviso = s.Menu.Textos[7], sinPartida = s.Menu.Textos[8];
+        Assert.True(host.Hover("Cargar Partida"));
+        Assert.True(sinPartida.enabled);
+        Assert.Equal("← You don't have any saved games to load", sinPartida.text);
+        Assert.True(host.Click("Cargar Partida"));
+        host.Wait(1.5f);
+        Assert.False(s.Player.activeSelf);
+        Assert.True(s.Menu.MenuCanvas.activeSelf);
+        Assert.True(host.Hover("Nueva Partida"));
+        Assert.False(sinPartida.enabled);
+        Assert.False(aviso.enabled);
+
+        ES3.Save("x", 1, "TerminalSave.es3");
+        Assert.True(host.Hover(""));
+        Assert.True(host.Hover("Nueva Partida"));
+        Assert.True(aviso.enabled);
+        Assert.Equal("← You already have a saved game, if you start a new one, it will be deleted", aviso.text);
+        Assert.True(host.Hover("Cargar Partida"));
+        Assert.False(aviso.enabled);
+        Assert.False(sinPartida.enabled);
+        Assert.Empty(Engine.Errors);
+    }
+}
