@@ -181,13 +181,14 @@ namespace UnityEngine
                 if (b.frame == null)
                 {
                     Type t = b.GetType();
-                    if (!frameMethods.TryGetValue(t, out b.frame))
-                        frameMethods[t] = b.frame = FrameMessages.Select(n => FindMethod(t, n)).ToArray();
+                    if (!frameMethods.TryGetValue(t, out MethodInfo[] ms))
+                        frameMethods[t] = ms = FrameMessages.Select(n => FindMethod(t, n)).ToArray();
+                    b.frame = ms.Select(m => m != null && m.GetParameters().Length == 0 ? (Action)Delegate.CreateDelegate(typeof(Action), b, m) : null).ToArray();
                 }
-                MethodInfo m = b.frame[message];
-                if (m == null || !b.isActiveAndEnabled) continue;
-                try { m.Invoke(b, null); }
-                catch (TargetInvocationException e) { Debug.LogException(e.InnerException ?? e); }
+                Action call = b.frame[message];
+                if (call == null || !b.isActiveAndEnabled) continue;
+                try { call(); }
+                catch (Exception e) { Debug.LogException(e); }
             }
         }
 

@@ -249,7 +249,7 @@ namespace UnityEngine
     {
         bool enabledFlag = true;
         internal bool awoken, started, live;
-        internal System.Reflection.MethodInfo[] frame;
+        internal Action[] frame;
 
         public bool enabled
         {

@@ -17,6 +17,28 @@ namespace UnityEngine
 
         internal bool Active { get { return !destroyed && enabledFlag && gameObject.activeInHierarchy; } }
 
+        int boundsVersion = -1;
+        (Vector3, Vector3) boundsShape, boundsValue;
+
+        /// <summary>The collider's size settings, for knowing when its bounds must be computed again.</summary>
+        internal virtual (Vector3, Vector3) Shape { get { return (Vector3.zero, Vector3.zero); } }
+
+        /// <summary>Bounds, kept while neither the transform nor the shape changes.</summary>
+        internal void CachedBounds(out Vector3 center, out Vector3 extents)
+        {
+            int v = transform.WorldVersion;
+            var shape = Shape;
+            if (v != boundsVersion || !shape.Equals(boundsShape))
+            {
+                Bounds(out Vector3 c, out Vector3 e);
+                boundsValue = (c, e);
+                boundsShape = shape;
+                boundsVersion = v;
+            }
+            center = boundsValue.Item1;
+            extents = boundsValue.Item2;
+        }
+
         /// <summary>World-space box that holds the collider: its centre and half extents.</summary>
         internal virtual void Bounds(out Vector3 center, out Vector3 extents)
         {
@@ -38,6 +60,8 @@ namespace UnityEngine
         public Vector3 center = Vector3.zero;
         public Vector3 size = Vector3.one;
 
+        internal override (Vector3, Vector3) Shape { get { return (center, size); } }
+
         internal override void Bounds(out Vector3 c, out Vector3 extents)
         {
             c = transform.TransformPoint(center);
@@ -49,6 +73,8 @@ namespace UnityEngine
     {
         public Vector3 center = Vector3.zero;
         public float radius = 0.5f;
+
+        internal override (Vector3, Vector3) Shape { get { return (center, new Vector3(radius, 0, 0)); } }
 
         internal float WorldRadius
         {
@@ -71,6 +97,8 @@ namespace UnityEngine
         public float radius = 0.5f;
         public float height = 2f;
         Vector3 lastMove;
+
+        internal override (Vector3, Vector3) Shape { get { return (center, new Vector3(radius, height, 0)); } }
 
         public Vector3 velocity { get { return Time.deltaTime > 0f ? lastMove / Time.deltaTime : Vector3.zero; } }
 
@@ -204,7 +232,7 @@ namespace UnityEngine
             foreach (Collider c in colliders)
             {
                 if (c == self || c.isTrigger || !c.Active || c.transform.IsChildOf(self.transform)) continue;
-                c.Bounds(out Vector3 center, out Vector3 e);
+                c.CachedBounds(out Vector3 center, out Vector3 e);
                 if (System.Math.Abs(point.x - center.x) > e.x || System.Math.Abs(point.z - center.z) > e.z) continue;
                 float t = center.y + e.y;
                 if (t <= atOrBelow + 0.05f && t > top) top = t;
@@ -234,7 +262,7 @@ namespace UnityEngine
             bool found = false;
             foreach (Collider c in colliders.ToArray())
             {
-                if (!c.Active || !InMask(c, layerMask)) continue;
+                if (!InMask(c, layerMask) || !c.Active) continue;
                 float t;
                 if (!Intersect(c, origin, dir, out t) || t > best) continue;
                 best = t;
@@ -253,13 +281,13 @@ namespace UnityEngine
         {
             foreach (Collider c in colliders)
             {
-                if (!c.Active || !InMask(c, layerMask)) continue;
+                if (!InMask(c, layerMask) || !c.Active) continue;
                 if (c is SphereCollider s)
                 {
                     if (Vector3.Distance(s.transform.TransformPoint(s.center), position) <= s.WorldRadius + radius) return true;
                     continue;
                 }
-                c.Bounds(out Vector3 center, out Vector3 e);
+                c.CachedBounds(out Vector3 center, out Vector3 e);
                 Vector3 d = position - center;
                 Vector3 closest = new Vector3(Mathf.Clamp(d.x, -e.x, e.x), Mathf.Clamp(d.y, -e.y, e.y), Mathf.Clamp(d.z, -e.z, e.z));
                 if ((d - closest).magnitude <= radius) return true;
@@ -283,7 +311,7 @@ namespace UnityEngine
                 t = -b - (float)Math.Sqrt(disc);
                 return t >= 0f;
             }
-            c.Bounds(out Vector3 bc, out Vector3 e);
+            c.CachedBounds(out Vector3 bc, out Vector3 e);
             Vector3 min = bc - e, max = bc + e;
             if (o.x > min.x && o.x < max.x && o.y > min.y && o.y < max.y && o.z > min.z && o.z < max.z) return false;
             float tmin = 0f, tmax = float.PositiveInfinity;
@@ -320,18 +348,28 @@ namespace UnityEngine
         {
             foreach (Rigidbody rb in bodies.ToArray()) rb.Step(dt);
 
-            Collider[] active = colliders.Where(c => c.Active).ToArray();
-            var bounds = new Dictionary<Collider, (Vector3, Vector3)>();
-            foreach (Collider c in active) { c.Bounds(out Vector3 center, out Vector3 e); bounds[c] = (center, e); }
-            var now = new HashSet<(Collider, Collider)>();
-            foreach (Collider a in active)
+            // A pair needs a trigger on one side and a body (Rigidbody or CharacterController) on one side.
+            var bodyOf = new Dictionary<Collider, Component>();
+            var candidates = new List<Collider>();
+            foreach (Collider c in colliders)
             {
-                Component bodyA = Body(a);
+                if (!c.Active) continue;
+                Component body = Body(c);
+                if (body == null && !c.isTrigger) continue;
+                bodyOf[c] = body;
+                candidates.Add(c);
+            }
+            var bounds = new Dictionary<Collider, (Vector3, Vector3)>();
+            foreach (Collider c in candidates) { c.CachedBounds(out Vector3 center, out Vector3 e); bounds[c] = (center, e); }
+            var now = new HashSet<(Collider, Collider)>();
+            foreach (Collider a in candidates)
+            {
+                Component bodyA = bodyOf[a];
                 if (bodyA == null) continue;
-                foreach (Collider b in active)
+                foreach (Collider b in candidates)
                 {
                     if (a == b || !(a.isTrigger || b.isTrigger)) continue;
-                    Component bodyB = Body(b);
+                    Component bodyB = bodyOf[b];
                     if (bodyB != null && (bodyB == bodyA || b.GetInstanceID() < a.GetInstanceID())) continue;
                     if (!Overlap(bounds[a].Item1, bounds[a].Item2, bounds[b].Item1, bounds[b].Item2)) continue;
                     now.Add(a.GetInstanceID() < b.GetInstanceID() ? (a, b) : (b, a));

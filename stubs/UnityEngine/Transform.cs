@@ -16,29 +16,58 @@ namespace UnityEngine
         Quaternion localRot = Quaternion.identity;
         Vector3 localScl = Vector3.one;
 
-        public Vector3 localPosition { get { return localPos; } set { localPos = value; } }
-        public Quaternion localRotation { get { return localRot; } set { localRot = Quaternion.Normalize(value); } }
-        public Vector3 localScale { get { return localScl; } set { localScl = value; } }
-        public Vector3 localEulerAngles { get { return localRot.eulerAngles; } set { localRot = Quaternion.Euler(value); } }
+        // World values are kept until this transform or one above it moves (a moved one marks its whole subtree).
+        bool dirty = true;
+        internal int version;
+        Vector3 worldPos, worldScl;
+        Quaternion worldRot;
+
+        void Refresh()
+        {
+            if (!dirty) return;
+            if (parentTransform == null) { worldPos = localPos; worldRot = localRot; worldScl = localScl; }
+            else
+            {
+                parentTransform.Refresh();
+                worldRot = parentTransform.worldRot * localRot;
+                worldScl = Vector3.Scale(parentTransform.worldScl, localScl);
+                worldPos = parentTransform.worldPos + parentTransform.worldRot * Vector3.Scale(parentTransform.worldScl, localPos);
+            }
+            dirty = false;
+        }
+
+        /// <summary>World values to compute again, here and below; a clean one's version moves on.</summary>
+        internal void Moved()
+        {
+            if (dirty) return;
+            dirty = true;
+            version++;
+            foreach (Transform c in children) c.Moved();
+        }
+
+        /// <summary>The version of the world values, brought up to date.</summary>
+        internal int WorldVersion { get { Refresh(); return version; } }
+
+        public Vector3 localPosition { get { return localPos; } set { localPos = value; Moved(); } }
+        public Quaternion localRotation { get { return localRot; } set { localRot = Quaternion.Normalize(value); Moved(); } }
+        public Vector3 localScale { get { return localScl; } set { localScl = value; Moved(); } }
+        public Vector3 localEulerAngles { get { return localRot.eulerAngles; } set { localRotation = Quaternion.Euler(value); } }
 
         public Vector3 position
         {
-            get { return parentTransform == null ? localPos : parentTransform.TransformPoint(localPos); }
-            set { localPos = parentTransform == null ? value : parentTransform.InverseTransformPoint(value); }
+            get { Refresh(); return worldPos; }
+            set { localPosition = parentTransform == null ? value : parentTransform.InverseTransformPoint(value); }
         }
 
         public Quaternion rotation
         {
-            get { return parentTransform == null ? localRot : parentTransform.rotation * localRot; }
+            get { Refresh(); return worldRot; }
             set { localRotation = parentTransform == null ? value : Quaternion.Inverse(parentTransform.rotation) * value; }
         }
 
         public Vector3 eulerAngles { get { return rotation.eulerAngles; } set { rotation = Quaternion.Euler(value); } }
 
-        public Vector3 lossyScale
-        {
-            get { return parentTransform == null ? localScl : Vector3.Scale(parentTransform.lossyScale, localScl); }
-        }
+        public Vector3 lossyScale { get { Refresh(); return worldScl; } }
 
         public Vector3 forward { get { return rotation * Vector3.forward; } }
         public Vector3 right { get { return rotation * Vector3.right; } }
@@ -63,13 +92,15 @@ namespace UnityEngine
             Vector3 wp = position; Quaternion wr = rotation; Vector3 ws = lossyScale;
             if (parentTransform != null) parentTransform.children.Remove(this);
             parentTransform = newParent;
+            dirty = false;
+            Moved();
             if (newParent != null) newParent.children.Add(this);
             if (worldPositionStays)
             {
                 position = wp;
                 rotation = wr;
                 Vector3 ps = newParent == null ? Vector3.one : newParent.lossyScale;
-                localScl = new Vector3(Div(ws.x, ps.x), Div(ws.y, ps.y), Div(ws.z, ps.z));
+                localScale = new Vector3(Div(ws.x, ps.x), Div(ws.y, ps.y), Div(ws.z, ps.z));
             }
             bool nowActive = gameObject.activeInHierarchy;
             if (!wasActive && nowActive) Engine.Activate(gameObject);
@@ -84,7 +115,7 @@ namespace UnityEngine
             this.rotation = rotation;
         }
 
-        public Vector3 TransformPoint(Vector3 p) { return position + rotation * Vector3.Scale(lossyScale, p); }
+        public Vector3 TransformPoint(Vector3 p) { Refresh(); return worldPos + worldRot * Vector3.Scale(worldScl, p); }
 
         public Vector3 InverseTransformPoint(Vector3 p)
         {
@@ -155,6 +186,8 @@ namespace UnityEngine
         internal void CopyLocal(Transform from)
         {
             localPos = from.localPos; localRot = from.localRot; localScl = from.localScl;
+            dirty = false;
+            Moved();
         }
     }
 
