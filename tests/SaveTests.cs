@@ -27,20 +27,26 @@ public class SaveTests
         Host host = ShopsTests.Street(200, English, folder);
         Scene s = host.Scene;
 
-        // A room bought, an item taken, day 8 begun in the rain (as sleeping ends), and what talks leave.
+        // A room bought, an item taken, a night slept into day 4 and that day's shift over with
+        // Park spoken to (as the day leaves it), a rainy night, and what the talks leave.
         ShopsTests.Use(host, "ComputadoraMuebles");
         Assert.True(host.Click("ComprarProducto2"));
         host.Wait(3.2f);
         ShopsTests.PickUp(host, s.Libreta.gameObject);
         Assert.Same(s.Libreta.gameObject, s.Inventory.Slot1);
-        s.Dias.Dia = 8;
-        s.Dias.CorrerDia();
-        Assert.True(host.WaitUntil(() => s.Dias.diaProgreso == 2, 4f), "day 8 never began");
+        s.Dias.Dia = 3;
+        s.Dias.puedeDormir = true;
+        Assert.True(host.Aim("Cama"));
+        host.Tap("mouse");
+        Assert.True(host.WaitUntil(() => s.Dias.Dia == 4 && s.Movement.canMove, 5f), "no night");
+        s.Dias.diaProgreso = 5;
+        s.Dias.habloParkD4 = true;
         s.Dias.relacionDaniel = 2;
         s.Dias.conocioPark = true;
-        s.Dias.habloParkD4 = true;
         s.Master.estaLloviendo = true;
         s.Master.rain.Play();
+        host.Frame();
+        Assert.False(s.Dias.ParkD4.activeSelf);
 
         Assert.True(host.Aim("LibroGuardado"));
         host.Tap("mouse");
@@ -62,12 +68,13 @@ public class SaveTests
         Assert.True(host.WaitUntil(() => s.Movement.canMove, 4f), "the load never gave the player control");
         Assert.Equal(80, s.Money.Dinero);
         Assert.Equal("80R$", s.Money.DineroText.text);
-        Assert.Equal(8, s.Dias.Dia);
+        Assert.Equal(4, s.Dias.Dia);
         Assert.True(s.Dias.DiaActivo);
-        Assert.Equal(2, s.Dias.diaProgreso);
+        Assert.Equal(5, s.Dias.diaProgreso);
+        Assert.True(s.Dias.habloParkD4);
+        Assert.False(s.Dias.ParkD4.activeSelf);
         Assert.Equal(2, s.Dias.relacionDaniel);
         Assert.True(s.Dias.conocioPark);
-        Assert.True(s.Dias.habloParkD4);
         Assert.Same(s.Libreta.gameObject, s.Inventory.Slot1);
         Assert.False(s.Libreta.gameObject.activeSelf);
         Assert.True(s.Muebles.comproCuarto);
