@@ -52,7 +52,17 @@ namespace UnityEngine
 
         public bool enabled { get { return enabledFlag; } set { enabledFlag = value; } }
 
-        public bool isVisible { get { return enabledFlag && gameObject.activeInHierarchy; } }
+        /// <summary>Whether a live camera has the renderer's position in its view (no occlusion here).</summary>
+        public bool isVisible
+        {
+            get
+            {
+                if (!enabledFlag || !gameObject.activeInHierarchy) return false;
+                foreach (Camera c in Camera.live)
+                    if (c.Sees(transform.position)) return true;
+                return false;
+            }
+        }
 
         public Material sharedMaterial { get { return shared; } set { shared = value; instance = null; } }
 
@@ -76,6 +86,21 @@ namespace UnityEngine
     {
         public float fieldOfView = 60f;
         public float aspect = 16f / 9f;
+        public float nearClipPlane = 0.3f;
+        public float farClipPlane = 1000f;
+
+        internal static readonly List<Camera> live = new List<Camera>();
+
+        static Camera() { Engine.Resetting += live.Clear; }
+
+        internal override void EngineEnable() { live.Add(this); }
+        internal override void EngineDisable() { live.Remove(this); }
+
+        internal bool Sees(Vector3 position)
+        {
+            Vector3 v = WorldToViewportPoint(position);
+            return v.z >= nearClipPlane && v.z <= farClipPlane && v.x >= 0f && v.x <= 1f && v.y >= 0f && v.y <= 1f;
+        }
 
         /// <summary>(0,0) bottom left to (1,1) top right of the view; z is the distance in front of the camera.</summary>
         public Vector3 WorldToViewportPoint(Vector3 position)
