@@ -58,7 +58,7 @@ namespace UnityEngine
             get
             {
                 if (!enabledFlag || !gameObject.activeInHierarchy) return false;
-                foreach (Camera c in Camera.live)
+                foreach (Camera c in Camera.liveCameras)
                     if (c.Sees(transform.position)) return true;
                 return false;
             }
@@ -89,12 +89,12 @@ namespace UnityEngine
         public float nearClipPlane = 0.3f;
         public float farClipPlane = 1000f;
 
-        internal static readonly List<Camera> live = new List<Camera>();
+        internal static readonly List<Camera> liveCameras = new List<Camera>();
 
-        static Camera() { Engine.Resetting += live.Clear; }
+        static Camera() { Engine.Resetting += liveCameras.Clear; }
 
-        internal override void EngineEnable() { live.Add(this); }
-        internal override void EngineDisable() { live.Remove(this); }
+        internal override void EngineEnable() { liveCameras.Add(this); }
+        internal override void EngineDisable() { liveCameras.Remove(this); }
 
         internal bool Sees(Vector3 position)
         {
