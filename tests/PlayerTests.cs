@@ -113,6 +113,24 @@ public class PlayerTests
     }
 
     [Fact]
+    public void LowEnergyCapsTheSpeedWithItsEffectAndNewEnergyLiftsTheCap()
+    {
+        Host host = InPlay();
+        Scene s = host.Scene;
+        s.Energy.Energia = 0.2f;
+        host.Frame();
+        Assert.Equal((1.5f, 4.5f, true), (s.Movement.baseSpeed, s.Movement.maxSpeed, s.Energy.cansancioEffect.enabled));
+        Assert.True(s.Tuto.Titulo.enabled);
+        s.Energy.Energia = 0.05f;
+        host.Frame();
+        Assert.Equal((1f, 4f), (s.Movement.baseSpeed, s.Movement.maxSpeed));
+        s.Energy.NuevaEnergia(0.5f, false);
+        host.Frame();
+        Assert.Equal((2f, 5f, false), (s.Movement.baseSpeed, s.Movement.maxSpeed, s.Energy.cansancioEffect.enabled));
+        Assert.Empty(Engine.Errors);
+    }
+
+    [Fact]
     public void PicksUpIntoTheFirstFreeSlotUntilFourAreFull()
     {
         Host host = InPlay();
