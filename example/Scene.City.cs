@@ -258,12 +258,7 @@ public sealed partial class Scene
     GameObject Person(string name)
     {
         GameObject p = Obj(name);
-        p.layer = InteractLayer;
-        Add<BoxCollider>(p, b => { b.center = new Vector3(0f, 0.9f, 0f); b.size = new Vector3(0.6f, 1.8f, 0.6f); });
-        Add<Animator>(p, a => a.defaultState = "Idle");
-        Rig(p);
-        Obj("Frente", p).transform.localPosition = new Vector3(0f, 1.5f, 1f);
-        Add<LookAtIK>(p, l => l.solver.IKPositionWeight = 0f);
+        Figure(p);
         return Engine.Prefab(p);
     }
 

@@ -88,15 +88,7 @@ public sealed partial class Scene
     /// <summary>Gives a person built elsewhere as a bare object (with its script) the body and wiring of Npc.</summary>
     T Dress<T>(GameObject go, Vector3 at, float facing = 180f) where T : MonoBehaviour
     {
-        go.transform.position = at;
-        go.transform.rotation = Quaternion.Euler(0f, facing, 0f);
-        go.tag = "InteractNPC";
-        go.layer = InteractLayer;
-        Add<BoxCollider>(go, b => { b.center = new Vector3(0f, 0.9f, 0f); b.size = new Vector3(0.6f, 1.8f, 0.6f); });
-        Add<Animator>(go, a => a.defaultState = "Idle");
-        Rig(go);
-        Obj("Frente", go).transform.localPosition = new Vector3(0f, 1.5f, 1f);
-        Add<LookAtIK>(go, l => l.solver.IKPositionWeight = 0f);
+        Body(go, at, facing);
         T script = Common(go.GetComponent<T>());
         Defaults(script);
         return script;

@@ -49,18 +49,30 @@ public sealed partial class Scene
     public T Npc<T>(string name, Vector3 position, float facing = 0f, bool active = true, GameObject parent = null) where T : MonoBehaviour
     {
         GameObject npc = Obj(name, parent, active);
+        Body(npc, position, facing);
+        T script = Common(Add<T>(npc));
+        Defaults(script);
+        return script;
+    }
+
+    /// <summary>A person to talk to at a place, facing the way given, with its Figure.</summary>
+    void Body(GameObject npc, Vector3 position, float facing)
+    {
         npc.transform.position = position;
         npc.transform.rotation = Quaternion.Euler(0f, facing, 0f);
         npc.tag = "InteractNPC";
+        Figure(npc);
+    }
+
+    /// <summary>A person's figure: its collider on the Interact layer, idle Animator, bones, front point and look-at IK.</summary>
+    void Figure(GameObject npc)
+    {
         npc.layer = InteractLayer;
         Add<BoxCollider>(npc, b => { b.center = new Vector3(0f, 0.9f, 0f); b.size = new Vector3(0.6f, 1.8f, 0.6f); });
         Add<Animator>(npc, a => a.defaultState = "Idle");
         Rig(npc);
         Obj("Frente", npc).transform.localPosition = new Vector3(0f, 1.5f, 1f);
         Add<LookAtIK>(npc, l => l.solver.IKPositionWeight = 0f);
-        T script = Common(Add<T>(npc));
-        Defaults(script);
-        return script;
     }
 
     /// <summary>The Inspector values the conversation scripts share: they can be talked to, turn body and head, and speak in white.</summary>
