@@ -7,19 +7,10 @@ public class CondoTests
 {
     const int English = 1;
 
-    /// <summary>A fresh game in English with the player in play on the street.</summary>
-    static Host Street()
-    {
-        Host host = Play.Start();
-        host.Scene.Lang.LangIndex = English;
-        host.Play();
-        return host;
-    }
-
     /// <summary>The player in the condominium's cell, as the days' cutscene leaves him, with the run set.</summary>
     static Host Cell()
     {
-        Host host = Street();
+        Host host = Play.InPlay(English);
         Assert.True(host.Scene.CondoShortcut("cell"));
         host.Wait(0.1f);
         Assert.True(host.Scene.Condo.ComenzoJuego);
@@ -41,7 +32,7 @@ public class CondoTests
     [Fact]
     public void TheEntranceTakesThePlayerInOnlyOnceOpenAndTheLiftOutLeavingHelenaGrantsAchievement20()
     {
-        Host host = Street();
+        Host host = Play.InPlay(English);
         Scene s = host.Scene;
         host.Aim("EntradaCondominio");
         host.Tap("mouse");
@@ -334,7 +325,7 @@ public class CondoTests
     [Fact]
     public void DayThreesKidnapperRunsAtThePlayerAndHisBatStunsHim()
     {
-        Host host = Street();
+        Host host = Play.InPlay(English);
         Scene s = host.Scene;
         host.Face("SecuestradorD3");
         host.Show("SecuestradorD3");
@@ -350,7 +341,7 @@ public class CondoTests
     [Fact]
     public void Day8sKidnappingAtTheTillClosesTheStoreAndItsKidnapperStunsThePlayer()
     {
-        Host host = Street();
+        Host host = Play.InPlay(English);
         Scene s = host.Scene;
         SecuestroScript secuestro = s.Dias.secuestro;
         s.Market.PrepararParaTrabajo();
@@ -379,7 +370,7 @@ public class CondoTests
     [Fact]
     public void ReadingTheFolderInTheOfficeShutsTheDoorAndTheKidnapperBehindStunsThePlayer()
     {
-        Host host = Street();
+        Host host = Play.InPlay(English);
         Scene s = host.Scene;
         s.CondoShortcut("open");
         host.Aim("EntradaCondominio");
@@ -423,7 +414,7 @@ public class CondoTests
     [Fact]
     public void WithTheShovelHeldFiveSecondsOfDiggingClearTheSpotWhichWithoutItAsksForATool()
     {
-        Host host = Street();
+        Host host = Play.InPlay(English);
         Scene s = host.Scene;
         host.Aim("TierraCavar");
         Assert.Equal("You need something to dig this", Prompt(host));
@@ -444,7 +435,7 @@ public class CondoTests
     [Fact]
     public void WithThePliersAboutThirtyClicksCutTheWireWhichWithoutThemAsksForATool()
     {
-        Host host = Street();
+        Host host = Play.InPlay(English);
         Scene s = host.Scene;
         host.Aim("Alambre");
         Assert.Equal("You need something to cut these wires", Prompt(host));

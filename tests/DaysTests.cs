@@ -5,24 +5,10 @@ using Xunit;
 /// <summary>The new game with its intro, day 0, the tutorial panels, the credits, death and retry.</summary>
 public class DaysTests
 {
-    /// <summary>A fresh game with a language (and the options given) stored, at the menu's buttons.</summary>
-    static Host AtMenu(int idioma = 0, int tutos = 1)
-    {
-        string folder = Play.NewFolder();
-        Engine.Reset(folder);
-        PlayerPrefs.SetInt("idioma", idioma);
-        PlayerPrefs.SetInt("tutos", tutos);
-        PlayerPrefs.Save();
-        Host host = Play.Start(folder);
-        Play.PastIntro(host);
-        Assert.True(host.WaitUntil(() => host.Scene.Menu.Botones[0].activeSelf, 5f), "no menu");
-        return host;
-    }
-
     /// <summary>Nueva Partida, then the skip button as soon as it shows: day 0 with the player's control back.</summary>
     static Host InDayZero(int idioma = 0, int tutos = 1)
     {
-        Host host = AtMenu(idioma, tutos);
+        Host host = Play.AtMenu(Play.NewFolder(), idioma, tutos);
         Scene s = host.Scene;
         Assert.True(host.Click("Nueva Partida"));
         Assert.True(host.WaitUntil(() => host.Click("BotonSaltar"), 10f), "no skip button");
@@ -35,7 +21,7 @@ public class DaysTests
     [Fact]
     public void NewGameDeletesTheSavePlaysTheIntroAndTheSkipStartsDayZeroInTheApartment()
     {
-        Host host = AtMenu();
+        Host host = Play.AtMenu(Play.NewFolder(), 0);
         Scene s = host.Scene;
         ES3.Save("x", 1, "TerminalSave.es3");
         Assert.True(host.Click("Nueva Partida"));

@@ -8,23 +8,11 @@ public class LogrosTests
 {
     const uint Chacara = 2147640;
 
-    static Host InPlay(int language, string folder = null)
-    {
-        Host host = Play.Start(folder);
-        host.Scene.Lang.LangIndex = language;
-        host.Play();
-        return host;
-    }
-
     /// <summary>A new start on the folder, in Spanish, on the title menu's statistics screen.</summary>
     static Host AtStats(string folder)
     {
-        Engine.Reset(folder);
-        PlayerPrefs.SetInt("idioma", 0);
-        PlayerPrefs.Save();
-        Host host = Play.Start(folder);
-        Play.PastIntro(host);
-        Assert.True(host.WaitUntil(() => host.Click("Tus Estadisticas"), 3f));
+        Host host = Play.AtMenu(folder, 0);
+        Assert.True(host.Click("Tus Estadisticas"));
         Assert.True(host.WaitUntil(() => host.Scene.Stats.isActiveAndEnabled, 2f));
         return host;
     }
@@ -39,7 +27,7 @@ public class LogrosTests
     [Fact]
     public void AClickedAchievementAndAnEndingPopUpInTheLanguageUnlockOnSteamAndDoNotPopUpAgain()
     {
-        Host host = InPlay(1);
+        Host host = Play.InPlay(1);
         LogrosController logros = host.Scene.Logros;
         Assert.True(host.Face("CuadroLogro"));
         host.Tap("mouse");
@@ -65,7 +53,7 @@ public class LogrosTests
     [Fact]
     public void WithPopUpsOffAnAchievementShowsNothingAndStaysUnearnedHereButUnlocksOnSteam()
     {
-        Host host = InPlay(0);
+        Host host = Play.InPlay(0);
         host.Scene.Prefs.QuiereLogro = 0;
         Assert.True(host.Face("CuadroLogro"));
         host.Tap("mouse");
@@ -129,7 +117,7 @@ public class LogrosTests
     public void NoRewardLetterWhileTheOtherAppsAreNotOwnedAndAnOwnedOnesLetterShowsOnceAcrossARestart()
     {
         string folder = Play.NewFolder();
-        Host host = InPlay(0, folder);
+        Host host = Play.InPlay(0, folder);
         ChacaraAndCrimeChecker chacri = host.Scene.Chacri;
         chacri.CheckJuegos();
         Assert.Equal((false, false, false), (chacri.ChacaraCarta.activeSelf, chacri.CrimeCarta.activeSelf, chacri.Cascabel.isPlaying));
@@ -140,7 +128,7 @@ public class LogrosTests
         Assert.Equal((true, false), (chacri.recompensoChacara, chacri.recompensoCrime));
         host.Close();
 
-        host = InPlay(0, folder);
+        host = Play.InPlay(0, folder);
         SteamApps.MarkOwnedForTest(Chacara);
         chacri = host.Scene.Chacri;
         Assert.True(chacri.recompensoChacara);

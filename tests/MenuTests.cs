@@ -9,25 +9,6 @@ public class MenuTests
 {
     const int Spanish = 0, English = 1, Italian = 3;
 
-    /// <summary>A game whose language is stored, on the title menu with its signs up.</summary>
-    static Host AtMenu(int language, string folder = null)
-    {
-        folder = folder ?? Play.NewFolder();
-        Engine.Reset(folder);
-        PlayerPrefs.SetInt("idioma", language);
-        PlayerPrefs.Save();
-        return Restart(folder);
-    }
-
-    /// <summary>A new start on the same folder, up to the menu's signs.</summary>
-    static Host Restart(string folder)
-    {
-        Host host = Play.Start(folder);
-        Play.PastIntro(host);
-        Assert.True(SignsUp(host, 2f), "the menu's signs never came up");
-        return host;
-    }
-
     static bool SignsUp(Host host, float seconds)
     {
         return host.WaitUntil(() => host.Scene.Menu.Botones.All(b => b.activeSelf), seconds);
@@ -37,7 +18,7 @@ public class MenuTests
     public void APickedLanguageRewritesTheMenuAndSurvivesARestart()
     {
         string folder = Play.NewFolder();
-        Host host = AtMenu(Spanish, folder);
+        Host host = Play.AtMenu(folder, Spanish);
         Assert.True(host.Click("Cambiar Idioma"));
         Image italian = host.Scene["Italian"].GetComponent<Image>();
         Assert.True(host.WaitUntil(() => italian.gameObject.activeSelf, 2f));
@@ -52,7 +33,7 @@ public class MenuTests
         Assert.True(SignsUp(host, 1.5f));
         host.Close();
 
-        host = Restart(folder);
+        host = Play.AtMenu(folder);
         Assert.Equal(Italian, host.Scene.Lang.LangIndex);
         Assert.Equal("Nuova partita", host.Scene.Menu.Textos[0].text);
         Assert.Empty(Engine.Errors);
@@ -62,7 +43,7 @@ public class MenuTests
     public void OptionsShowTheStoredValuesApplyEachControlAndARestartReadsThemBack()
     {
         string folder = Play.NewFolder();
-        Host host = AtMenu(English, folder);
+        Host host = Play.AtMenu(folder, English);
         Assert.True(host.Click("Opciones"));
         OpcionesScript options = host.Scene.Options;
         Assert.True(host.WaitUntil(() => options.isActiveAndEnabled, 2f));
@@ -123,7 +104,7 @@ public class MenuTests
         ES3.Save("logro3", true, "Logros.es3");
         ES3.Save("final1", true, "Logros.es3");
         ES3.Save("dineroGanado", 150, "Logros.es3");
-        Host host = AtMenu(Spanish, folder);
+        Host host = Play.AtMenu(folder, Spanish);
         EstadisticasScript stats = host.Scene.Stats;
         LogrosController logros = host.Scene.Logros;
 
@@ -150,7 +131,7 @@ public class MenuTests
     [Fact]
     public void InfoShowsItsTextsInTheLanguageAndGoesBack()
     {
-        Host host = AtMenu(English);
+        Host host = Play.AtMenu(Play.NewFolder(), English);
         Assert.True(host.Click("Informacion"));
         InformacionScript info = host.Scene.Info;
         Assert.True(host.WaitUntil(() => info.isActiveAndEnabled, 2f));
@@ -168,7 +149,7 @@ public class MenuTests
     [Fact]
     public void EachLinkOpensItsAddress()
     {
-        Host host = AtMenu(English);
+        Host host = Play.AtMenu(Play.NewFolder(), English);
         Assert.True(host.Click("Informacion"));
         Assert.True(host.WaitUntil(() => host.Scene.Info.isActiveAndEnabled, 2f));
         foreach (string link in new[] { "Enlace Redes", "Enlace Youtube", "Enlace Steam" }) Assert.True(host.Click(link), link);
@@ -180,7 +161,7 @@ public class MenuTests
     public void ExitEndsTheGameAndWritesThePrefs()
     {
         string folder = Play.NewFolder();
-        Host host = AtMenu(Spanish, folder);
+        Host host = Play.AtMenu(folder, Spanish);
         File.Delete(Path.Combine(folder, "PlayerPrefs.txt"));
         Assert.True(host.Click("Salir"));
         Assert.True(host.Quit);

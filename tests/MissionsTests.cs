@@ -1,6 +1,7 @@
 using UnityEngine;
 using UnityEngine.InputSystem;
 using Xunit;
+using static Play;
 using static ShopsTests;
 
 /// <summary>The side missions: the bottles, the ball, the beer, the ghost, and how MisionesController sets the world from their states.</summary>

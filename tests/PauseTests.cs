@@ -6,15 +6,6 @@ using Xunit;
 /// <summary>The pause in play: the pause key, options from the pause, and back to the title menu.</summary>
 public class PauseTests
 {
-    /// <summary>A fresh game with the player in play on the street, in Spanish.</summary>
-    static Host InPlay(string folder = null)
-    {
-        Host host = Play.Start(folder);
-        host.Scene.Lang.LangIndex = 0;
-        host.Play();
-        return host;
-    }
-
     static bool Blurred(Host host) { return host.Scene.Master.volume.profile.TryGetSettings(out DepthOfField blur) && blur.active; }
 
     static bool Paused(Host host) { return host.Scene.Pausa.blackPausa.activeSelf && host.Scene.Pausa.Botones.activeSelf; }
@@ -22,7 +13,7 @@ public class PauseTests
     [Fact]
     public void ThePauseKeyStopsTimeAndSoundAndShowsThePanelAndAgainResumes()
     {
-        Host host = InPlay();
+        Host host = Play.InPlay(0);
         host.Tap("escape");
         Assert.True(Paused(host));
         Assert.Equal((0f, true), (Time.timeScale, AudioListener.pause));
@@ -44,7 +35,7 @@ public class PauseTests
     [Fact]
     public void NoPauseWhileTheGameForbidsItAndResumingInAConversationLeavesTheCursorFree()
     {
-        Host host = InPlay();
+        Host host = Play.InPlay(0);
         host.Scene.Pausa.puedePausar = false;
         host.Tap("escape");
         Assert.False(Paused(host));
@@ -64,7 +55,7 @@ public class PauseTests
     [Fact]
     public void OptionsFromThePauseApplyAndGoBackToThePause()
     {
-        Host host = InPlay();
+        Host host = Play.InPlay(0);
         host.Tap("escape");
         Assert.True(host.Click("Opciones Pausa"));
         OpcionesScript options = host.Scene.Options;
@@ -90,7 +81,7 @@ public class PauseTests
     [Fact]
     public void BackToTheMenuSavesTheAchievementsAndTheOwnedAppsAndTheTitleMenuComesUpAgain()
     {
-        Host host = InPlay();
+        Host host = Play.InPlay(0);
         host.Scene.Logros.Logros[5] = true;
         host.Tap("escape");
         Assert.True(host.Click("Volver al Menu"));

@@ -6,18 +6,6 @@ public class SaveTests
 {
     const int Spanish = 0, English = 1;
 
-    /// <summary>The game started anew on that folder (its language stored), at the title menu's signs.</summary>
-    static Host AtMenu(string folder)
-    {
-        Engine.Reset(folder);
-        PlayerPrefs.SetInt("idioma", English);
-        PlayerPrefs.Save();
-        Host host = Play.Start(folder);
-        Play.PastIntro(host);
-        Assert.True(host.WaitUntil(() => host.Scene.Menu.Botones[0].activeSelf, 5f), "no menu");
-        return host;
-    }
-
     static string Shown(GameObject go) { return go.GetComponent<TMPro.TextMeshProUGUI>().text; }
 
     [Fact]
@@ -50,13 +38,13 @@ public class SaveTests
 
         Assert.True(host.Aim("LibroGuardado"));
         host.Tap("mouse");
-        ShopsTests.Answer(host, 1);
+        Play.Answer(host, 1);
         Assert.Equal("Saving...", Shown(s.Save.GuardandoObj));
         Assert.True(s.Save.CheckSave());
         Vector3 saved = s.Player.transform.position;
 
         // Back at the title menu everything is as a new game has it, until the game is loaded.
-        host = AtMenu(folder);
+        host = Play.AtMenu(folder, English);
         s = host.Scene;
         Assert.Equal(0, s.Dias.Dia);
         Assert.Equal(0, s.Money.Dinero);
@@ -100,9 +88,9 @@ public class SaveTests
         Assert.Equal("RedCross", s.Raycast.Crosshair.sprite.name);
         host.Tap("mouse");
         Assert.Equal("Should I save my progress?", s.Dialog.sentence);
-        ShopsTests.Answer(host, 2);
+        Play.Answer(host, 2);
         Assert.False(s.Save.CheckSave());
-        Assert.True(ShopsTests.Free(host));
+        Assert.True(Play.Free(host));
 
         Assert.Equal("WhiteCross", s.Raycast.Crosshair.sprite.name);
         host.Tap("mouse");
@@ -133,7 +121,7 @@ public class SaveTests
         Assert.Equal("Guardando...", Shown(s.Save.GuardandoObj));
         Vector3 cell = s.Player.transform.position;
 
-        host = AtMenu(folder);
+        host = Play.AtMenu(folder, English);
         s = host.Scene;
         Assert.False(s["Condominio"].activeSelf);
         Assert.True(host.Click("Cargar Partida"));
@@ -150,7 +138,7 @@ public class SaveTests
     [Fact]
     public void TheMenuSaysThereIsNoSaveToLoadOrThatANewGameWillDeleteIt()
     {
-        Host host = AtMenu(Play.NewFolder());
+        Host host = Play.AtMenu(Play.NewFolder(), English);
         Scene s = host.Scene;
         TMPro.TMP_Text aviso = s.Menu.Textos[7], sinPartida = s.Menu.Textos[8];
         Assert.True(host.Hover("Cargar Partida"));

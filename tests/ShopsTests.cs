@@ -11,9 +11,7 @@ public class ShopsTests
     /// <summary>A fresh game in that language, the player in play with this much money.</summary>
     internal static Host Street(int money, int language = English, string folder = null)
     {
-        Host host = Play.Start(folder);
-        host.Scene.Lang.LangIndex = language;
-        host.Play();
+        Host host = Play.InPlay(language, folder);
         host.Scene.Money.Dinero = money;
         return host;
     }
@@ -34,17 +32,8 @@ public class ShopsTests
         host.Wait(0.8f);
     }
 
-    /// <summary>Waits for the answer buttons to unlock and clicks one.</summary>
-    internal static void Answer(Host host, int n)
-    {
-        Assert.True(host.WaitUntil(() => host.Scene.Decisions.Boton1.interactable, 8f), "the answers never unlocked");
-        Assert.True(host.Click("Respuesta" + n));
-    }
-
     /// <summary>The line the dialogue box is showing (or typing).</summary>
     internal static string Said(Host host) { return host.Scene.Dialog.sentence; }
-
-    internal static bool Free(Host host) { return !host.Scene.Master.Interactuando && host.Scene.Movement.canMove && Cursor.lockState == CursorLockMode.Locked; }
 
     /// <summary>What was handed over there: a copy of that product's prefab.</summary>
     static ObjetoScript Delivered(string product, Transform spot)
@@ -58,7 +47,7 @@ public class ShopsTests
     static ProductMenuScript OpenMenu(Host host, string seller)
     {
         Use(host, seller);
-        Answer(host, 1);
+        Play.Answer(host, 1);
         return Engine.FindAll<ProductMenuScript>().Single();
     }
 
@@ -76,14 +65,14 @@ public class ShopsTests
         Assert.Equal(1, host.Scene.Blackscreen.BlackState);
         host.Wait(2.5f);
         Assert.Equal(3, host.Scene.Money.Dinero);
-        Assert.False(Free(host));
+        Assert.False(Play.Free(host));
         host.Wait(0.6f);
         ObjetoScript beer = Delivered("CervezaPequeña", bar.productoSpawn);
         Assert.True(beer.PuedeSerRecogido);
         Assert.Same(host.Scene.Master, beer.master);
         Assert.Equal(1, host.Scene.Money.Dinero);
         Assert.Empty(Engine.FindAll<ProductMenuScript>());
-        Assert.True(Free(host));
+        Assert.True(Play.Free(host));
 
         host.Wait(2f);
         OpenMenu(host, "Barman");
@@ -93,7 +82,7 @@ public class ShopsTests
         Assert.Equal(1, host.Scene.Money.Dinero);
         Assert.Single(Engine.FindAll<ObjetoScript>(), o => o.name.EndsWith("(Clone)"));
         Assert.Empty(Engine.FindAll<ProductMenuScript>());
-        Assert.True(Free(host));
+        Assert.True(Play.Free(host));
         Assert.Empty(Engine.Errors);
     }
 
@@ -105,7 +94,7 @@ public class ShopsTests
         Assert.Equal("Pizza Pequeña Vegetariana", pizza.GetComponent<MenuPizzaTexts>().PizzaPV.text);
         Assert.Equal("Volver", pizza.GetComponent<MenuPizzaTexts>().Volver.text);
         Assert.True(host.Click("Volver"));
-        Assert.True(Free(host));
+        Assert.True(Play.Free(host));
         Assert.Empty(Engine.FindAll<ProductMenuScript>());
 
         var asia = host.Scene.Get<NPCAsiaMenu>("Cocinera");
@@ -117,11 +106,11 @@ public class ShopsTests
 
         host.Scene.Money.Dinero = 25;
         Use(host, "Variedades");
-        Answer(host, 1);
+        Play.Answer(host, 1);
         Assert.True(host.Click("ComprarProducto4"));
         Assert.Equal("No tengo dinero suficiente", Said(host));
         Assert.Equal(25, host.Scene.Money.Dinero);
-        Assert.True(Free(host));
+        Assert.True(Play.Free(host));
         Assert.Empty(Engine.Errors);
     }
 
@@ -135,17 +124,17 @@ public class ShopsTests
 
         Use(host, "Variedades");
         Assert.StartsWith("Hey, my son lost several philosophy books", Said(host));
-        Answer(host, 2);
+        Play.Answer(host, 2);
         Assert.Equal("Fantastic! Thank you very much, here is a reward", Said(host));
         Assert.Equal(25, host.Scene.Money.Dinero);
         Assert.Null(host.Scene.Inventory.Slot1);
         Assert.False(book.activeSelf);
-        Assert.True(Free(host));
+        Assert.True(Play.Free(host));
 
         host.Wait(2f);
         Use(host, "Variedades");
         Assert.Equal("Hey, are you interested in any products? Do you have any books?", Said(host));
-        Answer(host, 2);
+        Play.Answer(host, 2);
         Assert.StartsWith("I don't see that you have any books", Said(host));
         Assert.Equal(25, host.Scene.Money.Dinero);
         Assert.Empty(Engine.Errors);
@@ -158,21 +147,21 @@ public class ShopsTests
         var machine = host.Scene.Get<MaquinaExpendedoraScript>("MaquinaExpendedora");
         Use(host, "MaquinaExpendedora");
         Assert.Equal("Should I buy myself a drink?", Said(host));
-        Answer(host, 1);
+        Play.Answer(host, 1);
         Assert.Equal(0, host.Scene.Money.Dinero);
-        Assert.True(Free(host));
+        Assert.True(Play.Free(host));
         Assert.DoesNotContain(Engine.FindAll<ObjetoScript>(), o => o.name.StartsWith("BebidaEnergetica"));
         host.Wait(2.5f);
         ObjetoScript drink = Engine.FindAll<ObjetoScript>().Single(o => o.name.StartsWith("BebidaEnergetica"));
         Assert.Equal(machine.productoSpawn.position, drink.transform.position);
 
         Use(host, "MaquinaExpendedora");
-        Answer(host, 2);
+        Play.Answer(host, 2);
         Assert.Equal("I don't have enough money", Said(host));
         host.Wait(2.5f);
         Assert.DoesNotContain(Engine.FindAll<ObjetoScript>(), o => o.name.StartsWith("Refresco"));
         Assert.Equal(0, host.Scene.Money.Dinero);
-        Assert.True(Free(host));
+        Assert.True(Play.Free(host));
         Assert.Empty(Engine.Errors);
     }
 
@@ -182,29 +171,29 @@ public class ShopsTests
         Host host = Street(7);
         var hotdogs = host.Scene.Get<PerrocalenteroDialScript>("Perrocalentero");
         Use(host, "Perrocalentero");
-        Answer(host, 2);
+        Play.Answer(host, 2);
         Assert.Equal(3, host.Scene.Money.Dinero);
         Assert.Equal(1, host.Scene.Blackscreen.BlackState);
         host.Wait(3.1f);
         Delivered("HamburguesaCalle", hotdogs.ComidaTarget);
         Assert.Equal(2, host.Scene.Blackscreen.BlackState);
         host.Wait(1f);
-        Assert.True(Free(host));
+        Assert.True(Play.Free(host));
 
         var popcorn = host.Scene.Get<Feria1DialScript>("FeriaPalomitas");
         Use(host, "FeriaPalomitas");
-        Answer(host, 1);
+        Play.Answer(host, 1);
         Assert.Equal(0, host.Scene.Money.Dinero);
         host.Wait(4.1f);
         Delivered("Palomitas", popcorn.ComidaTarget);
-        Assert.True(Free(host));
+        Assert.True(Play.Free(host));
 
         Use(host, "FeriaHelados");
-        Answer(host, 1);
+        Play.Answer(host, 1);
         Assert.Equal("I don't have enough money", Said(host));
         host.Wait(3.1f);
         Assert.DoesNotContain(Engine.FindAll<ObjetoScript>(), o => o.name == "Helado(Clone)");
-        Assert.True(Free(host));
+        Assert.True(Play.Free(host));
         Assert.Empty(Engine.Errors);
     }
 
@@ -215,23 +204,23 @@ public class ShopsTests
         host.Scene.Dias.Dia = 2;
         var vidente = host.Scene.Get<VIdenteDial>("Vidente");
         Use(host, "Vidente");
-        Answer(host, 1);
+        Play.Answer(host, 1);
         Assert.Equal(vidente.prediccionTalvator[2], Said(host));
         Assert.StartsWith("Two people... An Asian and a European", Said(host));
         Assert.Equal(4, host.Scene.Money.Dinero);
-        Assert.True(host.WaitUntil(() => Free(host), 6f));
+        Assert.True(host.WaitUntil(() => Play.Free(host), 6f));
 
         host.Wait(2f);
         Use(host, "Vidente");
-        Answer(host, 2);
+        Play.Answer(host, 2);
         Assert.Contains(Said(host), vidente.prediccionesMundiales);
         Assert.NotEqual("", Said(host));
         Assert.Equal(2, host.Scene.Money.Dinero);
-        Assert.True(host.WaitUntil(() => Free(host), 6f));
+        Assert.True(host.WaitUntil(() => Play.Free(host), 6f));
 
         host.Wait(2f);
         Use(host, "Vidente");
-        Answer(host, 1);
+        Play.Answer(host, 1);
         Assert.Equal("I don't have enough money...", Said(host));
         Assert.Equal(2, host.Scene.Money.Dinero);
         Assert.Empty(Engine.Errors);
@@ -254,7 +243,7 @@ public class ShopsTests
         Assert.False(s["CompraCuarto"].activeSelf);
         Assert.True(s.Logros.Logros[0]);
         Assert.Equal(80, s.Money.Dinero);
-        Assert.True(Free(host));
+        Assert.True(Play.Free(host));
 
         Use(host, "ComputadoraMuebles");
         var sold = Engine.FindAll<ApartamentoVendidosScript>().Single();
@@ -268,7 +257,7 @@ public class ShopsTests
         Assert.False(s.Muebles.comproCocina);
         Assert.False(s["CocinaNueva"].activeSelf);
         Assert.Equal(80, s.Money.Dinero);
-        Assert.True(Free(host));
+        Assert.True(Play.Free(host));
         Assert.Empty(Engine.Errors);
 
         // The furniture is what MueblesController's saved type keeps: written with the game's
