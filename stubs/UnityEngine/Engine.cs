@@ -196,17 +196,15 @@ namespace UnityEngine
 
         internal static void Register(GameObject go) { objects.Add(go); }
 
-        internal static IEnumerable<GameObject> SceneObjects()
+        /// <summary>The objects of the scene (prefabs left out), in the order they were made.</summary>
+        public static GameObject[] AllObjects()
         {
             return objects.Where(go => !go.destroyed && !go.transform.root.gameObject.isAsset).ToArray();
         }
 
-        /// <summary>The objects of the scene (prefabs left out), in the order they were made.</summary>
-        public static GameObject[] AllObjects() { return SceneObjects().ToArray(); }
-
         public static T[] FindAll<T>() where T : Component
         {
-            return SceneObjects().SelectMany(go => go.GetComponents<T>()).ToArray();
+            return AllObjects().SelectMany(go => go.GetComponents<T>()).ToArray();
         }
 
         internal static void ComponentAdded(Component c)
@@ -492,8 +490,6 @@ namespace UnityEngine
             return m;
         }
 
-        static void Call(Behaviour b, string name) { CallMessage(b, name, null); }
-
         /// <summary>Calls a message method by name, as Unity does; a fault is logged and the frame goes on.</summary>
         internal static bool CallMessage(Component target, string name, object arg)
         {
@@ -561,7 +557,7 @@ namespace UnityEngine
         internal static void StopCoroutines(MonoBehaviour owner, Func<Coroutine, bool> which)
         {
             foreach (Coroutine c in coroutines.ToArray())
-                if (c.owner == owner && which(c)) { c.done = true; coroutines.Remove(c); }
+                if (c.owner == owner && which(c)) Finish(c);
         }
 
         static void RunCoroutines()
@@ -569,7 +565,7 @@ namespace UnityEngine
             foreach (Coroutine co in coroutines.ToArray())
             {
                 if (co.done || co.startedFrame == FrameCount) continue;
-                if (co.owner == null) { co.done = true; coroutines.Remove(co); continue; }
+                if (co.owner == null) { Finish(co); continue; }
                 if (co.waitingFor != null && !co.waitingFor.done) continue;
                 float now = co.realtime ? RealTime : GameTime;
                 if (now + 1e-6f < co.resumeAt) continue;
@@ -639,7 +635,7 @@ namespace UnityEngine
         static void QuitNow()
         {
             foreach (Behaviour b in behaviours.ToArray())
-                if (b is MonoBehaviour && b.isActiveAndEnabled) Call(b, "OnApplicationQuit");
+                if (b is MonoBehaviour && b.isActiveAndEnabled) CallMessage(b, "OnApplicationQuit", null);
             PlayerPrefs.Save();
             Quit = true;
         }

@@ -201,7 +201,7 @@ namespace UnityEngine
 
         public static GameObject Find(string name)
         {
-            foreach (GameObject go in Engine.SceneObjects())
+            foreach (GameObject go in Engine.AllObjects())
             {
                 if (!go.activeInHierarchy) continue;
                 if (name.Contains("/"))
