@@ -200,10 +200,16 @@ public sealed class Host
     public bool Turn(string name)
     {
         if (!Scene.Has(name)) return false;
-        BoxCollider box = Scene[name].GetComponent<BoxCollider>();
-        Scene.Aim(box != null ? box.transform.TransformPoint(box.center) : Scene[name].transform.position);
+        Scene.Aim(Middle(Scene[name]));
         Frame();
         return true;
+    }
+
+    /// <summary>The middle of an object: its box collider's centre, else its position.</summary>
+    public static Vector3 Middle(GameObject go)
+    {
+        BoxCollider box = go.GetComponent<BoxCollider>();
+        return box != null ? go.transform.TransformPoint(box.center) : go.transform.position;
     }
 
     /// <summary>Puts the player before the live object of that name (one made while playing too, e.g. "ClienteA(Clone)"), looking at its collider's middle; says whether there was one.</summary>
@@ -211,8 +217,7 @@ public sealed class Host
     {
         GameObject go = GameObject.Find(name);
         if (go == null) return false;
-        BoxCollider box = go.GetComponent<BoxCollider>();
-        Scene.Face(box != null ? go.transform.TransformPoint(box.center) : go.transform.position);
+        Scene.Face(Middle(go));
         Frame();
         return true;
     }

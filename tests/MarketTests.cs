@@ -44,8 +44,7 @@ public class MarketTests
     /// <summary>Puts the player a step before a thing, on the side facing the street (behind the till), looking at its collider's middle.</summary>
     static void Aim(Host host, GameObject target, float distance = 1.2f)
     {
-        BoxCollider box = target.GetComponent<BoxCollider>();
-        Vector3 at = box != null ? target.transform.TransformPoint(box.center) : target.transform.position;
+        Vector3 at = Host.Middle(target);
         host.Scene.Player.transform.position = new Vector3(at.x, Scene.MarketPos.y, at.z - distance);
         host.Scene.Face(at, distance);
         host.Frame();

@@ -95,24 +95,6 @@ namespace UnityEngine
             return root;
         }
 
-        public static void Run(float seconds)
-        {
-            int frames = Math.Max(1, (int)Math.Round(seconds / FrameTime));
-            for (int i = 0; i < frames && !Quit; i++) Frame();
-        }
-
-        /// <summary>Runs frames until the condition holds or the time runs out; says whether it held.</summary>
-        public static bool RunUntil(Func<bool> condition, float maxSeconds)
-        {
-            int frames = (int)Math.Round(maxSeconds / FrameTime);
-            for (int i = 0; i < frames && !Quit; i++)
-            {
-                if (condition()) return true;
-                Frame();
-            }
-            return condition();
-        }
-
         public static void Frame()
         {
             if (Quit) return;
