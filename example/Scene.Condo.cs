@@ -314,13 +314,7 @@ public sealed partial class Scene
     /// <summary>An item the player can pick up, lying still (kinematic) where it is put.</summary>
     ObjetoScript CondoItem(string name, string heldTag, string spa, string eng, Vector3 position, GameObject parent)
     {
-        GameObject go = Obj(name, parent);
-        go.transform.position = position;
-        go.tag = "InteractObj";
-        go.layer = InteractLayer;
-        Add<BoxCollider>(go, b => b.size = new Vector3(0.25f, 0.2f, 0.25f));
-        Add<Rigidbody>(go, r => r.isKinematic = true);
-        return Common(Add<ObjetoScript>(go, o => { o.PuedeSerRecogido = true; o.NewTag = heldTag; o.PickSPA = spa; o.PickENG = eng; }));
+        return Common(Pickable(name, parent, position, new Vector3(0.25f, 0.2f, 0.25f), true, heldTag, spa, eng));
     }
 
     Transform CondoPoint(string name, Vector3 position, float facing, GameObject parent)

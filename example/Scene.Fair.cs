@@ -165,14 +165,8 @@ public sealed partial class Scene
         var items = new ObjetoLanzableScript[3];
         for (int k = 0; k < items.Length; k++)
         {
-            GameObject go = Obj(name + (k + 1), parent);
-            go.transform.position = booth.transform.position + new Vector3(-0.3f + 0.3f * k, 0.95f, 0.7f);
-            go.tag = "InteractObj";
-            go.layer = InteractLayer;
-            Add<BoxCollider>(go, b => b.size = new Vector3(0.2f, 0.2f, 0.2f));
-            Add<Rigidbody>(go, r => r.isKinematic = true);
+            GameObject go = Common(Pickable(name + (k + 1), parent, booth.transform.position + new Vector3(-0.3f + 0.3f * k, 0.95f, 0.7f), new Vector3(0.2f, 0.2f, 0.2f), true, heldTag, spa, eng)).gameObject;
             Add<AudioSource>(go, a => { a.playOnAwake = false; a.clip = Clip("Lanzar", 0.5f); });
-            Common(Add<ObjetoScript>(go, o => { o.PuedeSerRecogido = true; o.NewTag = heldTag; o.PickSPA = spa; o.PickENG = eng; }));
             items[k] = Add<ObjetoLanzableScript>(go, l => { l.puedeLanzar = true; l.NuevaRotacion = rotation; });
         }
         return items;

@@ -71,15 +71,25 @@ public sealed partial class Scene
         }
     }
 
-    /// <summary>An item lying on the table (x metres along it) that the player can pick up: Interact layer, InteractObj tag, collider, Rigidbody, ObjetoScript.</summary>
+    /// <summary>An item lying on the table (x metres along it) that the player can pick up.</summary>
     ObjetoScript LooseItem(string name, float x, string heldTag, string spa, string eng)
     {
-        GameObject go = Obj(name);
-        go.transform.position = ItemsTable + new Vector3(x, 0.1f, 0f);
+        return Common(Pickable(name, null, ItemsTable + new Vector3(x, 0.1f, 0f), new Vector3(0.2f, 0.2f, 0.2f), false, heldTag, spa, eng));
+    }
+
+    /// <summary>
+    /// An item the player can pick up, at a place: Interact layer, InteractObj tag, a box collider of
+    /// that size, a Rigidbody (kinematic: lying still until taken), ObjetoScript. A prefab stays as it
+    /// is; one in the scene gets its references through Common.
+    /// </summary>
+    ObjetoScript Pickable(string name, GameObject parent, Vector3 position, Vector3 size, bool kinematic, string heldTag, string spa, string eng)
+    {
+        GameObject go = Obj(name, parent);
+        go.transform.position = position;
         go.tag = "InteractObj";
         go.layer = InteractLayer;
-        Add<BoxCollider>(go, b => b.size = new Vector3(0.2f, 0.2f, 0.2f));
-        Add<Rigidbody>(go);
-        return Common(Add<ObjetoScript>(go, o => { o.PuedeSerRecogido = true; o.NewTag = heldTag; o.PickSPA = spa; o.PickENG = eng; }));
+        Add<BoxCollider>(go, b => b.size = size);
+        Add<Rigidbody>(go, r => r.isKinematic = kinematic);
+        return Add<ObjetoScript>(go, o => { o.PuedeSerRecogido = true; o.NewTag = heldTag; o.PickSPA = spa; o.PickENG = eng; });
     }
 }

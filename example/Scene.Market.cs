@@ -254,13 +254,7 @@ public sealed partial class Scene
     /// <summary>A loose thing the player picks up (not yet a prefab): InteractObj, collider, Rigidbody, ObjetoScript.</summary>
     GameObject MkPickable(string name, string heldTag, float size, string spa, string eng)
     {
-        GameObject go = Obj(name);
-        go.tag = "InteractObj";
-        go.layer = InteractLayer;
-        Add<BoxCollider>(go, b => b.size = new Vector3(size, size, size));
-        Add<Rigidbody>(go);
-        Add<ObjetoScript>(go, o => { o.NewTag = heldTag; o.PuedeSerRecogido = true; o.PickSPA = spa; o.PickENG = eng; });
-        return go;
+        return Pickable(name, null, Vector3.zero, new Vector3(size, size, size), false, heldTag, spa, eng).gameObject;
     }
 
     /// <summary>

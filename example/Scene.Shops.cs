@@ -87,12 +87,9 @@ public sealed partial class Scene
 
     ObjetoScript Pickable(string name, string heldTag, bool pickable)
     {
-        GameObject go = Obj(name);
-        go.tag = "InteractObj";
-        go.layer = InteractLayer;
-        Add<BoxCollider>(go, b => b.size = new Vector3(0.25f, 0.25f, 0.25f));
-        Add<Rigidbody>(go, r => r.isKinematic = !pickable);
-        return Add<ObjetoScript>(go, o => { o.PuedeSerRecogido = pickable; o.NewTag = heldTag; o.PickSPA = name; o.PickENG = name; });
+        ObjetoScript item = Pickable(name, null, Vector3.zero, new Vector3(0.25f, 0.25f, 0.25f), !pickable, heldTag, name, name);
+        item.PuedeSerRecogido = pickable;
+        return item;
     }
 
     // ---- the shops' menus ----
