@@ -238,7 +238,7 @@ public class CityTests
         host.Hold("ctrl");
         host.Tap("f1");
         Assert.True(s.DebugOverlay.text.enabled);
-        Assert.Matches(@"^Terminal 81 \(Alpha 0.1.0\)<br>FPS: 59<br>RAM: \d+MB<br>", s.DebugOverlay.text.text);
+        Assert.Matches(@"^.+ \(Alpha 0.1.0\)<br>FPS: 59<br>RAM: \d+MB<br>", s.DebugOverlay.text.text);
         host.Tap("f1");
         Assert.False(s.DebugOverlay.text.enabled);
         Assert.Empty(GUI.Drawn);

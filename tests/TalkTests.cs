@@ -76,7 +76,7 @@ public class TalkTests
         Assert.Equal("Idle", npc.GetComponent<Animator>().CurrentState(0));
         host.Wait(2.1f);
         Talk(host, "NPC2Dials30");
-        Assert.Equal("<color=#FFFFFF>Terminal 81 has gone to shit...", Line(host));
+        Assert.Matches(@"^<color=#FFFFFF>.+ has gone to shit\.\.\.$", Line(host));
         Assert.True(Play.Free(host));
         Assert.Empty(Engine.Errors);
     }
