@@ -33,8 +33,10 @@ public sealed partial class Scene
         Options.activarFPS = Toggle("LimitarFPS", canvas, "cambiarLimiteFPS");
         Options.activarVentana = Toggle("ModoVentana", canvas, "cambiarModoVentana");
         Options.activarGraficosBajos = Toggle("GraficosBajos", canvas, "CambiarGraficos");
-        // Seven resolutions, 480p to 2160p, in PrefsManager.SetResolution's order.
-        Options.dropResolucion = Add<TMP_Dropdown>(UI("Resolucion", canvas));
+        // Seven resolutions, 480p to 2160p, in PrefsManager.SetResolution's order; the caption shows the chosen one (the first as saved).
+        string[] resolutions = { "854x480", "1280x720", "1366x768", "1440x900", "1920x1080", "2560x1440", "3840x2160" };
+        Options.dropResolucion = Add<TMP_Dropdown>(UI("Resolucion", canvas), d => d.captionText = Text("Resolucion Texto", d.gameObject, resolutions[0]));
+        foreach (string r in resolutions) Options.dropResolucion.options.Add(new TMP_Dropdown.OptionData { text = r });
         Options.dropResolucion.onValueChanged.AddPersistentListener(Options, "cambiarResolucion");
 
         Button back = Button("Volver Opciones", canvas, Options, "Regresar");

@@ -1,6 +1,8 @@
 // Stand-in for TextMesh Pro: text components that keep their text and colour (rich-text tags are
-// kept as written), an input field and a dropdown. A change of text is reported to the host.
+// kept as written), an input field and a dropdown (its value kept within its choices, the chosen one
+// shown in its caption). A change of text is reported to the host.
 using System;
+using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.Events;
 using UnityEngine.UI;
@@ -60,7 +62,12 @@ namespace TMPro
         [Serializable]
         public class DropdownEvent : UnityEvent<int> { }
 
+        [Serializable]
+        public class OptionData { public string text; }
+
         public DropdownEvent onValueChanged = new DropdownEvent();
+        public List<OptionData> options = new List<OptionData>();
+        public TMP_Text captionText;
         [SerializeField] int m_Value;
 
         public int value
@@ -68,8 +75,10 @@ namespace TMPro
             get { return m_Value; }
             set
             {
+                value = Mathf.Clamp(value, 0, options.Count - 1);
                 if (m_Value == value) return;
                 m_Value = value;
+                captionText.text = options[value].text;
                 onValueChanged.Invoke(value);
             }
         }
