@@ -23,8 +23,8 @@ public sealed class Host
     /// <summary>Where the screen is printed; null prints nothing.</summary>
     public TextWriter Output;
 
-    readonly Dictionary<Behaviour, string> shown = new Dictionary<Behaviour, string>();
-    readonly Dictionary<Behaviour, (string value, float since)> pending = new Dictionary<Behaviour, (string, float)>();
+    readonly Dictionary<object, string> shown = new Dictionary<object, string>();
+    readonly Dictionary<object, (string value, float since)> pending = new Dictionary<object, (string, float)>();
     int errorsPrinted, urlsPrinted;
 
     public Host(string dataPath, TextWriter output = null)
@@ -303,19 +303,20 @@ public sealed class Host
         for (; errorsPrinted < Engine.Errors.Count; errorsPrinted++) Output.WriteLine("  ! " + Engine.Errors[errorsPrinted].Split('\n')[0]);
         for (; urlsPrinted < Engine.OpenedUrls.Count; urlsPrinted++) Print("(opens " + Engine.OpenedUrls[urlsPrinted] + ")");
         if (!flush && Engine.FrameCount % 6 != 0) return;
-        var seen = new HashSet<Behaviour>();
-        foreach (Behaviour b in Engine.FindAll<TMP_Text>().Cast<Behaviour>().Concat(Engine.FindAll<Image>()))
+        var seen = new HashSet<object>();
+        var screen = Engine.FindAll<TMP_Text>().Cast<Behaviour>().Concat(Engine.FindAll<Image>()).Select(x => ((object)x, x.name, Shows(x)))
+            .Append((GUI.Drawn, "OnGUI", GUI.Drawn.Count > 0 ? string.Join("\n", GUI.Drawn) : null));
+        foreach (var (b, name, now) in screen)
         {
             seen.Add(b);
-            string now = Shows(b);
             shown.TryGetValue(b, out string before);
             if (now == before) { pending.Remove(b); continue; }
             if (!pending.TryGetValue(b, out var p) || p.value != now) { pending[b] = (now, Engine.RealTime); if (!flush) continue; p = pending[b]; }
             if (!flush && Engine.RealTime - p.since < Settle) continue;
             pending.Remove(b);
             shown[b] = now;
-            if (now != null) Print(b.name + ": " + now);
+            if (now != null) Print(name + ": " + now);
         }
-        foreach (Behaviour gone in shown.Keys.Where(k => !seen.Contains(k)).ToArray()) shown.Remove(gone);
+        foreach (object gone in shown.Keys.Where(k => !seen.Contains(k)).ToArray()) shown.Remove(gone);
     }
 }

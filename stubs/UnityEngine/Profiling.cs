@@ -1,29 +1,26 @@
-// Stand-in for Unity's profiler counters. With no renderer here, the render counters read zero;
-// the memory counters read this process's managed memory.
+// Stand-in for Unity's profiler counters. With no renderer here, the render counters and the video
+// memory read zero; the total used memory reads the managed heap as the last collection left it.
 namespace Unity.Profiling
 {
     public struct ProfilerCategory
     {
-        readonly string name;
-        ProfilerCategory(string name) { this.name = name; }
-        public static ProfilerCategory Memory { get { return new ProfilerCategory("Memory"); } }
-        public static ProfilerCategory Render { get { return new ProfilerCategory("Render"); } }
-        internal string Name { get { return name; } }
+        public static ProfilerCategory Memory { get { return new ProfilerCategory(); } }
+        public static ProfilerCategory Render { get { return new ProfilerCategory(); } }
     }
 
     public struct ProfilerRecorder
     {
-        string category;
+        string statName;
         bool running;
 
         public static ProfilerRecorder StartNew(ProfilerCategory category, string statName)
         {
-            return new ProfilerRecorder { category = category.Name, running = true };
+            return new ProfilerRecorder { statName = statName, running = true };
         }
 
         public long LastValue
         {
-            get { return running && category == "Memory" ? System.GC.GetTotalMemory(false) : 0L; }
+            get { return running && statName == "Total Used Memory" ? System.GC.GetGCMemoryInfo().HeapSizeBytes : 0L; }
         }
 
         public void Stop() { running = false; }
