@@ -287,12 +287,17 @@ public sealed class Host
         Output?.WriteLine("[" + Engine.GameTime.ToString("0.00", CultureInfo.InvariantCulture).PadLeft(7) + "] " + text);
     }
 
-    /// <summary>What a text or picture shows now, or null when it doesn't show.</summary>
+    /// <summary>What a text or picture shows now (a filled picture with its fill, a turned one with its turn), or null when it doesn't show.</summary>
     static string Shows(Behaviour b)
     {
         if (!b.isActiveAndEnabled) return null;
         if (b is TMP_Text t) return t.color.a > 0.01f && t.text != "" ? t.text : null;
-        if (b is Image i) return i.sprite != null && i.color.a > 0.01f ? "(" + i.sprite.name + ")" : null;
+        if (b is Image i)
+        {
+            if (i.sprite == null || i.color.a <= 0.01f) return null;
+            int turn = (int)Math.Round(i.transform.eulerAngles.z) % 360;
+            return "(" + i.sprite.name + (i.type == Image.Type.Filled ? " " + i.fillAmount.ToString("0.0", CultureInfo.InvariantCulture) : "") + (turn == 0 ? "" : " " + (turn > 180 ? turn - 360 : turn)) + ")";
+        }
         return null;
     }
 

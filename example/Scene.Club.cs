@@ -59,7 +59,7 @@ public sealed partial class Scene
         Club.endArrow.localPosition = new Vector3(400f, 0f, 0f);
         GameObject arrow = Engine.Prefab(UI("Flecha"));
         Add<ClubArrowScript>(arrow);
-        Add<Image>(UI("FlechaImagen", arrow));
+        Add<Image>(UI("FlechaImagen", arrow), i => i.sprite = Sprite("Flecha"));
         Club.ArrowsPrefab = arrow;
 
         Common(Club);

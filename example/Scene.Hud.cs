@@ -34,7 +34,7 @@ public sealed partial class Scene
         GameObject stamina = UI("Stamina", PlayerCanvas);
         Add<Animator>(stamina);
         StaminaUI = Add<UIStamina>(stamina, u => { u.input = Input; u.stamina = Stamina; u.master = Master; });
-        StaminaUI.StaminaBar = Add<Image>(UI("StaminaBar", stamina));
+        StaminaUI.StaminaBar = Add<Image>(UI("StaminaBar", stamina), FillBar);
         StaminaUI.StaminaIcon = Add<Image>(UI("StaminaIcon", stamina));
         Stamina.ui = StaminaUI;
         Stamina.ViñetaRoja = Add<Animator>(UI("ViñetaRoja", PlayerCanvas));
@@ -51,7 +51,7 @@ public sealed partial class Scene
             e.borrachoEffect1 = MainCam.GetComponent<CameraFilterPack_Distortion_Dream2>();
             e.borrachoEffect2 = MainCam.GetComponent<CameraFilterPack_Distortion_Dissipation>();
         });
-        Energy.Barra = Add<Image>(UI("BarraEnergia", energy));
+        Energy.Barra = Add<Image>(UI("BarraEnergia", energy), FillBar);
         Energy.Icono = Add<Image>(UI("IconoEnergia", energy));
         Master.energy = Energy;
 
@@ -98,4 +98,7 @@ public sealed partial class Scene
         Health.DañoAnim = Add<Animator>(UI("Daño", PlayerCanvas));
         Health.ViñetaAnim = Stamina.ViñetaRoja;
     }
+
+    /// <summary>A bar's picture, filled to its fillAmount.</summary>
+    static void FillBar(Image i) { i.sprite = Sprite("Barra"); i.type = Image.Type.Filled; }
 }

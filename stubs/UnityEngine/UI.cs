@@ -21,7 +21,10 @@ namespace UnityEngine.UI
 
     public class Image : Graphic
     {
+        public enum Type { Simple, Filled }
+
         public Sprite sprite;
+        public Type type;
         public float fillAmount = 1f;
         public bool preserveAspect;
     }
