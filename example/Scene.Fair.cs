@@ -74,7 +74,7 @@ public sealed partial class Scene
         Add<BoxCollider>(rifle, b => b.size = new Vector3(0.8f, 0.12f, 0.2f));
         Add<Rigidbody>(rifle, r => r.isKinematic = true);
         Add<AudioSource>(rifle, a => { a.playOnAwake = false; a.clip = Clip("Disparo", 0.5f); });
-        Common(Add<ObjetoScript>(rifle, o => { o.PuedeSerRecogido = true; o.NewTag = "Rifle"; o.PickSPA = "Rifle"; o.PickENG = "Rifle"; }));
+        Common(Saved(Add<ObjetoScript>(rifle, o => { o.PuedeSerRecogido = true; o.NewTag = "Rifle"; o.PickSPA = "Rifle"; o.PickENG = "Rifle"; }), rifle.transform));
         Feria.Rifle = Add<RifleScript>(rifle, r => { r.puedeDisparar = true; r.balas = 6; });
         int[] puntos = { 100, 150, 300 };
         Feria.AnimalesAnim = new Animator[puntos.Length];
@@ -114,7 +114,7 @@ public sealed partial class Scene
         Add<BoxCollider>(ball, b => b.size = new Vector3(0.22f, 0.22f, 0.22f));
         Add<Rigidbody>(ball);
         Add<AudioSource>(ball, a => { a.playOnAwake = false; a.clip = Clip("Lanzar", 0.5f); });
-        Common(Add<ObjetoScript>(ball, o => { o.PuedeSerRecogido = true; o.NewTag = "Pelota"; o.PickSPA = "Balon"; o.PickENG = "Ball"; }));
+        Common(Saved(Add<ObjetoScript>(ball, o => { o.PuedeSerRecogido = true; o.NewTag = "Pelota"; o.PickSPA = "Balon"; o.PickENG = "Ball"; }), ball.transform));
         Balon = Add<ObjetoLanzableScript>(ball, l => { l.puedeLanzar = true; l.puedeVolverLanzar = true; });
     }
 

@@ -79,7 +79,7 @@ public sealed partial class Scene
 
     /// <summary>
     /// An item the player can pick up, at a place: Interact layer, InteractObj tag, a box collider of
-    /// that size, a Rigidbody (kinematic: lying still until taken), ObjetoScript. A prefab stays as it
+    /// that size, a Rigidbody (kinematic: lying still until taken), ObjetoScript, both saved. A prefab stays as it
     /// is; one in the scene gets its references through Common.
     /// </summary>
     ObjetoScript Pickable(string name, GameObject parent, Vector3 position, Vector3 size, bool kinematic, string heldTag, string spa, string eng)
@@ -90,6 +90,6 @@ public sealed partial class Scene
         go.layer = InteractLayer;
         Add<BoxCollider>(go, b => b.size = size);
         Add<Rigidbody>(go, r => r.isKinematic = kinematic);
-        return Add<ObjetoScript>(go, o => { o.PuedeSerRecogido = true; o.NewTag = heldTag; o.PickSPA = spa; o.PickENG = eng; });
+        return Saved(Add<ObjetoScript>(go, o => { o.PuedeSerRecogido = true; o.NewTag = heldTag; o.PickSPA = spa; o.PickENG = eng; }), go.transform);
     }
 }

@@ -50,7 +50,7 @@ public sealed partial class Scene
         var mop = MkTool("Trapeador", puddleTask, new Vector3(7f, 0.6f, 3f), "Escoba", "Trapeador", "Mop");
         GameObject bucket = MkThing("Cubeta", puddleTask, new Vector3(7.8f, 0.3f, 3f), new Vector3(0.4f, 0.4f, 0.4f), "Untagged");
         Add<Rigidbody>(bucket, r => r.isKinematic = true);
-        Common(Add<ObjetoScriptIndirect>(bucket, o => { o.NewTag = "ObjetoGrande"; o.PickSPA = "Cubeta"; o.PickENG = "Bucket"; }));
+        Common(Saved(Add<ObjetoScriptIndirect>(bucket, o => { o.NewTag = "ObjetoGrande"; o.PickSPA = "Cubeta"; o.PickENG = "Bucket"; }), bucket.transform));
         var cubeta = Add<CubetaScript>(bucket, c => { c.Trapeador = mop.gameObject; c.SecarTrapeadorSound = MkSound(bucket, "Exprimir", 1f); });
         cubeta.AguaParticulas = Add<ParticleSystem>(Obj("AguaCubeta", bucket), p => p.playOnAwake = false);
         GameObject puddle = MkThing("Charco", puddleTask, new Vector3(-1.5f, 0f, -8.5f), new Vector3(2.4f, 0.1f, 2.4f));
@@ -200,7 +200,7 @@ public sealed partial class Scene
     {
         GameObject go = MkThing(name, parent, at, new Vector3(size, size, size), "Untagged");
         Add<Rigidbody>(go, r => r.isKinematic = true);
-        return Common(Add<ObjetoScript>(go, o => { o.NewTag = heldTag; o.PickSPA = spa; o.PickENG = eng; }));
+        return Common(Saved(Add<ObjetoScript>(go, o => { o.NewTag = heldTag; o.PickSPA = spa; o.PickENG = eng; }), go.transform));
     }
 
     /// <summary>A glow that hints at a thing, off until a chore lights it.</summary>

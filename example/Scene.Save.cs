@@ -1,3 +1,4 @@
+using System.Linq;
 using UnityEngine;
 using UnityEngine.EventSystems;
 
@@ -5,7 +6,8 @@ using UnityEngine.EventSystems;
 /// Saving and loading: the save book in the apartment (LibroGuardadoScript, which asks and calls
 /// SaveController.GuardarPartida), the title menu's notices about the save, and SaveController's
 /// references to the parts its load re-applies (missions, outfit, dancers, furniture, the market,
-/// the packers, the condominium).
+/// the packers, the condominium), and what the game's auto-save keeps (the objects marked with
+/// Easy Save's ES3AutoSave).
 /// </summary>
 public sealed partial class Scene
 {
@@ -16,6 +18,17 @@ public sealed partial class Scene
         GameObject book = Interactable("LibroGuardado", ApartPos + new Vector3(3f, 0.8f, 2f), new Vector3(0.3f, 0.1f, 0.4f), this["Apartamento"]);
         LibroGuardado = Common(Add<LibroGuardadoScript>(book, l => l.puedeGuardar = true));
         BuildSaveNotices();
+        // The game's scripts whose state the save keeps, the player's place and the money shown (the
+        // load does not write it again); the items are marked where they are built.
+        Saved(Dias, Save, Master, Inventory, Stamina, Player.transform, Money, Money.DineroText, Energy, StaminaUI, Muebles, PuertaApartamento, Tuto, Tutorial, Market, Feria, Club, LogrosMisiones);
+    }
+
+    /// <summary>Marks the components for the game's auto-save, each in its object's ES3AutoSave (added on first use).</summary>
+    public static T Saved<T>(T component, params Component[] more) where T : Component
+    {
+        foreach (Component c in more.Prepend(component))
+            (c.GetComponent<ES3AutoSave>() ?? Add<ES3AutoSave>(c.gameObject)).componentsToSave.Add(c);
+        return component;
     }
 
     /// <summary>

@@ -62,7 +62,7 @@ public sealed partial class Scene
         sign.dialogENG = "Missing: Maria. If you have seen her, call the police.";
 
         GameObject thing = Thing("BolsaCalle", Spot(9), "InteractObj");
-        Add<ObjetoScript>(thing, o => { o.lang = Lang; o.input = Input; o.master = Master; });
+        Saved(Add<ObjetoScript>(thing, o => { o.lang = Lang; o.input = Input; o.master = Master; }), thing.transform);
         var look = Add<ObjDialogScript>(thing, o => o.dialog = Dialog);
         look.DialogSPA = "Una bolsa vacia... alguien la dejo aqui hace rato.";
         look.DialogENG = "An empty bag... someone left it here a while ago.";

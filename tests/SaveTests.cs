@@ -54,6 +54,8 @@ public class SaveTests
         Assert.True(host.Click("Cargar Partida"));
         Assert.Equal("Loading...", Shown(s.Save.GuardandoObj));
         Assert.True(host.WaitUntil(() => s.Movement.canMove, 4f), "the load never gave the player control");
+        Assert.Equal("Loading...", Shown(s.Save.GuardandoObj));
+        Assert.Equal("", s.Dialog.dialogText.text);
         Assert.Equal(80, s.Money.Dinero);
         Assert.Equal("80R$", s.Money.DineroText.text);
         Assert.Equal(4, s.Dias.Dia);
