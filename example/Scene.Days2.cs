@@ -20,7 +20,7 @@ public sealed partial class Scene
     /// <summary>A place inside the supermarket (the market's own coordinates).</summary>
     static Vector3 InMarket(float x, float z) { return MarketPos + new Vector3(x, 0f, z); }
     /// <summary>Before the church, where Maria is found on day 3 (the day's kidnapper waits behind); the way on is closed there.</summary>
-    static readonly Vector3 Iglesia = PlayerStart + new Vector3(10f, 0f, -12f);
+    static Vector3 Iglesia { get { return PlayerStart + new Vector3(10f, 0f, -12f); } }
     /// <summary>The police station, where the player reports on days 3 and 6.</summary>
     static readonly Vector3 Comisaria = CityPos + new Vector3(24f, 0f, -30f);
 

@@ -129,10 +129,11 @@ public sealed partial class Scene
         Set(Master, "fogParticles", fog);
         Set(Master, "rainParticles", rain);
 
+        // The street reaches south over the row of the days' people and the police station.
         GameObject ground = Obj("CalleInicio");
-        ground.transform.position = PlayerStart + new Vector3(0f, -0.5f, 0f);
+        ground.transform.position = PlayerStart + new Vector3(1f, -0.5f, -7f);
         ground.layer = LayerMask.NameToLayer("Concreto");
-        Add<BoxCollider>(ground, b => b.size = new Vector3(40f, 1f, 40f));
+        Add<BoxCollider>(ground, b => b.size = new Vector3(44f, 1f, 54f));
     }
 
     /// <summary>One of Talvator's outfits: its Animator, IK and mesh, and the rig's bones the scripts find by path.</summary>

@@ -51,6 +51,29 @@ public class Days2Tests
         Assert.Empty(Engine.Errors);
     }
 
+    [Fact]
+    public void OnDayTwoTheReporterOnTheStreetTalksAndLetsGoThenClockingInStartsTheShift()
+    {
+        Host host = Playing();
+        Scene s = host.Scene;
+        s.Dias.Dia = 2;
+        s.Dias.CorrerDia();
+        Assert.True(host.WaitUntil(() => s.Dias.diaProgreso == 2, 6f), "day 2 never set its objective");
+        Assert.True(host.Face("TVD2"));
+        host.Tap("mouse");
+        Play.Answer(host, 1);
+        Play.Answer(host, 1);
+        Assert.True(host.WaitUntil(() => Play.Free(host), 10f), "the reporter never let the player go");
+        Assert.Equal("Live", s.Logros.NuevoLogroText.text);
+        host.Wait(2f);
+
+        Assert.True(host.Aim("TrabajoTriggerer"));
+        host.Hold("w");
+        Assert.True(host.WaitUntil(() => Objective(s).EndsWith("Finish your working day"), 3f), "the shift never started");
+        host.Release("w");
+        Assert.Empty(Engine.Errors);
+    }
+
     [Theory]
     [InlineData(1, "Go and talk to your new boss at the supermarket", "GerenteD1", "ParkD1", "DanielD1", "LoreCV")]
     [InlineData(2, "Go to work", "TrabajoTriggerer", "MariaD2", "PrimerGerenteD2", "TVD2", "VagabundoD2", "Protesta")]
