@@ -202,7 +202,7 @@ public sealed partial class Scene
         Set(Market, "ProductosEnBolsaPrefab", Engine.Prefab(bagged));
 
         Market.Dinero = new GameObject[5];
-        string[] money = { "Monedas", "Billete5", "Billete10", "Billete20", "Billete50" };
+        string[] money = { "Monedas", "Billete10", "Billete20", "Billete50", "Billete100" };
         for (int i = 0; i < 5; i++) Market.Dinero[i] = Engine.Prefab(MkPickable(money[i], "Dinero", 0.2f, "Dinero", "Money"));
         Market.Tarjeta = new GameObject[2];
         for (int i = 0; i < 2; i++)
