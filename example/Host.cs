@@ -163,7 +163,7 @@ public sealed class Host
 
     // ---- the host's shortcuts ----
 
-    /// <summary>Brings the player into play on the street, as the game leaves it after the new game's intro (menu away, player on, free to move).</summary>
+    /// <summary>Brings the player into play on the street, as the game leaves it after the new game's intro (menu away, player on, free to move, the prompts in the language, the pedestrians and cars spawning).</summary>
     public void Play()
     {
         Scene.MenuCam.SetActive(false);
@@ -173,6 +173,9 @@ public sealed class Host
         Scene.Player.SetActive(true);
         Scene.PlayerCanvas.SetActive(true);
         Scene.Master.ActivarCamaraMovimiento();
+        Scene.Menu.input.GenerateText();
+        foreach (PeatonSpawner c in Scene.Menu.spawnersPeatones) c.PuedeSpawnear = true;
+        foreach (CarroSpawner c in Scene.Menu.spawnersCarros) c.PuedeSpawnear = true;
         Cursor.visible = false;
         Cursor.lockState = CursorLockMode.Locked;
         Frame();

@@ -266,12 +266,10 @@ public class CityTests
     }
 
     [Fact]
-    public void PedestriansAndCarsComeOutWhileAllowedAndWalkTheirRoutes()
+    public void PedestriansAndCarsComeOutOncePlayingAndWalkTheirRoutes()
     {
-        Host host = InPlay();
+        Host host = Play.InPlay(1);
         Scene s = host.Scene;
-        s.PeatonSpawner.PuedeSpawnear = true;
-        s.CarroSpawner.PuedeSpawnear = true;
         NPCWandererScript Walker() { return Engine.FindAll<NPCWandererScript>().FirstOrDefault(w => w.name.EndsWith("(Clone)")); }
         CarroWandererScript Car() { return Engine.FindAll<CarroWandererScript>().FirstOrDefault(); }
         Assert.True(host.WaitUntil(() => Walker() != null, 30f));

@@ -5,13 +5,20 @@ using Xunit;
 public class StartTests
 {
     [Fact]
-    public void FirstRunAsksForALanguageThenTheMenuComesUp()
+    public void FirstRunAsksForALanguageThenTheMenuComesUpAndPlayIsInThatLanguage()
     {
         Host host = Play.Start();
         Play.PastIntro(host);
         host.Wait(2f);
         Assert.True(host.Scene.Menu.BotonesIdioma.Skip(2).Take(10).All(b => b.activeSelf));
         Assert.DoesNotContain(host.Scene.Menu.Botones, b => b.activeSelf);
+
+        Assert.True(host.WaitUntil(() => host.Scene["Spanish"].GetComponent<UnityEngine.UI.Image>().raycastTarget, 2f));
+        Assert.True(host.Click("Spanish"));
+        host.Play();
+        Assert.True(host.Aim("Libreta"));
+        host.Wait(0.1f);
+        Assert.Equal("Presiona <sprite=3> para recoger Libreta", host.Scene.Raycast.InfoText.text);
         Assert.Empty(Engine.Errors);
     }
 
