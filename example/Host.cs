@@ -13,7 +13,7 @@ using UnityEngine.UI;
 /// <summary>
 /// The host's part: it builds the scene, wakes it, runs frames and plays input lines (a key, a
 /// mouse button, a UI button, a wait), and prints what the screen shows: each text (and each image
-/// with a picture) that comes up or changes, once it has settled, with the game time.
+/// with a picture, and what OnGUI draws) that comes up or changes, once it has settled, with the game time.
 /// </summary>
 public sealed class Host
 {
