@@ -67,14 +67,8 @@ public sealed partial class Scene
 
         // Shooting: the rifle on the counter (six bullets), three animals tagged Objetivo.
         GameObject cazadores = Booth("PuestoCazadores", 2, out Feria.CazadoresPlayerPoint, out _);
-        GameObject rifle = Obj("Rifle", cazadores);
-        rifle.transform.position = Puesto(2) + new Vector3(0f, 0.95f, 0.7f);
-        rifle.tag = "InteractObj";
-        rifle.layer = InteractLayer;
-        Add<BoxCollider>(rifle, b => b.size = new Vector3(0.8f, 0.12f, 0.2f));
-        Add<Rigidbody>(rifle, r => r.isKinematic = true);
+        GameObject rifle = Common(Pickable("Rifle", cazadores, Puesto(2) + new Vector3(0f, 0.95f, 0.7f), new Vector3(0.8f, 0.12f, 0.2f), true, "Rifle", "Rifle", "Rifle")).gameObject;
         Add<AudioSource>(rifle, a => { a.playOnAwake = false; a.clip = Clip("Disparo", 0.5f); });
-        Common(Saved(Add<ObjetoScript>(rifle, o => { o.PuedeSerRecogido = true; o.NewTag = "Rifle"; o.PickSPA = "Rifle"; o.PickENG = "Rifle"; }), rifle.transform));
         Feria.Rifle = Add<RifleScript>(rifle, r => { r.puedeDisparar = true; r.balas = 6; });
         int[] puntos = { 100, 150, 300 };
         Feria.AnimalesAnim = new Animator[puntos.Length];
@@ -107,14 +101,8 @@ public sealed partial class Scene
         Add<BoxCollider>(goal, b => { b.isTrigger = true; b.center = new Vector3(0f, 1f, 0f); b.size = new Vector3(5f, 2f, 1f); });
         Add<ManoDeDiosScript>(goal, m => m.logros = Logros);
 
-        GameObject ball = Obj("BalonCancha");
-        ball.transform.position = CanchaPos + new Vector3(0f, 0.11f, 0f);
-        ball.tag = "InteractObj";
-        ball.layer = InteractLayer;
-        Add<BoxCollider>(ball, b => b.size = new Vector3(0.22f, 0.22f, 0.22f));
-        Add<Rigidbody>(ball);
+        GameObject ball = Common(Pickable("BalonCancha", null, CanchaPos + new Vector3(0f, 0.11f, 0f), new Vector3(0.22f, 0.22f, 0.22f), false, "Pelota", "Balon", "Ball")).gameObject;
         Add<AudioSource>(ball, a => { a.playOnAwake = false; a.clip = Clip("Lanzar", 0.5f); });
-        Common(Saved(Add<ObjetoScript>(ball, o => { o.PuedeSerRecogido = true; o.NewTag = "Pelota"; o.PickSPA = "Balon"; o.PickENG = "Ball"; }), ball.transform));
         Balon = Add<ObjetoLanzableScript>(ball, l => { l.puedeLanzar = true; l.puedeVolverLanzar = true; });
     }
 
