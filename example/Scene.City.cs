@@ -30,7 +30,8 @@ public sealed partial class Scene
         GameObject street = Obj("CalleCiudad");
         street.transform.position = CityPos + new Vector3(0f, -0.5f, 0f);
         street.layer = LayerMask.NameToLayer("Concreto");
-        Add<BoxCollider>(street, b => b.size = new Vector3(40f, 1f, 40f));
+        // A little wider than 40 m, so that it meets the start street (CalleInicio) to the east.
+        Add<BoxCollider>(street, b => b.size = new Vector3(40.6f, 1f, 40f));
 
         BuildNoteReader();
         BuildHomeAndBus();

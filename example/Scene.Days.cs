@@ -150,7 +150,7 @@ public sealed partial class Scene
         GameObject goal = UI("Objetivo", PlayerCanvas);
         Add<Animator>(goal);
         Add<AudioSource>(goal, a => { a.playOnAwake = false; a.clip = Clip("NuevoObjetivo", 1f); });
-        Text("ObjetivoTexto", goal).color = new Color(1f, 1f, 1f, 0f);
+        Saved(Text("ObjetivoTexto", goal)).color = new Color(1f, 1f, 1f, 0f);
         Objetivo = Add<UIObjetivoScript>(goal, o => { o.input = Input; o.lang = Lang; o.master = Master; });
     }
 

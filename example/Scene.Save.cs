@@ -19,7 +19,7 @@ public sealed partial class Scene
         LibroGuardado = Common(Add<LibroGuardadoScript>(book, l => l.puedeGuardar = true));
         BuildSaveNotices();
         // The game's scripts whose state the save keeps, the player's place and the money shown (the
-        // load does not write it again); the items are marked where they are built.
+        // load does not write it again); the items and the objective's text are marked where they are built.
         Saved(Dias, Save, Master, Inventory, Stamina, Player.transform, Money, Money.DineroText, Energy, StaminaUI, Muebles, PuertaApartamento, Tuto, Tutorial, Market, Feria, Club, LogrosMisiones);
     }
 

@@ -27,6 +27,7 @@ public class SaveTests
         Assert.True(host.Aim("Cama"));
         host.Tap("mouse");
         Assert.True(host.WaitUntil(() => s.Dias.Dia == 4 && s.Movement.canMove, 5f), "no night");
+        Assert.True(host.WaitUntil(() => s.Dias.diaProgreso == 2, 5f), "no objective for the day");
         s.Dias.diaProgreso = 5;
         s.Dias.habloParkD4 = true;
         s.Dias.relacionDaniel = 2;
@@ -42,6 +43,8 @@ public class SaveTests
         Assert.Equal("Saving...", Shown(s.Save.GuardandoObj));
         Assert.True(s.Save.CheckSave());
         Vector3 saved = s.Player.transform.position;
+        string objective = Shown(s["ObjetivoTexto"]);
+        Assert.NotEqual("", objective);
 
         // Back at the title menu everything is as a new game has it, until the game is loaded.
         host = Play.AtMenu(folder, English);
@@ -56,6 +59,7 @@ public class SaveTests
         Assert.True(host.WaitUntil(() => s.Movement.canMove, 4f), "the load never gave the player control");
         Assert.Equal("Loading...", Shown(s.Save.GuardandoObj));
         Assert.Equal("", s.Dialog.dialogText.text);
+        Assert.Equal(objective, Shown(s["ObjetivoTexto"]));
         Assert.Equal(80, s.Money.Dinero);
         Assert.Equal("80R$", s.Money.DineroText.text);
         Assert.Equal(4, s.Dias.Dia);
