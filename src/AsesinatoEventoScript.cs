@@ -28,7 +28,10 @@ public class AsesinatoEventoScript : MonoBehaviour
         {
             foreach (GameObject obst in Obstaculos)
             {
-                obst.SetActive(false);
+                if (obst != null)
+                {
+                    obst.SetActive(false);
+                }
             }
         }
 
