@@ -210,6 +210,10 @@ public class BasurasTareaScript : MonoBehaviour
         Basura2.GetComponent<ObjetoScript>().EnInventario = false;
         Basura3.GetComponent<ObjetoScript>().EnInventario = false;
 
+        Basura1.GetComponent<BolsaBasuraScript>().Botado = false;
+        Basura2.GetComponent<BolsaBasuraScript>().Botado = false;
+        Basura3.GetComponent<BolsaBasuraScript>().Botado = false;
+
         Basurero.tag = "Untagged";
 
         // Deactivating the task object also stops any TeleportNextFrame coroutine still waiting on
