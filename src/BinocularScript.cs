@@ -44,6 +44,7 @@ public class BinocularScript : MonoBehaviour
     }
     private void OnDisable()
     {
+        if (UsandoBinocular) UsarBinocular();
         if(master != null && obj.EnInventario == true)
         {
             master.ray.PuedeInteractuar = true;
@@ -51,6 +52,7 @@ public class BinocularScript : MonoBehaviour
     }
     void Tirado()
     {
+        if (UsandoBinocular) UsarBinocular();
         master.ray.PuedeInteractuar = true;
     }
     private void Update()
