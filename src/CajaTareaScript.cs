@@ -113,6 +113,7 @@ public class CajaTareaScript : MonoBehaviour
         Caja.GetComponent<ObjetoScript>().PuedeSerRecogido = false;
         Caja.GetComponent<CajaTareaObjScript>().ActivarAura = false;
         Caja.GetComponent<ObjetoScript>().EnInventario = false;
+        ProductosObj[productoEscogido].GetComponent<MeshRenderer>().enabled = true;
         
         gameObject.SetActive(false);
     }
