@@ -529,6 +529,12 @@ public class CondominioController : MonoBehaviour
 
     public void PlayerEntro()
     {
+        // The cutscenes and loading set dondeEsta to 2 and the ambient themselves, so it is set
+        // here only on the way in.
+        if (master.dondeEsta != 2)
+        {
+            SetAmbient();
+        }
         // dondeEsta is 2 inside this building and 0 after leaving.
         master.dondeEsta = 2;
         master.estaInterior = true;
@@ -538,8 +544,6 @@ public class CondominioController : MonoBehaviour
         {
             i.SetActive(false);
         }
-
-        SetAmbient();
     }
 
     /// <summary>
