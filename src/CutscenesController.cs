@@ -178,7 +178,7 @@ public class CutscenesController : MonoBehaviour
     }
     /// <summary>
     /// Same setup as the day-8 cutscene, with the ending-2 actors enabled. The camera animation
-    /// played here is the one on CamCut0.
+    /// played here is the one on CamCut1.
     /// </summary>
     public void StartCutsceneGood()
     {
@@ -196,7 +196,7 @@ public class CutscenesController : MonoBehaviour
         SecuestradorCut1.SetActive(true);
         black.BlackState = 2;
         black.Correr();
-        CamCut0.GetComponent<Animator>().Play("Anim1");
+        CamCut1.GetComponent<Animator>().Play("Anim1");
         StartCoroutine(CutsceneGoodCoroutine());
     }
     IEnumerator CutsceneGoodCoroutine()
