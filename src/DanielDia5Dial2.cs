@@ -76,10 +76,11 @@ public class DanielDia5Dial2 : MonoBehaviour
 				if (input.clickOnce == true)
 				{
 					// Empty means no ending has been recorded on this instance, so the closing
-					// line of the "too dangerous" branch is shown by default.
-					if (finalDialogo == "")
+					// line is taken from the choice stored in dias.
+					if (string.IsNullOrEmpty(finalDialogo))
 					{
-						finalDialogo = final2x1;
+						GenerateText();
+						finalDialogo = dias.protegioDaniel ? final2x1 : final2x2;
 					}
 					dialogScript.NewDialog(finalDialogo, HEXColor);
 				}
