@@ -67,8 +67,9 @@ public class DanielDia7DialMM : MonoBehaviour
                     // session (it is a HideInInspector string, so it may start empty), so the
                     // first closing line is used as a default; that value does not affect which
                     // line was chosen before.
-                    if (finalDialogo == "")
+                    if (string.IsNullOrEmpty(finalDialogo))
                     {
+                        GenerateText();
                         finalDialogo = final2x1;
                     }
                     dialogScript.NewDialog(finalDialogo, HEXColor);
