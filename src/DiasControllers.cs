@@ -2864,6 +2864,7 @@ public class DiasControllers : MonoBehaviour
         SegundoDanielD4.SetActive(false);
         PoliciaD4x1.SetActive(false);
         PoliciaD4x2.SetActive(false);
+        ParkD4.SetActive(false);
     }
     public void EmpezarDia5()
     {
