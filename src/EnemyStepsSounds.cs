@@ -39,8 +39,8 @@ public class EnemyStepsSounds : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        // Steps stop while the agent is on an off-mesh link or its speed is 0.
-        if(nav.speed != 0 && !nav.isOnOffMeshLink){
+        // Steps stop while the agent is on an off-mesh link or its actual velocity is 0.1 or below.
+        if(nav.velocity.magnitude > 0.1f && !nav.isOnOffMeshLink){
             switch(Pisando){
                 
                 case 0:
