@@ -106,9 +106,12 @@ public class GerenteDia1Dial : MonoBehaviour
                 if(input.clickOnce)
                 {
                     // If no branch end has been stored, the first branch's reminder is used.
-                    // final1x1 is only filled by GenerateText, which runs in Introduccion.
+                    // final1x1 is only filled by GenerateText, so the texts are generated first.
                     if(finalDialogo == "")
+                    {
+                        GenerateText();
                         finalDialogo = final1x1;
+                    }
 
                     dialogScript.NewDialog(finalDialogo, HEXColor);
                 }
