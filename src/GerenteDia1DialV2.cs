@@ -78,10 +78,10 @@ public class GerenteDia1DialV2 : MonoBehaviour
                 {
                     // finalDialogo is unset until a conversation ends in this session. If
                     // HabloGerenteD1 was already true, the reminder falls back to final2x1. That
-                    // is only filled once GenerateText has run, and GenerateText only runs from
-                    // Introduccion.
+                    // is only filled once GenerateText has run, so it is run here first.
                     if(finalDialogo == "" || finalDialogo == null)
                     {
+                        GenerateText();
                         finalDialogo = final2x1;
                     }
                     dialogScript.NewDialog(finalDialogo, HEXColor);
