@@ -82,8 +82,9 @@ public class GerenteDia2Dial : MonoBehaviour
 					// finalDialogo is filled by whichever ending was reached. When the day flag is
 					// already true but no ending ran on this object, it stays empty and falls back
 					// to the first ending's closing line.
-					if (finalDialogo == "")
+					if (string.IsNullOrEmpty(finalDialogo))
 					{
+						GenerateText();
 						finalDialogo = final1x1;
 					}
 
