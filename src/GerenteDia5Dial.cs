@@ -65,6 +65,7 @@ public class GerenteDia5Dial : MonoBehaviour
                     // set elsewhere, so the first branch's closing line is used as the fallback.
                     if (finalDialogo == "")
                     {
+                        GenerateText();
                         finalDialogo = final2x1;
                     }
                     dialogScript.NewDialog(finalDialogo, HEXColor);
