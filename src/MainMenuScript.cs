@@ -731,6 +731,16 @@ public class MainMenuScript : MonoBehaviour
         PlayerPostProcess.SetActive(true);
         MenuPostProcess.SetActive(false);
 
+        foreach (PeatonSpawner c in spawnersPeatones)
+        {
+            c.PuedeSpawnear = true;
+        }
+
+        foreach (CarroSpawner c in spawnersCarros)
+        {
+            c.PuedeSpawnear = true;
+        }
+
         this.gameObject.SetActive(false);
 
         yield break;
