@@ -706,10 +706,10 @@ public class MarketController : MonoBehaviour
         switch (randomIndexLadron)
         {
             case 0:
-                Invoke("SpawnearLadron", 5f);
+                Invoke("SpawnearLadronSiCabe", 5f);
                 break;
             case 1:
-                Invoke("SpawnearLadron", 5f);
+                Invoke("SpawnearLadronSiCabe", 5f);
                 break;
             case 2:
                 break;
@@ -729,6 +729,14 @@ public class MarketController : MonoBehaviour
                 break;
         }
 
+    }
+
+    private void SpawnearLadronSiCabe()
+    {
+        if (estaTrabajando && Clientes.Count < 4)
+        {
+            SpawnearLadron();
+        }
     }
 
     /// <summary>
