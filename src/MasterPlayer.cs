@@ -51,6 +51,7 @@ public class MasterPlayer : MonoBehaviour
     [Header("Otros")]
     public PostProcessVolume volume;
     DepthOfField blur;
+    bool bloqueoTotal;
 
 
     // Start is called before the first frame update
@@ -156,6 +157,7 @@ public class MasterPlayer : MonoBehaviour
     /// </summary>
     public void DesactivarCamaraMovimiento()
     {
+        bloqueoTotal = true;
         mouse.CamActive = false;
         ray.PuedeInteractuar = false;
         move.canMove = false;
@@ -173,6 +175,7 @@ public class MasterPlayer : MonoBehaviour
     /// </summary>
     public void ActivarCamaraMovimiento()
     {
+        bloqueoTotal = false;
         mouse.CamActive = true;
         ray.PuedeInteractuar = true;
         move.canMove = true;
@@ -192,6 +195,7 @@ public class MasterPlayer : MonoBehaviour
     IEnumerator IntCool(float segs)
     {
         yield return new WaitForSeconds(segs);
+        if (bloqueoTotal) yield break;
         Interactuando = false;
         ray.PuedeInteractuar = true;
     }
@@ -243,6 +247,7 @@ public class MasterPlayer : MonoBehaviour
     IEnumerator DesacSorteo(float segs)
     {
         yield return new WaitForSeconds(segs);
+        if (bloqueoTotal) yield break;
         inv.PuedeSortear = true;
     }
 
