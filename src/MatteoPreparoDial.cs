@@ -80,6 +80,7 @@ public class MatteoPreparoDial : MonoBehaviour
                     // the flag is set but this instance never ran Dialogo2x1.
                     if (finalDialogo == "")
                     {
+                        GenerateText();
                         finalDialogo = final2x1;
                     }
                     // The repeat line opens no choices and does not lock the player.
