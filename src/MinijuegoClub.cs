@@ -279,6 +279,7 @@ public class MinijuegoClub : MonoBehaviour
             yield return null;
         }
 
+        CancelInvoke("AnimarCamara");
         // Reset the dance state first, so the character is not left in a fall or dance pose when
         // the round ends.
         LoreAnim.SetBool("Caida", false);
@@ -461,6 +462,7 @@ public class MinijuegoClub : MonoBehaviour
             yield return null;
         }
 
+        CancelInvoke("AnimarCamara");
         LoreAnim.SetBool("Caida", false);
         LoreAnim.SetInteger("Dance", 0);
         puedeQuitar = false;
@@ -642,6 +644,7 @@ public class MinijuegoClub : MonoBehaviour
             yield return null;
         }
 
+        CancelInvoke("AnimarCamara");
         LoreAnim.SetBool("Caida", false);
         LoreAnim.SetInteger("Dance", 0);
         puedeQuitar = false;
@@ -927,6 +930,7 @@ public class MinijuegoClub : MonoBehaviour
         // This stops the song timeline, the fade and any earlier QuitarCoroutine before the new
         // teardown starts.
         StopAllCoroutines();
+        CancelInvoke("AnimarCamara");
         comenzoJuego = false;
         black.BlackState = 1;
         black.Correr();
