@@ -140,9 +140,9 @@ public class NPC2Dials44 : MonoBehaviour
 
     public void Dialogo1()
     {
-        // Paying needs a balance above 2. A player with exactly 2 gets the "not enough money"
+        // Paying needs a balance of at least 2. A player with less gets the "not enough money"
         // branch.
-        if (dinero.Dinero > 2)
+        if (dinero.Dinero >= 2)
         {
             dialogScript.NewDialog(dialogo1, HEXColor);
             decisiones.Limpiar();
