@@ -211,9 +211,9 @@ public class NPCLadronScript : MonoBehaviour
                         corriendo = true;
                     }
 
-                    // Within 3 units of the exit the thief is removed at once; the autoDestruirse
-                    // check keeps this from firing after the timed destroy is queued.
-                    if (distancia < 3f && !autoDestruirse)
+                    // Within 3 units of the exit the thief is removed at once, even if the timed
+                    // destroy is already queued.
+                    if (distancia < 3f)
                     {
                         Destroy(this.gameObject);                        
                     }
@@ -261,7 +261,7 @@ public class NPCLadronScript : MonoBehaviour
                     corriendo = true;
                 }
 
-                if (distancia < 3f && !autoDestruirse)
+                if (distancia < 3f)
                 { 
                     Destroy(this.gameObject);                        
                 }
