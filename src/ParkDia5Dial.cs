@@ -68,6 +68,7 @@ public class ParkDia5Dial : MonoBehaviour
                     // was stored in this component; the first branch's closing line is used.
                     if (finalDialogo == "")
                     {
+                        GenerateText();
                         finalDialogo = final1x1;
                     }
                     // After the conversation, every click replays the stored closing line without
