@@ -226,7 +226,7 @@ public class ParkFinalDialParte1 : MonoBehaviour
         }
 
         // finalDialogo is what Interaction repeats on later clicks once habloParkFinal is true.
-        finalDialogo = final2x1;
+        finalDialogo = final2x1 ?? dialogo2x1;
         // This branch never calls Liberar; control passes to ParkFinalDialParte2 at the end of
         // ParteDos instead.
         StartCoroutine(ParteDos());
