@@ -64,9 +64,9 @@ public class StaminaScript : MonoBehaviour
             }
         }
 
-        // The exhausted state 2 sets canRun false, so this FOV block does not run until Recuperado
-        // restores it.
-        if(move.canRun == true)
+        // The exhausted state 2 sets canRun false, so this FOV block runs only for state 2 until
+        // Recuperado restores it.
+        if(move.canRun == true || camFOVstate == 2)
         {
             switch(camFOVstate)
             {
