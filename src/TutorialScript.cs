@@ -28,8 +28,9 @@ public class TutorialScript : MonoBehaviour
             softTutoObj.GetComponent<Image>().sprite = imagen;
             softTutoTexto.text = texto;
             softTutoObj.GetComponent<Animator>().Play("Anim");
-            // Each call schedules another Limpiar, so a hint shown within five seconds of an
-            // earlier one is cleared by the earlier timer.
+            // Each call replaces any pending Limpiar, so the newest hint stays for the full
+            // five seconds.
+            CancelInvoke("Limpiar");
             Invoke("Limpiar", 5f);
         }
     }
