@@ -103,6 +103,7 @@ public class VagabundoDia7Dial : MonoBehaviour
                     // repeated.
                     if (finalDialogo == "")
                     {
+                        GenerateText();
                         finalDialogo = final2x1;
                     }
 
