@@ -85,6 +85,7 @@ public class DanielDia1Dial : MonoBehaviour {
                     // yet.
                     if(finalDialogo == "")
                     {
+                        GenerateText();
                         finalDialogo = final1x1;
                     }
                     dialogScript.NewDialog(finalDialogo,HEXColor);

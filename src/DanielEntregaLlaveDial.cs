@@ -71,12 +71,13 @@ public class DanielEntregaLlaveDial : MonoBehaviour
                 master.ray.CrosshairRojo();
                 if (input.clickOnce == true)
                 {
-                    // The closing strings are filled only by GenerateText, which runs inside
-                    // Introduccion. Either Dialogo2x1 or Dialogo2x2 sets finalDialogo before
-                    // interaccionFinalizada becomes true. This fallback covers the case where
-                    // interaccionFinalizada was set without finalDialogo.
+                    // The closing strings are filled only by GenerateText. Either Dialogo2x1 or
+                    // Dialogo2x2 sets finalDialogo before interaccionFinalizada becomes true. This
+                    // fallback covers the case where interaccionFinalizada was set without
+                    // finalDialogo, and generates the texts first.
                     if (finalDialogo == "")
                     {
+                        GenerateText();
                         finalDialogo = final2x1;
                     }
                     dialogScript.NewDialog(finalDialogo, HEXColor);

@@ -86,6 +86,7 @@ public class GerenteDia4Dial : MonoBehaviour
                     // final step of this dialogue ever stored one.
                     if(finalDialogo == "")
                     {
+                        GenerateText();
                         finalDialogo = final2x2;
                     }
                     dialogScript.NewDialog(finalDialogo, HEXColor);

@@ -67,6 +67,7 @@ public class GerenteDia7Dial : MonoBehaviour
                     // If no branch has stored a closing line yet, final2x2 is used instead.
                     if (finalDialogo == "") 
                     {
+                        GenerateText();
                         finalDialogo = final2x2;   
                     }
                     dialogScript.NewDialog(finalDialogo, HEXColor);

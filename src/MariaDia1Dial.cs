@@ -91,6 +91,7 @@ public class MariaDia1Dial : MonoBehaviour
 				if(input.clickOnce){
 					//la diferencia es que salta a su dialogo final
 					if(finalDialogo == ""){
+						GenerateText();
 						finalDialogo = final1x1;
 					}
 					// After the day-one talk, a click only shows the stored farewell. No choices

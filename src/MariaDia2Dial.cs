@@ -89,9 +89,9 @@ public class MariaDia2Dial : MonoBehaviour
                     // never shows an empty box.
                     if(finalDialogo == "")
                     {
-                        // final1x1 is filled only by GenerateText. If the flag is set before
-                        // GenerateText ever ran in this session, final1x1 is still null here and
-                        // NewDialog receives null.
+                        // final1x1 is filled only by GenerateText, so the texts are generated
+                        // first.
+                        GenerateText();
                         finalDialogo = final1x1;
                     }
                     dialogScript.NewDialog(finalDialogo, HEXColor);

@@ -84,6 +84,7 @@ public class MariaDia4Dial : MonoBehaviour
                     // hardly matters here.
                     if (finalDialogo == "")
                     {
+                        GenerateText();
                         finalDialogo = final1x1;                        
                     }
                     dialogScript.NewDialog(finalDialogo, HEXColor);                                

@@ -85,10 +85,11 @@ public class MariaDia6Dial : MonoBehaviour
                 if (input.clickOnce)
                 {
                     // The fallback only matters when this branch is reached with finalDialogo
-                    // still empty; it then repeats final1x1. The final lines are filled by
-                    // GenerateText, which runs only from Introduccion.
+                    // still empty; it then repeats final1x1, once GenerateText has filled the
+                    // final lines.
                     if (finalDialogo == "")
                     {
+                        GenerateText();
                         finalDialogo = final1x1;
                     }
                     // Every later click re-shows the stored closing line and starts no choices,

@@ -87,6 +87,7 @@ public class ParkDia1Dial : MonoBehaviour
                     // dialogue has set finalDialogo. It then uses the first branch's closing line.
                     if (finalDialogo == "")
                     {
+                        GenerateText();
                         finalDialogo = final1x1;
                     }
                     dialogScript.NewDialog(finalDialogo, HEXColor);

@@ -99,10 +99,10 @@ public class ParkDia4Dial : MonoBehaviour
                 {
                     // An empty finalDialogo means no leaf of this conversation ran on this object,
                     // although habloParkD4 is already set. In that case the closing line falls
-                    // back to final1x1. That value comes from the last GenerateText call, so it
-                    // only holds text if a conversation started here earlier.
+                    // back to final1x1, after GenerateText has filled it.
                     if(finalDialogo == "")
                     {
+                        GenerateText();
                         finalDialogo = final1x1;
                     }
                     dialogScript.NewDialog(finalDialogo, HEXColor);

@@ -102,9 +102,9 @@ public class ParkDia6Dial : MonoBehaviour
                 master.ray.CrosshairRojo();
                 if (input.clickOnce)
                 {
-                    // final1x1 is only filled by GenerateText, which runs from Introduccion, so
-                    // this fallback holds text only after the introduction has run at least once.
+                    // final1x1 is only filled by GenerateText, so the texts are generated first.
                     if (finalDialogo == "") {
+                        GenerateText();
                         finalDialogo = final1x1;
                     }
                     dialogScript.NewDialog(finalDialogo, HEXColor);

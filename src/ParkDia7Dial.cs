@@ -91,6 +91,7 @@ public class ParkDia7Dial : MonoBehaviour
                     // line.
                     if(finalDialogo == "")
                     {
+                        GenerateText();
                         finalDialogo = final1x1;
                     }
                     // This branch never sets Interactuando or frees the cursor, so the repeat line

@@ -67,9 +67,10 @@ public class ParkFinalDialParte2 : MonoBehaviour
                 if (input.clickOnce)
                 {
                     // finalDialogo is only set by the two ending branches. If it is still empty,
-                    // final2x1 is used. final2x1 is itself filled only after GenerateText has run.
+                    // final2x1 is used, once GenerateText has filled it.
                     if (finalDialogo == "" || finalDialogo == null)
                     {
+                        GenerateText();
                         finalDialogo = final2x1;
                     }
                     dialogScript.NewDialog(finalDialogo,HEXColor);

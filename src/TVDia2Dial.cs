@@ -87,6 +87,7 @@ public class TVDia2Dial : MonoBehaviour
                     // line is used.
                     if(finalDialogo == "")
                     {
+                        GenerateText();
                         finalDialogo = final1x1;
                     }
                     dialogScript.NewDialog(finalDialogo, HEXColor);

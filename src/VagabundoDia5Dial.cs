@@ -55,10 +55,10 @@ public class VagabundoDia5Dial : MonoBehaviour {
                 master.ray.CrosshairRojo();
                 if (input.clickOnce) {
                     // The final line is only set once a closing branch runs or GenerateText fills
-                    // final2x1; when the conversation flag is already true from an earlier load
-                    // but this instance never ran GenerateText, final2x1 is still null here and
-                    // NewDialog receives null.
+                    // final2x1; when the conversation flag is already true from an earlier load,
+                    // the texts are generated here first.
                     if (finalDialogo == "") {
+                        GenerateText();
                         finalDialogo = final2x1;
                     }
                     dialogScript.NewDialog(finalDialogo, HEXColor);

@@ -79,6 +79,7 @@ public class VagabundoDia6Dial : MonoBehaviour
                     // farewell of the first ending is used.
                     if(finalDialogo == "")
                     {
+                        GenerateText();
                         finalDialogo = final2x1;
                     }
 

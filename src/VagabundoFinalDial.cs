@@ -59,10 +59,10 @@ public class VagabundoFinalDial : MonoBehaviour
                 if (input.clickOnce)
                 {
                     // Falls back to the first branch's closing line when no branch has stored one
-                    // yet. final1x1 only holds text after GenerateText has run once in this
-                    // session.
+                    // yet. final1x1 only holds text after GenerateText has run, so it runs first.
                     if(finalDialogo == "" || finalDialogo == null)
                     {
+                        GenerateText();
                         finalDialogo = final1x1;
                     }
                     dialogScript.NewDialog(finalDialogo, HEXColor);
