@@ -205,12 +205,12 @@ public class NPCLanceAnillosDial : MonoBehaviour
     }
 
     /// <summary>
-    /// Pays the ring-toss fee. The check uses a strict "&gt; 3", so a balance of exactly 3 takes
-    /// the refusal branch.
+    /// Pays the ring-toss fee. The check is "&gt;= 3", so a balance below 3 takes the refusal
+    /// branch.
     /// </summary>
     public void Dialogo2()
     {
-        if(dinero.Dinero > 3)
+        if(dinero.Dinero >= 3)
         {
             dinero.NuevoDinero(-3);
             decisiones.DeshabilitarBotones();

@@ -172,9 +172,9 @@ public class VIdenteDial : MonoBehaviour
 
     public void Dialogo1()
     {
-        // The check is strictly greater than 2. A balance of exactly 2 takes the not-enough-money
-        // branch even though the price is 2.
-        if(dinero.Dinero > 2)
+        // The check is at least 2, the price. A smaller balance takes the not-enough-money
+        // branch.
+        if(dinero.Dinero >= 2)
         {
             dinero.NuevoDinero(-2);
             // The current day is used directly as the index. A day beyond the list's Count throws,
@@ -204,7 +204,7 @@ public class VIdenteDial : MonoBehaviour
 
     public void Dialogo2()
     {
-        if(dinero.Dinero > 2)
+        if(dinero.Dinero >= 2)
         {
             dinero.NuevoDinero(-2);
             // Random.Range with int arguments excludes the maximum, so this gives 0 to Count - 1.

@@ -173,11 +173,11 @@ public class VagabundoDia4Dial : MonoBehaviour
 			this.HablarAnimacion();
 		}
 		this.finalDialogo = this.final1x1;
-		// Money is only taken when the balance is strictly more than 2, so a balance of exactly 2
-		// gives nothing. The spoken line was chosen by the same test in GenerateText when the
+		// Money is only taken when the balance is at least 2, so a smaller balance gives
+		// nothing. The spoken line was chosen by the same test in GenerateText when the
 		// conversation began. If the balance changed in between, the line and the payment can
 		// disagree.
-		if (this.dinero.Dinero > 2)
+		if (this.dinero.Dinero >= 2)
 		{
 			this.dinero.NuevoDinero(-2);
 			this.dias.dineroCaridad += 2;
@@ -411,8 +411,8 @@ public class VagabundoDia4Dial : MonoBehaviour
 			this.dialogo1 = "Muchisimas gracias señorita, quedandome en las entradas de los negocios puedo conseguir unas monedas para comer";
 			this.respuesta1x1 = "[Dar 2 Reales]";
 			// The donation lines depend on money at conversation start and use the same
-			// strictly-more-than-2 rule as the payment in Dialogo1x1.
-			if (this.dinero.Dinero > 2)
+			// at-least-2 rule as the payment in Dialogo1x1.
+			if (this.dinero.Dinero >= 2)
 			{
 				this.dialogo1x1 = "Oh, gracias, muchisimas gracias señorita, usted es un angel, nunca me olvidare de usted, muchas gracias";
 				this.final1x1 = "Muchas gracias, comprare algunos panes en la mañana con esto";
@@ -439,7 +439,7 @@ public class VagabundoDia4Dial : MonoBehaviour
 			this.respuesta2 = "Sorry, it's against the rules";
 			this.dialogo1 = "Thank you very much miss, by staying at the entrances of the shops I can get some coins to eat";
 			this.respuesta1x1 = "[Give 2 Reals]";
-			if (this.dinero.Dinero > 2)
+			if (this.dinero.Dinero >= 2)
 			{
 				this.dialogo1x1 = "Oh, thank you, thank you very much miss, you are an angel, I will never forget you, thank you very much";
 				this.final1x1 = "Thank you very much, I'll buy some loaves in the morning with this";
@@ -466,7 +466,7 @@ public class VagabundoDia4Dial : MonoBehaviour
 			this.respuesta2 = "Desculpe, é contra as regras";
 			this.dialogo1 = "Muito obrigado senhorita, ficando nas entradas das lojas consigo algumas moedas para comer";
 			this.respuesta1x1 = "[Dar 2 Reais]";
-			if (this.dinero.Dinero > 2)
+			if (this.dinero.Dinero >= 2)
 			{
 				this.dialogo1x1 = "Ah, obrigado, muito obrigado senhorita, você é um anjo, nunca vou te esquecer, muito obrigado";
 				this.final1x1 = "Muito obrigado, vou comprar alguns pães pela manhã com isso";
@@ -493,7 +493,7 @@ public class VagabundoDia4Dial : MonoBehaviour
 			this.respuesta2 = "Spiacente, è contro le regole";
 			this.dialogo1 = "Grazie mille signorina, stando agli ingressi dei negozi posso procurarmi delle monete da mangiare";
 			this.respuesta1x1 = "[Dai 2 real]";
-			if (this.dinero.Dinero > 2)
+			if (this.dinero.Dinero >= 2)
 			{
 				this.dialogo1x1 = "Oh, grazie, grazie mille signorina, sei un angelo, non ti dimenticherò mai, grazie mille";
 				this.final1x1 = "Grazie mille, domattina comprerò delle pagnotte con questo";
@@ -520,7 +520,7 @@ public class VagabundoDia4Dial : MonoBehaviour
 			this.respuesta2 = "Désolé, c'est contraire aux règles";
 			this.dialogo1 = "Merci beaucoup mademoiselle, en restant à l'entrée des boutiques je peux me procurer quelques pièces à manger";
 			this.respuesta1x1 = "[Donnez 2 réaux]";
-			if (this.dinero.Dinero > 2)
+			if (this.dinero.Dinero >= 2)
 			{
 				this.dialogo1x1 = "Oh, merci, merci beaucoup mademoiselle, vous êtes un ange, je ne vous oublierai jamais, merci beaucoup";
 				this.final1x1 = "Merci beaucoup, j'achèterai des pains demain matin avec ça";
@@ -547,7 +547,7 @@ public class VagabundoDia4Dial : MonoBehaviour
 			this.respuesta2 = "Tut mir leid, das verstößt gegen die Regeln";
 			this.dialogo1 = "Vielen Dank, Miss, wenn ich an den Eingängen der Geschäfte bleibe, kann ich ein paar Münzen zum Essen bekommen";
 			this.respuesta1x1 = "[Gib 2 Real]";
-			if (this.dinero.Dinero > 2)
+			if (this.dinero.Dinero >= 2)
 			{
 				this.dialogo1x1 = "Oh, danke, vielen Dank, Miss, Sie sind ein Engel, ich werde Sie nie vergessen, vielen Dank";
 				this.final1x1 = "Vielen Dank, ich werde morgen früh ein paar Brote damit kaufen";
@@ -574,7 +574,7 @@ public class VagabundoDia4Dial : MonoBehaviour
 			this.respuesta2 = "Извините, это против правил";
 			this.dialogo1 = "Большое спасибо, мисс, оставаясь у входа в магазины, я могу получить немного монет, чтобы поесть";
 			this.respuesta1x1 = "[Дайте 2 реала]";
-			if (this.dinero.Dinero > 2)
+			if (this.dinero.Dinero >= 2)
 			{
 				this.dialogo1x1 = "О, спасибо, большое спасибо мисс, вы ангел, я вас никогда не забуду, большое спасибо";
 				this.final1x1 = "Большое спасибо, я куплю утром хлеба на это";
@@ -601,7 +601,7 @@ public class VagabundoDia4Dial : MonoBehaviour
 			this.respuesta2 = "对不起，这违反了规则";
 			this.dialogo1 = "非常感谢小姐，在商店门口待着我可以得到一些硬币吃";
 			this.respuesta1x1 = "[给2雷亚尔]";
-			if (this.dinero.Dinero > 2)
+			if (this.dinero.Dinero >= 2)
 			{
 				this.dialogo1x1 = "哦，谢谢你，非常感谢你小姐，你是天使，我永远不会忘记你，非常感谢你";
 				this.final1x1 = "非常感谢，我早上会用这个买一些面包";
@@ -628,7 +628,7 @@ public class VagabundoDia4Dial : MonoBehaviour
 			this.respuesta2 = "申し訳ありませんが、ルール違反です";
 			this.dialogo1 = "お嬢さん、ありがとうございます。お店の入り口にいると、食べるためのコインがもらえます。";
 			this.respuesta1x1 = "[2 リアルを与える]";
-			if (this.dinero.Dinero > 2)
+			if (this.dinero.Dinero >= 2)
 			{
 				this.dialogo1x1 = "ああ、ありがとう、ありがとう、お嬢さん、あなたは天使だよ、私はあなたのことを決して忘れません、本当にありがとう";
 				this.final1x1 = "ありがとうございます、これで朝パンを買います";
@@ -655,7 +655,7 @@ public class VagabundoDia4Dial : MonoBehaviour
 			this.respuesta2 = "죄송합니다. 규칙에 어긋납니다.";
 			this.dialogo1 = "고마워요 아가씨, 상점 입구에 머물면 먹을 동전을 얻을 수 있습니다";
 			this.respuesta1x1 = "[2 레알 제공]";
-			if (this.dinero.Dinero > 2)
+			if (this.dinero.Dinero >= 2)
 			{
 				this.dialogo1x1 = "오, 감사합니다. 정말 감사합니다. 아가씨, 당신은 천사입니다. 절대 잊지 않을 것입니다. 정말 감사합니다.";
 				this.final1x1 = "감사합니다. 아침에 이것으로 빵을 사겠습니다.";

@@ -198,7 +198,7 @@ public class ShopsTests
     }
 
     [Fact]
-    public void TheFortuneTellerTellsTheDaysPredictionOrOneAboutTheWorldForTwoAndNotWithJustTwo()
+    public void TheFortuneTellerTellsTheDaysPredictionOrOneAboutTheWorldForTwoAndNotWithLess()
     {
         Host host = Street(6);
         host.Scene.Dias.Dia = 2;
@@ -221,8 +221,15 @@ public class ShopsTests
         host.Wait(2f);
         Use(host, "Vidente");
         Play.Answer(host, 1);
+        Assert.Equal(vidente.prediccionTalvator[2], Said(host));
+        Assert.Equal(0, host.Scene.Money.Dinero);
+        Assert.True(host.WaitUntil(() => Play.Free(host), 6f));
+
+        host.Wait(2f);
+        Use(host, "Vidente");
+        Play.Answer(host, 1);
         Assert.Equal("I don't have enough money...", Said(host));
-        Assert.Equal(2, host.Scene.Money.Dinero);
+        Assert.Equal(0, host.Scene.Money.Dinero);
         Assert.Empty(Engine.Errors);
     }
 

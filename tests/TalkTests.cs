@@ -202,6 +202,7 @@ public class TalkTests
 
     [Theory]
     [InlineData(10, 8, "<color=#FFFFFF>Thank you very much, have a good night")]
+    [InlineData(2, 0, "<color=#FFFFFF>Thank you very much, have a good night")]
     [InlineData(0, 0, "<color=#ffffff>I don't have enough money")]
     public void TheTipTakesTwoWhenThePlayerHasItOtherwiseSheSaysSheHasNone(int money, int left, string line)
     {
