@@ -131,6 +131,8 @@ public class TareaCartelesScript : MonoBehaviour
         CartelObjetivo2.GetComponent<CartelObjetivoScript>().enabled = false;
         Cartel1.GetComponent<ObjetoScript>().EnInventario = false;
         Cartel2.GetComponent<ObjetoScript>().EnInventario = false;
+        Cartel1.GetComponent<CartelScript>().Colocado = false;
+        Cartel2.GetComponent<CartelScript>().Colocado = false;
         CartelObjetivo1.tag = "InteractNoHands";
         CartelObjetivo2.tag = "InteractNoHands";
         gameObject.SetActive(false);
