@@ -34,6 +34,7 @@ public class CondoTests
     {
         Host host = Play.InPlay(English);
         Scene s = host.Scene;
+        Color fog = RenderSettings.fogColor;
         host.Aim("EntradaCondominio");
         host.Tap("mouse");
         host.Wait(3f);
@@ -66,6 +67,7 @@ public class CondoTests
         Assert.True(s.Condo.salioCondominio);
         Assert.Equal(0, s.Master.dondeEsta);
         Assert.Equal(s.Condo.salidaPoint.position, s.Player.transform.position);
+        Assert.Equal(fog, RenderSettings.fogColor);
         Assert.False(s["Condominio"].activeInHierarchy);
         Assert.False(s["Secuestrador"].activeInHierarchy);
         Assert.True(s["ObstaculoEdificio"].activeSelf);

@@ -74,6 +74,20 @@ public class Days2Tests
         Assert.Empty(Engine.Errors);
     }
 
+    [Fact]
+    public void APersonWhoseTalkALoadedDayMarksDoneRepeatsTheClosingLine()
+    {
+        Host host = Playing();
+        Scene s = host.Scene;
+        // As loading leaves it: the talk done, though it never ran in this session.
+        s.Dias.habloParkD5 = true;
+        Assert.True(host.Show("ParkD5"));
+        Assert.True(host.Face("ParkD5"));
+        host.Tap("mouse");
+        Assert.Equal("Sorry for the inconvenience", s.Dialog.sentence);
+        Assert.Empty(Engine.Errors);
+    }
+
     [Theory]
     [InlineData(1, "Go and talk to your new boss at the supermarket", "GerenteD1", "ParkD1", "DanielD1", "LoreCV")]
     [InlineData(2, "Go to work", "TrabajoTriggerer", "MariaD2", "PrimerGerenteD2", "TVD2", "VagabundoD2", "Protesta")]

@@ -373,6 +373,31 @@ public class MarketTests
     }
 
     [Fact]
+    public void ABagThrownBeforeTheChoresAreSetAgainDoesNotCountForTheNextShift()
+    {
+        Host host = InPlay(s => Chores(s, s.TareaCharco, s.TareaBasuras, s.TareaInsectos));
+        Scene s = host.Scene;
+        Working(host);
+        Take(host, s.TareaBasuras.Basura1);
+        Click(host, s.TareaBasuras.Basurero);
+
+        // The next shift: the chores reset and set again, then started as clocking in starts them.
+        s.Market.PrepararParaTrabajo();
+        host.Wait(1f);
+        s.Market.ComenzarTareas();
+        foreach (GameObject bag in new[] { s.TareaBasuras.Basura2, s.TareaBasuras.Basura3 })
+        {
+            Take(host, bag);
+            Click(host, s.TareaBasuras.Basurero);
+        }
+        Assert.False(Done(s.TareaBasuras));
+        Take(host, s.TareaBasuras.Basura1);
+        Click(host, s.TareaBasuras.Basurero);
+        Assert.True(Done(s.TareaBasuras));
+        Assert.True(Engine.Errors.Count == 0, Errors());
+    }
+
+    [Fact]
     public void ChoresRefillTheSoapUnblockTheToiletAndCleanTheFridgeGlass()
     {
         Host host = InPlay(s => Chores(s, s.TareaJabon, s.TareaPoceta, s.TareaSpray));

@@ -77,6 +77,8 @@ public class SaveTests
         Assert.Equal(saved, s.Player.transform.position);
         Assert.True(s.Master.rain.isPlaying);
         Assert.False(s.MenuCam.activeSelf);
+        Assert.All(s.Menu.spawnersPeatones, p => Assert.True(p.PuedeSpawnear));
+        Assert.All(s.Menu.spawnersCarros, c => Assert.True(c.PuedeSpawnear));
 
         // The notebook comes back to hand from its slot.
         host.Wheel(1);
@@ -138,6 +140,8 @@ public class SaveTests
         Assert.Equal(cell, s.Player.transform.position);
         Assert.Equal(50, s.Dias.diaProgreso);
         Assert.True(s.Condo.ComenzoJuego);
+        Assert.False(s["ObstaculoEdificio"].activeSelf);
+        Assert.Equal(Color.black, RenderSettings.fogColor);
         Assert.Empty(Engine.Errors);
     }
 
