@@ -466,36 +466,36 @@ public class DanielDia1Dial : MonoBehaviour {
     /// </summary>
     public void HablarAnimacion()
     {
-        int speed = Random.Range(1,7);
-        switch (speed)
+        int random = Random.Range(1,7);
+        switch (random)
         {
             case 1:
-                anim.SetInteger("Talk",speed);
+                anim.SetInteger("Talk",random);
                 Invoke("ResetAnimacion",1.5f);
                 
                 break;
             case 2:
-                anim.SetInteger("Talk",speed);
+                anim.SetInteger("Talk",random);
                 Invoke("ResetAnimacion",1.5f);
                 
                 break;
             case 3:
-                anim.SetInteger("Talk",speed);
+                anim.SetInteger("Talk",random);
                 Invoke("ResetAnimacion",1.5f);
                 
                 break;
             case 4:
-                anim.SetInteger("Talk",speed);
+                anim.SetInteger("Talk",random);
                 Invoke("ResetAnimacion",1.5f);
                 
                 break;
             case 5:
-                anim.SetInteger("Talk",speed);
+                anim.SetInteger("Talk",random);
                 Invoke("ResetAnimacion",1.5f);
                 
                 break;
             case 6:
-                anim.SetInteger("Talk",speed);
+                anim.SetInteger("Talk",random);
                 Invoke("ResetAnimacion",1.5f);
                 
                 break;

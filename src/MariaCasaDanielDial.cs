@@ -320,41 +320,41 @@ public class MariaCasaDanielDial : MonoBehaviour
 
     public void HablarAnimacion()
     {
-        // The int overload of Random.Range excludes the upper bound, so seed is always 1–6. Every
-        // case does the same thing, setting the Animator's Talk parameter to seed.
-        int seed = UnityEngine.Random.Range(1, 7);
+        // The int overload of Random.Range excludes the upper bound, so random is always 1–6. Every
+        // case does the same thing, setting the Animator's Talk parameter to random.
+        int random = UnityEngine.Random.Range(1, 7);
 
-        switch (seed)
+        switch (random)
         {
             case 1:
-                anim.SetInteger("Talk", seed);
+                anim.SetInteger("Talk", random);
                 // ResetAnimacion sets Talk back to 0 after 1.5 s. If the NPC talks again before
                 // then, the earlier pending reset can cut the new gesture short.
                 Invoke("ResetAnimacion", 1.5f);
                 break;
 
             case 2:
-                anim.SetInteger("Talk", seed);
+                anim.SetInteger("Talk", random);
                 Invoke("ResetAnimacion", 1.5f);
                 break;
 
             case 3:
-                anim.SetInteger("Talk", seed);
+                anim.SetInteger("Talk", random);
                 Invoke("ResetAnimacion", 1.5f);
                 break;
 
             case 4:
-                anim.SetInteger("Talk", seed);
+                anim.SetInteger("Talk", random);
                 Invoke("ResetAnimacion", 1.5f);
                 break;
 
             case 5:
-                anim.SetInteger("Talk", seed);
+                anim.SetInteger("Talk", random);
                 Invoke("ResetAnimacion", 1.5f);
                 break;
 
             case 6:
-                anim.SetInteger("Talk", seed);
+                anim.SetInteger("Talk", random);
                 Invoke("ResetAnimacion", 1.5f);
                 break;
         }

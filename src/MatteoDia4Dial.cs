@@ -356,42 +356,42 @@ public class MatteoDia4Dial : MonoBehaviour
     /// </summary>
     public void HablarAnimacion()
     {
-        int alk;
+        int random;
 
-        alk = Random.Range(1, 7);
+        random = Random.Range(1, 7);
 
-        switch (alk)
+        switch (random)
         {
             case (1):
-                anim.SetInteger("Talk", alk);
+                anim.SetInteger("Talk", random);
                 // Setting Talk back to 0 after 1.5 s lets the animator leave the gesture. A new
                 // gesture before then starts another reset timer.
                 Invoke("ResetAnimacion", 1.5f);
                 break;
 
             case (2):
-                anim.SetInteger("Talk", alk);
+                anim.SetInteger("Talk", random);
                 Invoke("ResetAnimacion", 1.5f);
                 break;
 
             case (3):
-                anim.SetInteger("Talk", alk);
+                anim.SetInteger("Talk", random);
                 Invoke("ResetAnimacion", 1.5f);
 
                 break;
 
             case (4):
-                anim.SetInteger("Talk", alk);
+                anim.SetInteger("Talk", random);
                 Invoke("ResetAnimacion", 1.5f);
                 break;
 
             case (5):
-                anim.SetInteger("Talk", alk);
+                anim.SetInteger("Talk", random);
                 Invoke("ResetAnimacion", 1.5f);
                 break;
 
             case (6):
-                anim.SetInteger("Talk", alk);
+                anim.SetInteger("Talk", random);
                 Invoke("ResetAnimacion", 1.5f);
                 break;
 

@@ -277,34 +277,34 @@ public class NPC2Dials49 : MonoBehaviour
 
     public void HablarAnimacion()
     {
-        // Random.Range with ints excludes the upper bound, so Alet is 1 to 6 and every case below
+        // Random.Range with ints excludes the upper bound, so random is 1 to 6 and every case below
         // is reachable. Each case sets the Talk parameter and resets it to 0 after 1.5 s.
-        int Alet = Random.Range(1, 7);
+        int random = Random.Range(1, 7);
 
-        switch (Alet)
+        switch (random)
         {
             case 1:
-                anim.SetInteger("Talk", Alet);
+                anim.SetInteger("Talk", random);
                 Invoke("ResetAnimacion", 1.5f);
                 break;
             case 2:
-                anim.SetInteger("Talk", Alet);
+                anim.SetInteger("Talk", random);
                 Invoke("ResetAnimacion", 1.5f);
                 break;
             case 3:
-                anim.SetInteger("Talk", Alet);
+                anim.SetInteger("Talk", random);
                 Invoke("ResetAnimacion", 1.5f);
                 break;
             case 4:
-                anim.SetInteger("Talk", Alet);
+                anim.SetInteger("Talk", random);
                 Invoke("ResetAnimacion", 1.5f);
                 break;
             case 5:
-                anim.SetInteger("Talk", Alet);
+                anim.SetInteger("Talk", random);
                 Invoke("ResetAnimacion", 1.5f);
                 break;
             case 6:
-                anim.SetInteger("Talk", Alet);
+                anim.SetInteger("Talk", random);
                 Invoke("ResetAnimacion", 1.5f);
                 break;
         }

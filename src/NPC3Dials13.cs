@@ -475,33 +475,33 @@ public class NPC3Dials13 : MonoBehaviour
     /// </summary>
     public void HablarAnimacion()
     {
-        // The integer overload excludes the maximum, so wait is always 1 to 6 and matches one of
+        // The integer overload excludes the maximum, so random is always 1 to 6 and matches one of
         // the Animator's Talk values.
-        int wait = Random.Range(1, 7);
-        switch (wait)
+        int random = Random.Range(1, 7);
+        switch (random)
         {
             case 1:
-                anim.SetInteger("Talk", wait);
+                anim.SetInteger("Talk", random);
                 Invoke("ResetAnimacion", 1.5f);
                 break;
             case 2:
-                anim.SetInteger("Talk", wait);
+                anim.SetInteger("Talk", random);
                 Invoke("ResetAnimacion", 1.5f);
                 break;
             case 3:
-                anim.SetInteger("Talk", wait);
+                anim.SetInteger("Talk", random);
                 Invoke("ResetAnimacion", 1.5f);
                 break;
             case 4:
-                anim.SetInteger("Talk", wait);
+                anim.SetInteger("Talk", random);
                 Invoke("ResetAnimacion", 1.5f);
                 break;
             case 5:
-                anim.SetInteger("Talk", wait);
+                anim.SetInteger("Talk", random);
                 Invoke("ResetAnimacion", 1.5f);
                 break;
             case 6:
-                anim.SetInteger("Talk", wait);
+                anim.SetInteger("Talk", random);
                 Invoke("ResetAnimacion", 1.5f);
                 break;
             default:

@@ -305,13 +305,13 @@ public class TVDia2Dial : MonoBehaviour
     }
 
     /// <summary>
-    /// Random.Range with int bounds excludes the maximum, so hictoria is 1 to 6 and the default
+    /// Random.Range with int bounds excludes the maximum, so random is 1 to 6 and the default
     /// case is never taken. Each case sets the Talk parameter and clears it 1.5 s later.
     /// </summary>
     public void HablarAnimacion()
     {
-        int hictoria = UnityEngine.Random.Range(1, 7);
-        switch (hictoria)
+        int random = UnityEngine.Random.Range(1, 7);
+        switch (random)
         {
             case 1:
                 anim.SetInteger("Talk", 1);

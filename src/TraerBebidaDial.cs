@@ -462,39 +462,39 @@ public class TraerBebidaDial : MonoBehaviour
     }
 
     /// <summary>
-    /// Random.Range with int bounds excludes the maximum, so randaom is 1 to 6, one value per Talk
+    /// Random.Range with int bounds excludes the maximum, so random is 1 to 6, one value per Talk
     /// state. Every case does the same thing, with the Talk value selecting the clip in the
     /// Animator.
     /// </summary>
     public void HablarAnimacion()
     {
-        int randaom = Random.Range(1, 7);
-            switch (randaom)
+        int random = Random.Range(1, 7);
+            switch (random)
             {
                 case 1:
-                    anim.SetInteger("Talk", randaom);
+                    anim.SetInteger("Talk", random);
                     // Talk is set back to 0 after 1.5 s so the animator leaves the talk state.
                     // Calling again within that window schedules a second reset.
                     Invoke("ResetAnimacion", 1.5f);
                     break;
                 case 2:
-                    anim.SetInteger("Talk", randaom);
+                    anim.SetInteger("Talk", random);
                     Invoke("ResetAnimacion", 1.5f);
                     break;
                 case 3:
-                    anim.SetInteger("Talk", randaom);
+                    anim.SetInteger("Talk", random);
                     Invoke("ResetAnimacion", 1.5f);
                     break;
                 case 4:
-                    anim.SetInteger("Talk", randaom);
+                    anim.SetInteger("Talk", random);
                     Invoke("ResetAnimacion", 1.5f);
                     break;
                 case 5:
-                    anim.SetInteger("Talk", randaom);
+                    anim.SetInteger("Talk", random);
                     Invoke("ResetAnimacion", 1.5f);
                     break;
                 case 6:
-                    anim.SetInteger("Talk", randaom);
+                    anim.SetInteger("Talk", random);
                     Invoke("ResetAnimacion", 1.5f);
                     break;
             }
