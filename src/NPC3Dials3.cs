@@ -124,9 +124,9 @@ public class NPC3Dials3 : MonoBehaviour
         originalRotation = gameObject.transform.rotation;
 
         //save Original Animation
-        AnimatorClipInfo[] cli = anim.GetCurrentAnimatorClipInfo(0);
+        AnimatorClipInfo[] clipInfo = anim.GetCurrentAnimatorClipInfo(0);
         // Needs at least one clip playing on layer 0; an empty clip info array throws here.
-        originalAnimation = cli[0].clip.name;
+        originalAnimation = clipInfo[0].clip.name;
 
         if(animarCuerpo == true)
         {

@@ -112,10 +112,10 @@ public class NPCCazadoresDial : MonoBehaviour
 
         // The player's body and camera turn toward this spine bone rather than toward the NPC's
         // root.
-        var cabezalorena = gameObject.transform.Find("mixamorig:Hips/mixamorig:Spine/mixamorig:Spine1/mixamorig:Spine2");
+        var direccion = gameObject.transform.Find("mixamorig:Hips/mixamorig:Spine/mixamorig:Spine1/mixamorig:Spine2");
 
-        master.GirarCuerpo(cabezalorena, 2);
-        master.GirarCamara(cabezalorena, 2);
+        master.GirarCuerpo(direccion, 2);
+        master.GirarCamara(direccion, 2);
 
         // The rotation and the current clip are saved before anything changes them, so Liberar can
         // restore both.

@@ -132,9 +132,9 @@ public class PoliciaInvDia4Dial : MonoBehaviour
         // Saves the pose and clip being played so they can be restored. This must happen before
         // anim.Play switches to Idle1, which would overwrite the clip read here.
         originalRotation = this.gameObject.transform.rotation;
-        AnimatorClipInfo[] edi = anim.GetCurrentAnimatorClipInfo(0);
+        AnimatorClipInfo[] clipInfo = anim.GetCurrentAnimatorClipInfo(0);
         // Assumes layer 0 is playing at least one clip. An empty clip info array throws here.
-        originalAnimation = edi[0].clip.name;
+        originalAnimation = clipInfo[0].clip.name;
         if (animarCuerpo)
         {
             StartCoroutine(GirarCuerpo(master.gameObject.transform,2));

@@ -101,9 +101,9 @@ public class VagabundoDia6Dial : MonoBehaviour
 
         // Body path of the character's rig; both the player body and camera turn toward this spine
         // bone over the given time.
-        Transform directionBobo = gameObject.transform.Find("mixamorig:Hips/mixamorig:Spine/mixamorig:Spine1/mixamorig:Spine2");
-        master.GirarCuerpo(directionBobo, 2);
-        master.GirarCamara(directionBobo, 2);
+        Transform direccion = gameObject.transform.Find("mixamorig:Hips/mixamorig:Spine/mixamorig:Spine1/mixamorig:Spine2");
+        master.GirarCuerpo(direccion, 2);
+        master.GirarCamara(direccion, 2);
 
         // Captured before any turning starts so Liberar can rotate the character back to its pose
         // from before the talk.
