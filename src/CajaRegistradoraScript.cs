@@ -78,10 +78,10 @@ public class CajaRegistradoraScript : MonoBehaviour
                         market.Cambio = Cambio;
                         // The spawned change gets its own references here, because the prefab
                         // instance has no scene links.
-                        ObjetoScript ramon = Cambio.GetComponent<ObjetoScript>();
-                        ramon.lang = lang;
-                        ramon.master = master;
-                        ramon.input = input;
+                        ObjetoScript cambioScript = Cambio.GetComponent<ObjetoScript>();
+                        cambioScript.lang = lang;
+                        cambioScript.master = master;
+                        cambioScript.input = input;
 
                         anim.Play("Abrir");
                         sonido.Play();

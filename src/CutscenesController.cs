@@ -136,13 +136,13 @@ public class CutscenesController : MonoBehaviour
         var gerentecut0 = SecuestradorCut0.GetComponent<GerenteCut0Dial>();
         gerentecut0.StartInteraction();
         // Polls once per frame until the manager's dialogue component reports
-        // interaccionFinalizada. Any value of weoi of 1 or more ends the loop.
-        int weoi = 0;
-        while (weoi < 1)
+        // interaccionFinalizada. Any value of termino of 1 or more ends the loop.
+        int termino = 0;
+        while (termino < 1)
         {
             if (gerentecut0.interaccionFinalizada)
             {
-                weoi = 2;
+                termino = 2;
             }
             yield return null;
         }
@@ -244,13 +244,13 @@ public class CutscenesController : MonoBehaviour
         }
         var gerentecut1 = SecuestradorCut1.GetComponent<GerenteCut1Dial>();
         gerentecut1.StartInteraction();
-        int weoi = 0;
+        int termino = 0;
         // Same per-frame wait as in the day-8 cutscene, but on GerenteCut1Dial's finish flag.
-        while (weoi < 1)
+        while (termino < 1)
         {
             if (gerentecut1.interaccionFinalizada)
             {
-                weoi = 2;
+                termino = 2;
             }
             yield return null;
         }
@@ -307,33 +307,33 @@ public class CutscenesController : MonoBehaviour
         GenerateText();
         yield return new WaitForSeconds(1f);
         dialog.NewDialog(cut3dialog1, colorMatteo);
-        int weco = 0;
+        int termino = 0;
         // A dialogue line counts as finished once the dialog text is empty or null. Each line
         // waits here, one frame at a time, before the next one is started.
-        while(weco<1)
+        while(termino<1)
         {
             if(dialog.dialogText.text == "" || dialog.dialogText.text == null)
             {
-                weco = 2;
+                termino = 2;
             }
             yield return null;
         }
         dialog.NewDialog(cut3dialog2, ColorGerente);
         // This line waits one second before its text is polled. Line 1 is polled immediately.
         yield return new WaitForSeconds(1f);
-        weco = 0;
+        termino = 0;
         // tiempoSt1 drives the head-turn blend during line 3, so it has to start at 0 before that
         // loop.
         float tiempoSt1 = 0;
-        while (weco<1)
+        while (termino<1)
         {
             if (dialog.dialogText.text == "" || dialog.dialogText.text == null)
             {
-                weco = 2;
+                termino = 2;
             }
             yield return null;
         }
-        weco = 0;
+        termino = 0;
         dialog.NewDialog(cut3dialog3, colorMatteo);
         // The look target's starting position and both look weights are saved here, so the later
         // blend can bring the target back to where it was. The weights go back to fixed values
@@ -343,7 +343,7 @@ public class CutscenesController : MonoBehaviour
         Vector3 secLookPoint = new Vector3(-0.976f, -0.127f, 0.998f);
         float pesoOg = MatteoLook2.solver.IKPositionWeight;
         float pesoBody = MatteoLook2.solver.bodyWeight;
-        while (weco < 1)
+        while (termino < 1)
         {
             // tiempoSt1 rises about 1 per second, so Matteo's right hand lets go and his gaze
             // swings to secLookPoint over roughly one second. Mathf.Lerp clamps t, so any
@@ -361,24 +361,24 @@ public class CutscenesController : MonoBehaviour
             // complete. A short line therefore cannot cut the head turn off halfway.
             if ((dialog.dialogText.text == "" && tiempoSt1>0.999f) || (dialog.dialogText.text == null && tiempoSt1 > 0.999f))
             {
-                weco = 2;
+                termino = 2;
             }
             yield return null;
         }
-        weco = 0;
+        termino = 0;
         tiempoSt1 = 0;
         dialog.NewDialog(cut3dialog4, ColorGerente);
-        while (weco<1)
+        while (termino<1)
         {
             if (dialog.dialogText.text == "" || dialog.dialogText.text == null)
             {
-                weco = 2;
+                termino = 2;
             }
             yield return null;
         }
-        weco = 0;
+        termino = 0;
         dialog.NewDialog(cut3dialog5, colorMatteo);
-        while (weco < 1)
+        while (termino < 1)
         {
             // tiempoSt1 was reset to 0 before line 4 and line 4's loop never touches it, so this
             // blend starts from the beginning. It reverses the earlier turn: the target goes back
@@ -395,17 +395,17 @@ public class CutscenesController : MonoBehaviour
             // reached the end.
             if ((dialog.dialogText.text == "" && tiempoSt1 > 0.999f) || (dialog.dialogText.text == null && tiempoSt1 > 0.999f))
             {
-                weco = 2;
+                termino = 2;
             }
             yield return null;
         }
-        weco = 0;
+        termino = 0;
         dialog.NewDialog(cut3dialog6, ColorGerente);
-        while (weco < 1)
+        while (termino < 1)
         {
             if (dialog.dialogText.text == "" || dialog.dialogText.text == null)
             {
-                weco = 2;
+                termino = 2;
             }
             yield return null;
         }
@@ -413,30 +413,30 @@ public class CutscenesController : MonoBehaviour
         // holds Matteo's head toward the target while he walks away.
         MatteoLook2.solver.IKPositionWeight = 0;
         MatteoCut2.GetComponent<Animator>().SetBool("MatteoWalk", true);
-        weco = 0;
+        termino = 0;
         dialog.NewDialog(cut3dialog7, colorMatteo);
-        while (weco < 1)
+        while (termino < 1)
         {
             if (dialog.dialogText.text == "" || dialog.dialogText.text == null)
             {
-                weco = 2;
+                termino = 2;
             }
             yield return null;
         }
-        weco = 0;
+        termino = 0;
         dialog.NewDialog(cut3dialog8, ColorGerente);
         // The 4-second wait runs before this line's text is polled, so this step always lasts at
         // least 4 seconds.
         yield return new WaitForSeconds(4);
-        while (weco < 1)
+        while (termino < 1)
         {
             if (dialog.dialogText.text == "" || dialog.dialogText.text == null)
             {
-                weco = 2;
+                termino = 2;
             }
             yield return null;
         }
-        weco = 0;
+        termino = 0;
         // The crouch animation gets 3 seconds before the hand IK is blended in, so the hand
         // reaches for Talvator from the crouched pose.
         SecuestradorCut2.GetComponent<Animator>().SetBool("GerenteCut2Crouch", true);
@@ -462,33 +462,33 @@ public class CutscenesController : MonoBehaviour
         }
         // Lines 9 to 11 are all the manager's, played back to back, each waiting for the previous
         // one to clear.
-        weco = 0;
+        termino = 0;
         dialog.NewDialog(cut3dialog9, ColorGerente);
-        while (weco < 1)
+        while (termino < 1)
         {
             if (dialog.dialogText.text == "" || dialog.dialogText.text == null)
             {
-                weco = 2;
+                termino = 2;
             }
             yield return null;
         }
-        weco = 0;
+        termino = 0;
         dialog.NewDialog(cut3dialog10, ColorGerente);
-        while (weco < 1)
+        while (termino < 1)
         {
             if (dialog.dialogText.text == "" || dialog.dialogText.text == null)
             {
-                weco = 2;
+                termino = 2;
             }
             yield return null;
         }
-        weco = 0;
+        termino = 0;
         dialog.NewDialog(cut3dialog11, ColorGerente);
-        while (weco < 1)
+        while (termino < 1)
         {
             if (dialog.dialogText.text == "" || dialog.dialogText.text == null)
             {
-                weco = 2;
+                termino = 2;
             }
             yield return null;
         }

@@ -377,44 +377,44 @@ public class MariaDia3Dial : MonoBehaviour
 
     IEnumerator GirarCuerpo(Transform direccion, float tiempo)
     {
-        float kk = 0;
+        float i = 0;
         // Turns from the "Frente" child's position toward the target, flattened to her own height
         // so she only turns about the vertical axis.
         Vector3 frente = this.gameObject.transform.Find("Frente").position;
         Vector3 newdireccion = new Vector3(direccion.transform.position.x, this.gameObject.transform.position.y, direccion.transform.position.z);
-        while (kk < 0.9999f)
+        while (i < 0.9999f)
         {
-            this.transform.LookAt(Vector3.Lerp(frente, newdireccion, kk));
-            // tiempo is a rate, not a duration: with 2, kk reaches 1 in about 0.5 s; with 1, in
+            this.transform.LookAt(Vector3.Lerp(frente, newdireccion, i));
+            // tiempo is a rate, not a duration: with 2, i reaches 1 in about 0.5 s; with 1, in
             // about 1 s.
-            kk += Time.deltaTime * tiempo;
+            i += Time.deltaTime * tiempo;
             yield return null;
         }
     }
 
     IEnumerator GirarCabeza(Transform direccion, float tiempo)
     {
-        float kk = 0;
+        float i = 0;
         lookik.solver.target = direccion;
-        while (kk < 0.9999f)
+        while (i < 0.9999f)
         {
             // The weight ramps from 0 toward 1 but stops just below 1 on the last frame; it is
             // never forced to exactly 1.
-            lookik.solver.IKPositionWeight = kk;
-            kk += Time.deltaTime * tiempo;
+            lookik.solver.IKPositionWeight = i;
+            i += Time.deltaTime * tiempo;
             yield return null;
         }
     }
 
     IEnumerator RegresarRotacion(Quaternion rot)
     {
-        float kk = 0;
-        while (kk < 0.9999f)
+        float i = 0;
+        while (i < 0.9999f)
         {
             // Lerps from the current rotation each frame with a growing factor, so it converges
             // faster than linear over roughly 2 s.
-            this.gameObject.transform.rotation = Quaternion.Lerp(this.gameObject.transform.rotation, rot, kk);
-            kk += Time.deltaTime * 0.5f;
+            this.gameObject.transform.rotation = Quaternion.Lerp(this.gameObject.transform.rotation, rot, i);
+            i += Time.deltaTime * 0.5f;
             yield return null;
         }
     }

@@ -971,13 +971,13 @@ public class MarketController : MonoBehaviour
 
         // Copies Productos first, because Destruirse may change that list while it is being
         // iterated.
-        List<GameObject> Mikakes = new List<GameObject>();
+        List<GameObject> copiaProductos = new List<GameObject>();
         foreach (GameObject obj in cliente.GetComponent<NPCClienteScript>().Productos)
         {
-            Mikakes.Add(obj);
+            copiaProductos.Add(obj);
         }
 
-        foreach (GameObject item in Mikakes)
+        foreach (GameObject item in copiaProductos)
         {
             if (item.GetComponent<ObjetoScript>() != null)
             {
