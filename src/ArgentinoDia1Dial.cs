@@ -104,8 +104,7 @@ public class ArgentinoDia1Dial : MonoBehaviour
         animacionActual = anim.GetCurrentAnimatorClipInfo(0);
         // This reads the first clip on base layer 0 and throws if no clip is playing. The name is
         // stored in originalAnimation.
-        string nombreDeAnimacion = animacionActual[0].clip.name;
-        originalAnimation = nombreDeAnimacion;
+        originalAnimation = animacionActual[0].clip.name;
         if(animarCuerpo)
         {
             StartCoroutine(GirarCuerpo(master.gameObject.transform, 2f));

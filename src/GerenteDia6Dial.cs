@@ -117,8 +117,7 @@ public class GerenteDia6Dial : MonoBehaviour
         // The current clip on layer 0 is read before anim.Play switches to Idle1. Otherwise the
         // name stored would be the idle clip. Index 0 needs a clip to be playing on that layer.
         AnimatorClipInfo[] animacionesinfo = anim.GetCurrentAnimatorClipInfo(0);
-        AnimationClip clip = animacionesinfo[0].clip;
-        originalAnimation = clip.name;
+        originalAnimation = animacionesinfo[0].clip.name;
         if (animarCuerpo == true)
         {
             StartCoroutine(GirarCuerpo(master.gameObject.transform, 2));

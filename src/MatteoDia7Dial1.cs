@@ -316,28 +316,28 @@ public class MatteoDia7Dial1 : MonoBehaviour
 		int somethingToSay = Random.Range(1, 7);
 		switch(somethingToSay)
 		{
-			case int srandomp when srandomp == 1:
+			case 1:
 				anim.SetInteger("Talk", somethingToSay);
 				// After 1.5 s Talk returns to 0, so a later call can pick a new talk animation.
 				Invoke("ResetAnimacion", 1.5f);
 			break;
-			case int srandomp when srandomp == 2:
+			case 2:
 				anim.SetInteger("Talk", somethingToSay);
 				Invoke("ResetAnimacion", 1.5f);
 			break;
-			case int srandomp when srandomp == 3:
+			case 3:
 				anim.SetInteger("Talk", somethingToSay);
 				Invoke("ResetAnimacion", 1.5f);
 			break;
-			case int srandomp when srandomp == 4:
+			case 4:
 				anim.SetInteger("Talk", somethingToSay);
 				Invoke("ResetAnimacion", 1.5f);
 			break;
-			case int srandomp when srandomp == 5:
+			case 5:
 				anim.SetInteger("Talk", somethingToSay);
 				Invoke("ResetAnimacion", 1.5f);
 			break;
-			case int srandomp when srandomp == 6:
+			case 6:
 				anim.SetInteger("Talk", somethingToSay);
 				Invoke("ResetAnimacion", 1.5f);
 			break;

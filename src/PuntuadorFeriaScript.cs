@@ -33,8 +33,7 @@ public class PuntuadorFeriaScript : MonoBehaviour
         // object to freeze.
         if (objeto.GetComponent<ObjetoScript>() == null) //por si arrojan una de las botellas del shooter
         {
-            GameObject obj = objeto.transform.parent.gameObject;
-            objeto = obj;
+            objeto = objeto.transform.parent.gameObject;
         }
         yield return new WaitForSeconds(delay);
         // Freezing and disabling the collider stops the object from leaving the trigger or hitting

@@ -289,7 +289,7 @@ public class VagabundoDia4Dial : MonoBehaviour
 		// The integer Random.Range excludes its upper bound, so he walks for 30 to 44 whole
 		// seconds before being deactivated.
 		int tiempo = UnityEngine.Random.Range(30, 45);
-		yield return new WaitForSeconds((float)tiempo);
+		yield return new WaitForSeconds(tiempo);
 		this.gameObject.GetComponent<NavMeshRutaScript>().Estado = 0;
 		this.gameObject.SetActive(false);
 		yield break;
