@@ -6,17 +6,14 @@ using TMPro;
 using UnityEngine;
 using UnityEngine.Events;
 
-// Token: 0x0200003A RID: 58
 public class DanielGoingDial : MonoBehaviour
 {
-	// Token: 0x0600016C RID: 364 RVA: 0x00009CCB File Offset: 0x00007ECB
 	private void Start()
 	{
 		this.lookik = base.gameObject.GetComponent<LookAtIK>();
 		this.anim = base.gameObject.GetComponent<Animator>();
 	}
 
-	// Token: 0x0600016D RID: 365 RVA: 0x00009CEC File Offset: 0x00007EEC
 	public void Interaction()
 	{
 		// Interaction is polled while the player aims at this NPC; puedeInteractuar is false from
@@ -52,7 +49,6 @@ public class DanielGoingDial : MonoBehaviour
 		}
 	}
 
-	// Token: 0x0600016E RID: 366 RVA: 0x00009DA0 File Offset: 0x00007FA0
 	public void StartInteraction()
 	{
 		this.master.Interactuando = true;
@@ -83,7 +79,6 @@ public class DanielGoingDial : MonoBehaviour
 		this.Introduccion();
 	}
 
-	// Token: 0x0600016F RID: 367 RVA: 0x00009EB4 File Offset: 0x000080B4
 	public void Introduccion()
 	{
 		this.GenerateText();
@@ -102,7 +97,6 @@ public class DanielGoingDial : MonoBehaviour
 		}
 	}
 
-	// Token: 0x06000170 RID: 368 RVA: 0x00009F5D File Offset: 0x0000815D
 	public void Dialogo1()
 	{
 		this.decisiones.DeshabilitarBotones();
@@ -113,7 +107,6 @@ public class DanielGoingDial : MonoBehaviour
 		base.StartCoroutine(this.TeleportCoroutine());
 	}
 
-	// Token: 0x06000171 RID: 369 RVA: 0x00009F82 File Offset: 0x00008182
 	private IEnumerator TeleportCoroutine()
 	{
 		base.gameObject.GetComponent<AudioSource>().Play();
@@ -138,14 +131,12 @@ public class DanielGoingDial : MonoBehaviour
 		yield break;
 	}
 
-	// Token: 0x06000172 RID: 370 RVA: 0x00009F91 File Offset: 0x00008191
 	public void Dialogo2()
 	{
 		this.decisiones.DeshabilitarBotones();
 		this.Liberar();
 	}
 
-	// Token: 0x06000173 RID: 371 RVA: 0x00009FA4 File Offset: 0x000081A4
 	public void Liberar()
 	{
 		this.master.Interactuando = false;
@@ -167,13 +158,11 @@ public class DanielGoingDial : MonoBehaviour
 		base.Invoke("PuedeInteractuar", 2f);
 	}
 
-	// Token: 0x06000174 RID: 372 RVA: 0x0000A055 File Offset: 0x00008255
 	public void PuedeInteractuar()
 	{
 		this.puedeInteractuar = true;
 	}
 
-	// Token: 0x06000175 RID: 373 RVA: 0x0000A060 File Offset: 0x00008260
 	public void HablarAnimacion()
 	{
 		// Range with ints excludes the upper bound, so values are 1 to 6 and the default branch is
@@ -212,13 +201,11 @@ public class DanielGoingDial : MonoBehaviour
 		}
 	}
 
-	// Token: 0x06000176 RID: 374 RVA: 0x0000A150 File Offset: 0x00008350
 	private void ResetAnimacion()
 	{
 		this.anim.SetInteger("Talk", 0);
 	}
 
-	// Token: 0x06000177 RID: 375 RVA: 0x0000A15D File Offset: 0x0000835D
 	private IEnumerator LiberarCabeza()
 	{
 		// Weight falls at 2 per second, so a full weight of 1 reaches zero in about half a second;
@@ -231,7 +218,6 @@ public class DanielGoingDial : MonoBehaviour
 		yield break;
 	}
 
-	// Token: 0x06000178 RID: 376 RVA: 0x0000A16C File Offset: 0x0000836C
 	private IEnumerator GirarCuerpo(Transform direccion, float tiempo)
 	{
 		float i = 0f;
@@ -252,7 +238,6 @@ public class DanielGoingDial : MonoBehaviour
 		yield break;
 	}
 
-	// Token: 0x06000179 RID: 377 RVA: 0x0000A189 File Offset: 0x00008389
 	private IEnumerator GirarCabeza(Transform direccion, float tiempo)
 	{
 		float i = 0f;
@@ -266,7 +251,6 @@ public class DanielGoingDial : MonoBehaviour
 		yield break;
 	}
 
-	// Token: 0x0600017A RID: 378 RVA: 0x0000A199 File Offset: 0x00008399
 	private IEnumerator RegresarRotacion(Quaternion rot)
 	{
 		float i = 0f;
@@ -281,7 +265,6 @@ public class DanielGoingDial : MonoBehaviour
 		yield break;
 	}
 
-	// Token: 0x0600017B RID: 379 RVA: 0x0000A1A8 File Offset: 0x000083A8
 	private void GenerateText()
 	{
 		// An index outside 0 to 9 leaves the previous strings in place, and null on first use,
@@ -343,7 +326,6 @@ public class DanielGoingDial : MonoBehaviour
 		}
 	}
 
-	// Token: 0x0600017C RID: 380 RVA: 0x0000A2F0 File Offset: 0x000084F0
 	private void SetCooldownTime(string texto)
 	{
 		// Length buckets: under 30 characters gives 2 s, 30 to 49 gives 3 s, 50 to 89 gives 4 s,
@@ -369,71 +351,51 @@ public class DanielGoingDial : MonoBehaviour
 		}
 	}
 
-	// Token: 0x04000212 RID: 530
 	public LangController lang;
 
-	// Token: 0x04000213 RID: 531
 	public MasterPlayer master;
 
-	// Token: 0x04000214 RID: 532
 	public InputManager input;
 
-	// Token: 0x04000215 RID: 533
 	public DialogoScript dialogScript;
 
-	// Token: 0x04000216 RID: 534
 	public BotonesDecisionesScript decisiones;
 
-	// Token: 0x04000217 RID: 535
 	public BlackscreenScript black;
 
 	public DanielEntregaLlaveDial danielLlave;
 
 
-	// Token: 0x04000219 RID: 537
 	private LookAtIK lookik;
 
-	// Token: 0x0400021A RID: 538
 	private Animator anim;
 
-	// Token: 0x0400021B RID: 539
 	public bool puedeInteractuar;
 
-	// Token: 0x0400021C RID: 540
 	public bool interaccionFinalizada;
 
-	// Token: 0x0400021D RID: 541
 	public bool animarCuerpo;
 
-	// Token: 0x0400021E RID: 542
 	public bool animarCabeza;
 
-	// Token: 0x0400021F RID: 543
 	public string HEXColor;
 
-	// Token: 0x04000220 RID: 544
 	[HideInInspector]
 	public Quaternion originalRotation;
 
-	// Token: 0x04000221 RID: 545
 	[HideInInspector]
 	public string originalAnimation;
 
-	// Token: 0x04000222 RID: 546
 	[HideInInspector]
 	public string finalDialogo;
 
 
-	// Token: 0x04000225 RID: 549
 	private float cooldownTime;
 
-	// Token: 0x04000226 RID: 550
 	private string introduccion;
 
-	// Token: 0x04000227 RID: 551
 	private string respuesta1;
 
-	// Token: 0x04000228 RID: 552
 	private string respuesta2;
 
 

@@ -4,7 +4,6 @@ using RootMotion.FinalIK;
 using UnityEngine;
 using UnityEngine.Events;
 
-// Token: 0x0200003F RID: 63
 public class Feria1DialScript : MonoBehaviour
 {
     private void Start()
@@ -43,7 +42,6 @@ public class Feria1DialScript : MonoBehaviour
         }
     }
 
-    // Token: 0x06000196 RID: 406 RVA: 0x0000A81C File Offset: 0x00008A1C
     public void StartInteraction()
     {
         master.Interactuando = true;
@@ -70,7 +68,6 @@ public class Feria1DialScript : MonoBehaviour
         Introduccion();
     }
 
-    // Token: 0x06000197 RID: 407 RVA: 0x0000A8F0 File Offset: 0x00008AF0
     public void Introduccion()
     {
         GenerateText();
@@ -169,13 +166,11 @@ public class Feria1DialScript : MonoBehaviour
         Liberar();
     }
 
-    // Token: 0x06000198 RID: 408 RVA: 0x0000A958 File Offset: 0x00008B58
     public void PuedeInteractuar()
     {
         puedeInteractuar = true;
     }
 
-    // Token: 0x06000199 RID: 409 RVA: 0x0000A964 File Offset: 0x00008B64
     public void HablarAnimacion()
     {
         // Range with ints excludes 7, so only talk gestures 1 to 6 are picked.
@@ -217,13 +212,11 @@ public class Feria1DialScript : MonoBehaviour
         }
     }
 
-    // Token: 0x0600019A RID: 410 RVA: 0x0000A14A File Offset: 0x0000834A
     private void ResetAnimacion()
     {
         anim.SetInteger("Talk", 0);
     }
 
-    // Token: 0x0600019B RID: 411 RVA: 0x0000A157 File Offset: 0x00008357
     private IEnumerator LiberarCabeza()
     {
         while (lookik.solver.IKPositionWeight > 0.0001f)
@@ -234,7 +227,6 @@ public class Feria1DialScript : MonoBehaviour
         yield break;
     }
 
-    // Token: 0x0600019C RID: 412 RVA: 0x0000A166 File Offset: 0x00008366
     private IEnumerator GirarCuerpo(Transform direccion, float tiempo)
     {
         float i = 0f;
@@ -251,7 +243,6 @@ public class Feria1DialScript : MonoBehaviour
         yield break;
     }
 
-    // Token: 0x0600019D RID: 413 RVA: 0x0000A183 File Offset: 0x00008383
     private IEnumerator GirarCabeza(Transform direccion, float tiempo)
     {
         float i = 0f;
@@ -265,7 +256,6 @@ public class Feria1DialScript : MonoBehaviour
         yield break;
     }
 
-    // Token: 0x0600019E RID: 414 RVA: 0x0000A193 File Offset: 0x00008393
     private IEnumerator RegresarRotacion(Quaternion rot)
     {
         float i = 0f;
@@ -280,7 +270,6 @@ public class Feria1DialScript : MonoBehaviour
         yield break;
     }
 
-    // Token: 0x0600019F RID: 415 RVA: 0x000A9DA8 File Offset: 0x00007FA8
     private void GenerateText()
     {
         switch (lang.LangIndex)
@@ -361,7 +350,6 @@ public class Feria1DialScript : MonoBehaviour
         }
     }
 
-    // Token: 0x060001A0 RID: 416 RVA: 0x0000A570 File Offset: 0x00008770
     private void SetCooldownTime(string texto)
     {
         // Under 30 characters gives 2 s, 30 to 49 gives 3 s, 50 to 89 gives 4 s, 90 or more gives
@@ -387,70 +375,50 @@ public class Feria1DialScript : MonoBehaviour
         }
     }
 
-    // Token: 0x04000232 RID: 562
     public LangController lang;
 
-    // Token: 0x04000233 RID: 563
     public MasterPlayer master;
 
-    // Token: 0x04000234 RID: 564
     public InputManager input;
 
-    // Token: 0x04000235 RID: 565
     public DialogoScript dialogScript;
 
-    // Token: 0x04000236 RID: 566
     public BotonesDecisionesScript decisiones;
 
-    // Token: 0x04000237 RID: 567
     public BlackscreenScript black;
 
-    // Token: 0x04000239 RID: 569
     private LookAtIK lookik;
 
-    // Token: 0x0400023A RID: 570
     private Animator anim;
 
-    // Token: 0x0400023B RID: 571
     public bool puedeInteractuar;
 
-    // Token: 0x0400023C RID: 572
     public bool interaccionFinalizada;
 
-    // Token: 0x0400023D RID: 573
     public bool animarCuerpo;
 
-    // Token: 0x0400023E RID: 574
     public bool animarCabeza;
 
-    // Token: 0x0400023F RID: 575
     public string HEXColor;
 
-    // Token: 0x04000240 RID: 576
     [HideInInspector]
     public Quaternion originalRotation;
 
-    // Token: 0x04000241 RID: 577
     [HideInInspector]
     public string originalAnimation;
 
-    // Token: 0x04000242 RID: 578
     [HideInInspector]
     public string finalDialogo;
 
     public Transform ComidaTarget;
 
 
-    // Token: 0x04000245 RID: 581
     private float cooldownTime;
 
-    // Token: 0x04000246 RID: 582
     private string introduccion;
 
-    // Token: 0x04000247 RID: 583
     private string respuesta1;
 
-    // Token: 0x04000248 RID: 584
     private string respuesta2;
 
     private string NoDinero;
