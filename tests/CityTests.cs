@@ -256,7 +256,6 @@ public class CityTests
     {
         Host host = InPlay();
         Scene s = host.Scene;
-        System.Console.WriteLine("cars " + string.Join(",", s.Ciudad.Carros.Select(c => c.activeSelf)) + " npcs " + string.Join(",", s.Ciudad.NpcsNegocios.Concat(s.Ciudad.NpcsParque).Concat(s.Ciudad.NpcsVagabundos).Select(c => c.activeSelf)));
         Assert.Contains(s.Ciudad.Carros, c => c.activeSelf);
         Assert.Contains(s.Ciudad.Carros, c => !c.activeSelf);
         var posters = s.Ciudad.billboards[0].billboards.Select(b => b.GetComponent<MeshRenderer>().sharedMaterial.shader.name).ToArray();

@@ -42,7 +42,7 @@ public class CondoTests
 
         s.CondoShortcut("open");
         host.Aim("EntradaCondominio");
-        Assert.Equal("(RedCross)", "(" + s.Raycast.Crosshair.sprite.name + ")");
+        Assert.Equal("RedCross", s.Raycast.Crosshair.sprite.name);
         host.Tap("mouse");
         Assert.False(s.Movement.canMove);
         host.Wait(3f);
@@ -194,7 +194,7 @@ public class CondoTests
     }
 
     [Fact]
-    public void TheKeysFreeHelenaWhoThanksThePlayerAndAchievement4Follows()
+    public void TheKeysFreeHelenaWhoThanksThePlayerAndHerAchievementFollows()
     {
         Host host = Cell();
         Scene s = host.Scene;
@@ -208,10 +208,10 @@ public class CondoTests
         host.Wait(1.5f);
         Assert.False(s["HelenaSecuestrada"].activeSelf);
         Assert.True(s.Dias.salvoHelena);
-        Assert.False(s.Logros.Logros[4]);
+        Assert.False(s.Logros.Logros[LogrosController.Logro.HelenaLiberada]);
         host.Wait(1.1f);
         Assert.True(s.Movement.canMove);
-        Assert.True(s.Logros.Logros[4]);
+        Assert.True(s.Logros.Logros[LogrosController.Logro.HelenaLiberada]);
         Assert.Contains("ACH_GoodHeart", SteamUserStats.UnlockedAchievements);
         Assert.Empty(Engine.Errors);
     }
@@ -388,14 +388,10 @@ public class CondoTests
         host.Aim(folder.name);
         float facing = s.Player.transform.eulerAngles.y;
         NotaScript nota = folder.GetComponent<NotaScript>();
-        if (nota.notac == null) nota.Leido = true; // the note reader is the city's part (issue 6): as reading leaves it
-        else
-        {
-            host.Tap("mouse");
-            Assert.True(host.Click("ClickNota"));
-            Assert.StartsWith("Shipments", nota.notac.TextoNota.text);
-            Assert.True(host.Click("ClickNota"));
-        }
+        host.Tap("mouse");
+        Assert.True(host.Click("ClickNota"));
+        Assert.StartsWith("Shipments", nota.notac.TextoNota.text);
+        Assert.True(host.Click("ClickNota"));
         host.Wait(1f);
         Assert.StartsWith("<color=#FFFFFF>This folder", s.Dialog.dialogText.text);
         Assert.False(folder.GetComponent<MeshRenderer>().enabled);

@@ -6,21 +6,12 @@ public class Days2Tests
 {
     const int English = 1;
 
-    /// <summary>A fresh game in English with the player in play.</summary>
-    static Host Playing()
-    {
-        Host host = Play.Start();
-        host.Scene.Lang.LangIndex = English;
-        host.Play();
-        return host;
-    }
-
     static string Objective(Scene s) { return s.Objetivo.GetComponentInChildren<TMPro.TextMeshProUGUI>().text; }
 
     [Fact]
     public void TheBedRefusesUntilTheDayAllowsSleepThenSleepingRestoresAndRunsTheNextDay()
     {
-        Host host = Playing();
+        Host host = Play.InPlay(English);
         Scene s = host.Scene;
         Assert.True(host.Aim("Cama"));
         host.Tap("mouse");
@@ -54,7 +45,7 @@ public class Days2Tests
     [Fact]
     public void OnDayTwoTheReporterOnTheStreetTalksAndLetsGoThenClockingInStartsTheShift()
     {
-        Host host = Playing();
+        Host host = Play.InPlay(English);
         Scene s = host.Scene;
         s.Dias.Dia = 2;
         s.Dias.CorrerDia();
@@ -77,7 +68,7 @@ public class Days2Tests
     [Fact]
     public void APersonWhoseTalkALoadedDayMarksDoneRepeatsTheClosingLine()
     {
-        Host host = Playing();
+        Host host = Play.InPlay(English);
         Scene s = host.Scene;
         // As loading leaves it: the talk done, though it never ran in this session.
         s.Dias.habloParkD5 = true;
@@ -100,7 +91,7 @@ public class Days2Tests
     [InlineData(9, "Go to work", "TrabajoTriggerer", "NuevaGerente", "ParkFinal", "TVFinal")]
     public void EachLaterDayStartsSetsItsObjectiveAndPlacesItsPeople(int dia, string objective, params string[] people)
     {
-        Host host = Playing();
+        Host host = Play.InPlay(English);
         Scene s = host.Scene;
         s.Dias.Dia = dia;
         s.Dias.CorrerDia();

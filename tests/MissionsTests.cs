@@ -1,5 +1,4 @@
 using UnityEngine;
-using UnityEngine.InputSystem;
 using Xunit;
 using static Play;
 using static ShopsTests;
@@ -10,8 +9,7 @@ public class MissionsTests
     /// <summary>One notch of the mouse wheel up: the first item of the inventory in hand.</summary>
     static void TakeFirst(Host host)
     {
-        Mouse.current.scroll.Set(new Vector2(0f, 120f));
-        host.Frame();
+        host.Wheel(1);
         host.Frame();
     }
 
