@@ -79,7 +79,7 @@ public sealed partial class Scene
 
     /// <summary>
     /// An item the player can pick up, at a place: Interact layer, InteractObj tag, a box collider of
-    /// that size, a Rigidbody (kinematic: lying still until taken), ObjetoScript, both saved. A prefab stays as it
+    /// that size, a Rigidbody (kinematic when asked: lying still until taken), ObjetoScript, both saved. A prefab stays as it
     /// is; one in the scene gets its references through Common.
     /// </summary>
     ObjetoScript Pickable(string name, GameObject parent, Vector3 position, Vector3 size, bool kinematic, string heldTag, string spa, string eng)

@@ -215,7 +215,7 @@ public sealed partial class Scene
 
     // ---- building helpers (the market's) ----
 
-    /// <summary>An object at a place counted from the store's corner.</summary>
+    /// <summary>An object at a place counted from the store's middle.</summary>
     GameObject MkAt(string name, GameObject parent, Vector3 at, bool active = true)
     {
         GameObject go = Obj(name, parent, active);

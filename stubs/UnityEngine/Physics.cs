@@ -233,7 +233,7 @@ namespace UnityEngine
             {
                 if (c == self || c.isTrigger || !c.Active || c.transform.IsChildOf(self.transform)) continue;
                 c.CachedBounds(out Vector3 center, out Vector3 e);
-                if (System.Math.Abs(point.x - center.x) > e.x || System.Math.Abs(point.z - center.z) > e.z) continue;
+                if (Math.Abs(point.x - center.x) > e.x || Math.Abs(point.z - center.z) > e.z) continue;
                 float t = center.y + e.y;
                 if (t <= atOrBelow + 0.05f && t > top) top = t;
             }
